@@ -1,5 +1,6 @@
 using System.IO;
 using System.Text;
+using MySqlConnector;
 using Xunit;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
@@ -51,6 +52,23 @@ namespace Enterprise.Tests.Documents
             ReportEntity read = reports.GetReportEntity(report.ReportId);
             Assert.Equal(("reportjob contacts", "Contacts as a list", ReportCategory.Contact, ReportLayout.List, 10402),
                 (read.Name, read.Description, read.ReportCategory, read.ReportLayout, read.AssociateId));
+
+            // A label layout whose stored description goes on after a ';': shown up to it, and kept after it when the shown part is changed.
+            ReportLabelLayoutEntity layout = reports.CreateDefaultReportLabelLayoutEntity();
+            layout.Name = "reportjob labels";
+            layout.Description = "Etiketter 3x8;Avery L7160";
+            layout = reports.SaveReportLabelLayoutEntity(layout);
+            layout = reports.GetReportLabelLayoutEntity(layout.ReportLabelLayoutId);
+            Assert.Equal("Etiketter 3x8", layout.Description);
+            layout.Description = "Etiketter 3x7";
+            reports.SaveReportLabelLayoutEntity(layout);
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("SELECT DESCRIPTION FROM SORLABELLAYOUT WHERE SORLABELLAYOUT_ID = @id", connection))
+            {
+                command.Parameters.AddWithValue("@id", layout.ReportLabelLayoutId);
+                connection.Open();
+                Assert.Equal("Etiketter 3x7;Avery L7160", command.ExecuteScalar());
+            }
         }
     }
 }

@@ -56,6 +56,13 @@ namespace Enterprise.Tests.Lists
             UserDefinedFieldInfo read = fields.GetUserDefinedFieldInfo(field.UDefFieldId);
             Assert.Equal((UDefType.Contact, UDefFieldType.ShortText, "Felt " + name), (read.Type, read.FieldType, read.FieldLabel));
             Assert.Contains(fields.GetUserDefinedFieldList(UDefType.Contact), f => f.UDefFieldId == field.UDefFieldId);
+            // A field's list chosen from the e-mail template list (a definition of that list table) is found again from the field.
+            Sql("DELETE FROM UDLISTDEFINITION WHERE UDLISTDEFINITION_ID = 10002; INSERT INTO UDLISTDEFINITION (UDLISTDEFINITION_ID, NAME, LISTTABLEID) VALUES (10002, 'E-postmaler', 30003)");
+            Assert.Equal(10002, fields.FigureOutListIdFromListTableIdAndUDListDefinitionId(fields.SetListTableIdAndUDListDefinitionIdFromSelectedListId(read, 10002)));
+            Sql("DELETE FROM UDLISTDEFINITION WHERE UDLISTDEFINITION_ID = 10002");
+            // A legal basis with no tooltip.
+            LegalBase legalBase = lists.SaveLegalBase(new LegalBase { Key = "job" + name.Substring(8), Name = "Grunnlag " + name });
+            Assert.Equal("Grunnlag " + name, lists.GetLegalBase(legalBase.LegalBaseId).Name);
             // The field types a published short-text field of contacts may take, its extra info in the declared comma form.
             Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("UdefFieldType", true, "Contact,ShortText,true", false), i => i.Id == (int)UDefFieldType.ShortText);
 
@@ -68,6 +75,16 @@ namespace Enterprise.Tests.Lists
             HierarchyEntity tree = lists.GetAllInDomain(Domain.Selections, true).Single(h => h.HierarchyId == newer.HierarchyId);
             Assert.Equal(sub.HierarchyId, Assert.Single(Assert.Single(tree.Children).Children).HierarchyId);
             lists.DeleteHierarchyEntity(newer.HierarchyId);
+        }
+
+        static void Sql(string sql)
+        {
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
         }
 
         // The e-mail address list searched by a company's name that no person's address matches: the company's own address

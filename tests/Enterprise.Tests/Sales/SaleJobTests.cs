@@ -41,6 +41,20 @@ namespace Enterprise.Tests.Sales
             SaleEntity read = ClassFactory.Create<ISaleAgent>().GetSaleEntity(sale.SaleId);
             Assert.Equal(("Ti tonn torsk", 125000.0, sale.Contact.ContactId), (read.Heading, read.Amount, read.Contact.ContactId));
             Assert.NotEqual(0, read.Contact.ContactId);
+
+            // A new sale saved with a person as its stakeholder, and that stakeholder in the history list.
+            var (contact, person) = Data.ContactJobTests.SaveContactWithPerson("Havbris Fisk AS", "Kari", "Lund");
+            ISaleAgent sales = ClassFactory.Create<ISaleAgent>();
+            SaleEntity withStakeholder = sales.CreateDefaultSaleEntity();
+            withStakeholder.Contact = new Contact { ContactId = contact.ContactId };
+            withStakeholder.Heading = "Fem tonn sei";
+            withStakeholder.SaleStakeholders = new[] { new SaleStakeholder { PersonId = person.PersonId, ContactId = contact.ContactId } };
+            withStakeholder = sales.SaveSaleEntity(withStakeholder);
+            SaleStakeholder stakeholder = Assert.Single(sales.GetSaleEntity(withStakeholder.SaleId).SaleStakeholders);
+            Assert.Equal(person.PersonId, stakeholder.PersonId);
+            History history = Assert.Single(ClassFactory.Create<IViewStateAgent>().GetHistoriesByNamesAndIds(
+                new[] { new HistoryRequest { EntityName = "salestakeholder", EntityOrParentId = stakeholder.SaleStakeholderId } }));
+            Assert.Equal("Kari Lund", history.Name);
         }
 
         // A sale saved with no sale type gets the one of the user's DefaultSaleType preference, not the first in the list.

@@ -45,6 +45,8 @@ namespace Enterprise.Tests.Users
             string value = Guid.NewGuid().ToString("N");
             preferences.SavePreference(new Preference { Specification = new PreferenceSpec { Section = "userjob", Key = "key" }, RawValue = value });
             Assert.Equal(value, preferences.GetPreferenceByName("userjob", "key", PreferenceLevel.Individual).RawValue);
+            // With display values (the preference has no description): listed once, with its value.
+            Assert.Equal(value, Assert.Single(preferences.GetPreferencesWithDisplayValues(new[] { new PreferenceSpec { Section = "userjob", Key = "key" } })).DisplayValue);
 
             // The role's one data right: contacts, whatever their owner.
             ZenreTix.CRM.Security.TableRight contact = ClassFactory.Create<ISentryAgent>().GetNewTableRight("contact");
