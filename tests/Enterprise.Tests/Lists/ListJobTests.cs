@@ -41,6 +41,13 @@ namespace Enterprise.Tests.Lists
             ListItemEntity item = lists.SaveListItemEntity(new ListItemEntity { Name = name, Tooltip = "", UdListDefinitionId = 10001 });
             Assert.Equal(name, lists.GetBusiness(item.Id).Value);
             Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("business", true, "", false), i => i.Id == item.Id && i.Name == name);
+            AmountClassEntity amount = lists.CreateDefaultAmountClassEntity();
+            amount.Name = "Beløp " + name;
+            amount.AmountTo = 1000;
+            amount = lists.SaveAmountClassEntity(amount);
+            Assert.Equal("Beløp " + name, lists.GetAmountClassEntity(amount.AmountClassId).Name);
+            ConsentSource source = lists.SaveConsentSource(new ConsentSource { Name = "Kilde " + name, Key = "kilde" + name.Substring(8), Tooltip = "" });
+            Assert.False(lists.GetAllConsentSource().Single(s => s.ConsentSourceId == source.ConsentSourceId).Deleted);
 
             IUserDefinedFieldInfoAgent fields = ClassFactory.Create<IUserDefinedFieldInfoAgent>();
             UserDefinedFieldInfo field = fields.CreateUserDefinedFieldInfo(UDefType.Contact, UDefFieldType.ShortText);
@@ -49,8 +56,35 @@ namespace Enterprise.Tests.Lists
             UserDefinedFieldInfo read = fields.GetUserDefinedFieldInfo(field.UDefFieldId);
             Assert.Equal((UDefType.Contact, UDefFieldType.ShortText, "Felt " + name), (read.Type, read.FieldType, read.FieldLabel));
             Assert.Contains(fields.GetUserDefinedFieldList(UDefType.Contact), f => f.UDefFieldId == field.UDefFieldId);
+            // A field's list chosen from the e-mail template list (a definition of that list table) is found again from the field.
+            Sql("DELETE FROM UDLISTDEFINITION WHERE UDLISTDEFINITION_ID = 10002; INSERT INTO UDLISTDEFINITION (UDLISTDEFINITION_ID, NAME, LISTTABLEID) VALUES (10002, 'E-postmaler', 30003)");
+            Assert.Equal(10002, fields.FigureOutListIdFromListTableIdAndUDListDefinitionId(fields.SetListTableIdAndUDListDefinitionIdFromSelectedListId(read, 10002)));
+            Sql("DELETE FROM UDLISTDEFINITION WHERE UDLISTDEFINITION_ID = 10002");
+            // A legal basis with no tooltip.
+            LegalBase legalBase = lists.SaveLegalBase(new LegalBase { Key = "job" + name.Substring(8), Name = "Grunnlag " + name });
+            Assert.Equal("Grunnlag " + name, lists.GetLegalBase(legalBase.LegalBaseId).Name);
             // The field types a published short-text field of contacts may take, its extra info in the declared comma form.
             Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("UdefFieldType", true, "Contact,ShortText,true", false), i => i.Id == (int)UDefFieldType.ShortText);
+
+            // A folder moved under a newer one keeps its subfolder in the domain's tree.
+            HierarchyEntity older = lists.SaveHierarchyEntity(new HierarchyEntity { Domain = Domain.Selections, Name = "Eldre " + name });
+            HierarchyEntity newer = lists.SaveHierarchyEntity(new HierarchyEntity { Domain = Domain.Selections, Name = "Nyere " + name });
+            older.ParentId = newer.HierarchyId;
+            older = lists.SaveHierarchyEntity(older);
+            HierarchyEntity sub = lists.SaveHierarchyEntity(new HierarchyEntity { Domain = Domain.Selections, Name = "Under " + name, ParentId = older.HierarchyId });
+            HierarchyEntity tree = lists.GetAllInDomain(Domain.Selections, true).Single(h => h.HierarchyId == newer.HierarchyId);
+            Assert.Equal(sub.HierarchyId, Assert.Single(Assert.Single(tree.Children).Children).HierarchyId);
+            lists.DeleteHierarchyEntity(newer.HierarchyId);
+        }
+
+        static void Sql(string sql)
+        {
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand(sql, connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
         }
 
         // The e-mail address list searched by a company's name that no person's address matches: the company's own address
