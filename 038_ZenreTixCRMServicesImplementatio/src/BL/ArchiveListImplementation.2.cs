@@ -1,3 +1,0 @@
-namespace ZenreTix.CRM.Services.Implementation.BL
-{
-}
