@@ -14,7 +14,7 @@ using ZenreTix.Security.Principal;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Starts a job behind the CRM's licence check (shared/PLAN.md, "Starting behind the licence check"): no licence is made
+    /// Starts a job behind the CRM's licence check: no licence is made
     /// and the licence manager is not called; the state the login leaves once the check has passed is made instead.
     /// Use, in a test of the NetServer collection with an associate id from your test-row range:
     /// <c>BehindTheLicenceCheck.SignIn(9010, "myjob");</c> then take the agents from <c>ClassFactory.Create&lt;I…Agent&gt;()</c>;

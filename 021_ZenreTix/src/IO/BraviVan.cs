@@ -2092,7 +2092,7 @@ namespace ZenreTix.Threading
 {
     /// <summary>
     /// Contract to implement when you want to take blocking tasks and ensure they are synchronized with the
-    /// parent task. (PRI-5183)
+    /// parent task.
     /// </summary>
     /// <remarks>
     /// <para>

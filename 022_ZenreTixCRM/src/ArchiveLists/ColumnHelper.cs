@@ -95,11 +95,11 @@ namespace ZenreTix.CRM.ArchiveLists
         }
 
         // This method lets us tell how to handle duplicate rows easily and provides a way to centralize
-        // that behavior.  This was added to fix TT # 28457.
+        // that behavior.
         public void AddAvailableColumns (Action<ArchiveColumnInfo, ArchiveColumnInfo> processDuplicates,
                                          params ArchiveColumnInfo [] columns)
         {
-            // TT #23897 - Ensure that all of our columns are scanned and ready before we
+            // Ensure that all of our columns are scanned and ready before we
             // start adding new ones to it.
             if (!_hasOwnerBeenScannedForColumns)
                 ScanOwnerForColumns ();
@@ -132,7 +132,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
         public void AddAvailableColumnsAfter (string addAfter, params ArchiveColumnInfo [] columns)
         {
-            // TT #23897 - Ensure that all of our columns are scanned and ready before we
+            // Ensure that all of our columns are scanned and ready before we
             // start adding new ones to it.
             if (!_hasOwnerBeenScannedForColumns)
                 ScanOwnerForColumns ();

@@ -179,7 +179,7 @@ public static class FreetextMatchCalculator
             {
                 // For an explicit short single-word search, the query restricts on the index
                 // TableId instead of OwnertableId.
-                if (searchOp != null && lookupWords.Count == 1 && currentWord.Length <= 3) // explicit 3-letter search. Added due to bug #241569
+                if (searchOp != null && lookupWords.Count == 1 && currentWord.Length <= 3) // explicit 3-letter search
                     freeTextIndexRestriction = freeTextIndexRestriction.And(ti.TableId.Equal(S.Parameter(owner)));
                 else
                     freeTextIndexRestriction = freeTextIndexRestriction.And(ti.OwnertableId.Equal(S.Parameter(owner)));
@@ -278,7 +278,7 @@ public static class FreetextMatchCalculator
                             AddHit(hitsCurrentRound, hitsPreviousRounds, currentOwnerTable, currentOwnerRecord, currentMatchTable);
                     }
 
-                    // hm, something that may display a lot of contacts and persons in case of misconfigured FT index is extension, #235590
+                    // hm, something that may display a lot of contacts and persons in case of misconfigured FT index is extension
                     if (isCombinedPersonNote)
                     {
                         if (currentOwnerTable == 5 || currentOwnerTable == 6)

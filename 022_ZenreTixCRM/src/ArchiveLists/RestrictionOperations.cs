@@ -2426,7 +2426,6 @@ public static class RestrictionOperations
                 endDate = DateUtility.SetToEndOfDay(endDate.AddDays(count));
                 break;
             case 2:
-                // Bugfix for #12880
                 //Start of week makes sure that it always starts a weeks start. Then the first week ahead is added.
                 startDate = GetStartOfWeekWithFirstDayPreference(startDate).AddDays(7);
                 endDate = DateUtility.AddReporterWeeks(startDate, count);

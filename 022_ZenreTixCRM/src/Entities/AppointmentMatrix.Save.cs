@@ -294,7 +294,7 @@ namespace ZenreTix.CRM.Entities
                     // With no previous appointments the series can simply be rebuilt.
                     if (_recurrenceManager.IsRecurrencePatternChanged)
                     {
-                        // Futk #27134: Change appointment to a single meeting if pattern changes and there are previous appointments
+                        // Change appointment to a single meeting if pattern changes and there are previous appointments
                         if (_previousAppointmentCount == PreviousAppointmentCount.Many || _previousAppointmentCount == PreviousAppointmentCount.One)
                         {
                             _bShouldBreakRecurrence = true;
@@ -303,7 +303,7 @@ namespace ZenreTix.CRM.Entities
 
                     if (_bShouldBreakRecurrence)
                     {
-                        // Futk #18060: Removing RecurrenceRuleId from the first booking when breaking the series, so other bookings can be deleted perhaps.
+                        // Removing RecurrenceRuleId from the first booking when breaking the series, so other bookings can be deleted perhaps.
                         if (_previousAppointmentCount == PreviousAppointmentCount.One && _theFirstBookingInTheSeries != null)
                         {
                             foreach (AppointmentRow row in _theFirstBookingInTheSeries)
@@ -369,11 +369,9 @@ namespace ZenreTix.CRM.Entities
                             appointment.RecurrenceRule = null;
                         }
 
-                        // Added because of weban #41704
                         BookingManager.ValidateAppointment(isBookingMaster, isBooking, appointment.Row);
 
                         //copy usersetting to the appointments that will be loaded from matrix
-                        //this is the effect of the mechanisem described on task 8639
                         appointment.VisibleForHelper.VisibleFor = _currentAppointment.VisibleForHelper.VisibleFor;
                         // Every master gets the current appointment's visibility, so all
                         // participants' rows share one setting.
@@ -641,7 +639,6 @@ namespace ZenreTix.CRM.Entities
         }
 
         //Remove bookings that invited associate has declined.
-        //SOON-3204
         private void RemoveDeclinedRecurringBookings()
         {
             //Load recurring matrix.

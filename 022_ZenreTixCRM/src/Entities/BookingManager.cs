@@ -431,7 +431,6 @@ namespace ZenreTix.CRM.Entities
             {
                 if (BookingManager.GetBookingType(appointmentRow) == BookingType.Owner)
                 {
-                    // #81769
                     AssociateRow row = ZenreTix.CRM.Rows.Implementation.AssociateRowFromRecordData.Convert(AssociateCache.GetCurrent().GetAssociate(appointmentRow.AssociateId));
 
                     appointmentRow.GroupIdx = row.GroupIdx;

@@ -31,7 +31,7 @@ public class FadTags : TagContainer
     /// brackets produced by tag values are not taken as optional-part boundaries. Both markers are
     /// five characters long, which is where the +5 offsets in ParseConditionals come from.
     /// </summary>
-    const string bracketOpen = "xX[Xx"; //we need special marker for chars [ and ] this are used for Assitant date tag see CRM-22581.
+    const string bracketOpen = "xX[Xx"; //we need special marker for chars [ and ] this are used for Assitant date tag.
     const string bracketClose = "xX]Xx";
 
     protected TagContainer _parentVariables;

@@ -38,7 +38,7 @@ namespace ZenreTix.CRM.Lists
             select.JoinRestriction.LeftOuterJoin(_projectTableInfo.TypeIdx.Equal(_projTypeTableInfo.ProjTypeId));
             select.JoinRestriction.LeftOuterJoin(_projectTableInfo.TextId.Equal(_textTableInfo.TextId));
 
-            //Filter OFF skip closed project (#52759)
+            //Filter OFF skip closed project
             if (SoPreference.GetBool("Project", "SkipCompletedProjects", false))
             {
                 // Only applied when the SkipCompletedProjects preference is on; projects whose
@@ -58,7 +58,6 @@ namespace ZenreTix.CRM.Lists
             // the main query is returned, still ordered by name.
             if (searchValue != null && searchValue.Trim() != string.Empty)
             {
-                //(#22394)
                 Restriction searchValueRestr = _projectTableInfo.Name.Like(S.Parameter(searchValue + "%"));
 
                 Restriction metaphoneRestr = _projectTableInfo.SoundEx.Equal(S.Parameter(metaphone));
@@ -97,7 +96,6 @@ namespace ZenreTix.CRM.Lists
 
         protected override TableInfo TableInfo { get { return _projectTableInfo; } }
     }
-    //#52688
     [MDOProviderPlugin("contactWithPersonSearch_new")]
     class ContactListWithPersonSearchProvider : ContactListProvider
     {
@@ -144,7 +142,7 @@ namespace ZenreTix.CRM.Lists
                 Restriction restriction = _personTable.Firstname.Like(wildCard)
                                                       .Or(_personTable.MiddleName.Like(wildCard))
                                                       .Or(_personTable.Lastname.Like(wildCard));
-                //#52688 Search also the department and organization
+                //Search also the department and organization
                 if (_searchTerms.Length > 1)
                 {
                     restriction = restriction.Or(_contactTable.Name.Like(wildCard))
@@ -165,7 +163,7 @@ namespace ZenreTix.CRM.Lists
         protected override void OnPostGetRootItems(System.Collections.Generic.List<ISoListItem> items)
         {
             //In case that there is not good enough search result, check more tables
-            //... to be able to find contacts by e-mail, department name, etc... (#52688)
+            //... to be able to find contacts by e-mail, department name, etc...
             if (_searchTerms != null)
             {
                 Select sql = GetMainQuery();
@@ -409,7 +407,7 @@ namespace ZenreTix.CRM.Lists
             // With no token matches the name pattern becomes the only filter. With matches it is
             // ORed in, so a contact is returned either by token hit or by name. Terms "ab cd" give
             // the pattern "ab%cd%".
-            if (matches.Count == 0) //#119461
+            if (matches.Count == 0)
             {
                 sql.RestrictionAnd(cti.Name.Like(string.Join("%", _searchTerms) + "%"));
             }
@@ -501,7 +499,7 @@ namespace ZenreTix.CRM.Lists
         protected override void SortItemsByScore(List<ISoListItem> items)
         {
             HashSet<int> ids = new HashSet<int>();
-            if (_searchTerms != null && _searchTerms.Length > 0) // (#53308)
+            if (_searchTerms != null && _searchTerms.Length > 0)
             {
                 items.Sort((x, y) => { return CompareContactsNameScore(x, y); });
 
@@ -732,7 +730,7 @@ namespace ZenreTix.CRM.Lists
                 customSearch.RestrictionAnd(restriction);
         }
 
-        #region #52993 - sorting by intent value
+        #region Sorting by intent value
 
         internal static CounterValueTableInfo AddSaintToContactQuery(Select sql, ContactTableInfo contact)
         {

@@ -49,7 +49,6 @@ namespace ZenreTix.CRM.Lists
 		protected override void SetSearchRestriction(Select sql, string searchValue)
 		{
 			// Disregard searchValue.
-			// CRM-3369
 		}
 
 		protected override ISoListItem OnRead(SoDataReader reader, short lastRank)

@@ -153,7 +153,7 @@ namespace ZenreTix.CRM.Notification
 
         private bool IsNotificationEnabled(CentralServices.Data.Pocket.PushNotificationType type, string deviceIdentifier, string deviceTags, string notificationTag, string mobileVersion)
         {
-            //BSGO-11910: Only send alarm notifications to devices with correct Pocket version
+            //Only send alarm notifications to devices with correct Pocket version
             if (type == CentralServices.Data.Pocket.PushNotificationType.Alarm)
             {
                 // Alarm notifications need at least version 8.0.65; failing devices are dropped

@@ -798,7 +798,6 @@ namespace ZenreTix.CRM.Rows
         /// <summary>
         /// <para>Gets, sets ZenreTix.CRM.Rows.Message.Type.</para>
         /// <para>Defines different System Messages types and how they should be treated as separate types in logic.</para>
-        /// <para>Data source: T#654751.</para>
         /// </summary>
         public virtual SystemMessageType Type
         {

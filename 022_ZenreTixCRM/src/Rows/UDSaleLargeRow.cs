@@ -985,7 +985,7 @@ namespace ZenreTix.CRM.Rows
         /// single row or a collection of rows, with sync and async forms of each.
         /// </summary>
         [ExcludeFromCodeCoverage]
-        //CRM-19530 this class may be inherited outside this assembly
+        //this class may be inherited outside this assembly
         public abstract class UDSaleLargeRowIdxBase : IdxBase<ZenreTix.CRM.Data.UDSaleLargeTableInfo>
         {
             public static implicit operator UDSaleLargeRow(UDSaleLargeRowIdxBase pThis)
@@ -1062,7 +1062,7 @@ namespace ZenreTix.CRM.Rows
         }
 
         [ExcludeFromCodeCoverage]
-        //CRM-19530 this class may be inherited outside this assembly
+        //this class may be inherited outside this assembly
         public abstract class UDSaleLargeRowIdx : UDSaleLargeRowIdxBase
         {
             protected UDSaleLargeRowIdx() : base ()

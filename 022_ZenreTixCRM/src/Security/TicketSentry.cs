@@ -90,9 +90,9 @@ namespace ZenreTix.CRM.Security
             int createdBy = this.GetIntField(this.MainTable.CreatedBy);
 
             // -------------- CLIENT MUST GET FULL R/W ACCESS TO HIS CREATED TICKET / MESSAGE WITHIN 1 MINUTE ---------------
-            // There is a bug in ZenreTix Ticket Client <= 11.7 (JIRA SOTIC-1286)
+            // There is a bug in ZenreTix Ticket Client <= 11.7
             // If a ticket is created, client PUTs the message of the ticket and finally POSTs the ticket to create it.
-            // Unfortunately the call to ticket is missing the link to the associate. See details in JIRA.
+            // Unfortunately the call to ticket is missing the link to the associate.
             if (HasFullAccess(createdAt, createdBy))
             {
                 // The same right object serves the ticket and its messages, so the creator can

@@ -1161,7 +1161,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
             }
 
-            // Bug #2049026 Booking is marked with conflict when adding via webclient
+            // Booking is marked with conflict when adding via webclient
             // Added that an empty participant list should include the booking's own associate's id
             if (associateIds.Count == 0 && dataContainer.AppointmentMatrix != null && dataContainer.AppointmentMatrix.CurrentAppointmentRow != null && dataContainer.AppointmentMatrix.CurrentAppointmentRow.AssociateId > 0)
             {

@@ -167,7 +167,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             ZenreTix.CRM.ArchiveLists.RestrictionCriteriaStorage.Flush();
             ZenreTix.CRM.Lists.RelationsSearchListProvider.FlushCache();
             ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.CRM.Lists.ISoListProviderFactory>().Flush();
-            ZenreTix.CRM.ArchiveLists.ListItemLookupHelper.GetCurrent().Flush();  //ERP-6748: Clear the cache, since the mapping config has been updated.
+            ZenreTix.CRM.ArchiveLists.ListItemLookupHelper.GetCurrent().Flush();  //Clear the cache, since the mapping config has been updated.
 
             // Reloads from the database, so the result reflects what was stored, including display
             // names and whether each CRM field is missing.
@@ -256,7 +256,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     ZenreTix.CRM.ArchiveLists.RestrictionCriteriaStorage.Flush();
                     ZenreTix.CRM.Lists.RelationsSearchListProvider.FlushCache();
                     ZenreTix.Factory.ClassFactory.CreateRequired<ZenreTix.CRM.Lists.ISoListProviderFactory>().Flush();
-                    ZenreTix.CRM.ArchiveLists.ListItemLookupHelper.GetCurrent().Flush();  //ERP-6748: Clear the cache, since the mapping config has been updated.
+                    ZenreTix.CRM.ArchiveLists.ListItemLookupHelper.GetCurrent().Flush();  //Clear the cache, since the mapping config has been updated.
                 }
 
 

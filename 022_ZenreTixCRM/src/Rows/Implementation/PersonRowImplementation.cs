@@ -77,7 +77,6 @@ namespace ZenreTix.CRM.Rows.Implementation
             // Defaults only apply when the row is not new or has been changed.
             if (!IsNew || IsDirty)
             {
-                // ALS-6211 
                 // A user has (if not for some reason being admin) no home country defined,
                 // so if the field is null or is a zero set it to the current users' home country.
                 if (_currentCountryId == 0)

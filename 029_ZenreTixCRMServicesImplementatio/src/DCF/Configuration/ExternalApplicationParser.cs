@@ -780,7 +780,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             if (_navigatorIconMapping.TryGetValue(element._iconResourceId, out iconName))
             {
                 string path = "Images/LargeIcon/Preference_" + iconName + ".png";
-                // case 118009 - override what comes from AppIcons.config file
+                // override what comes from AppIcons.config file
                 ConfigurationParserBase.SafeSetConfigNode(newNode, "passiveimage", path);
                 ConfigurationParserBase.SafeSetConfigNode(newNode, "selectedimage", path);
                 ConfigurationParserBase.SafeSetConfigNode(newNode, "disabledimage", path);
@@ -834,7 +834,6 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             // for "url".
             XmlNode configElement = ConfigurationParserBase.SafeFindConfigNode(newNode, element._paramElementName + @"s");
             XmlNode newParam = newNode.OwnerDocument.CreateElement(element._paramElementName);
-            // case 119939
             XmlUtil.SafeSetAttribute(newParam, @"caption", element._caption, XmlUtil.Override.DoNotOverride);
             XmlUtil.SafeSetAttribute(newParam, @"tooltip", element._tooltip, XmlUtil.Override.DoNotOverride);
             XmlUtil.SafeSetAttribute(newParam, @"encoding", element._encoding.ToString(), XmlUtil.Override.DoNotOverride);

@@ -553,7 +553,6 @@ namespace ZenreTix.Data.Dialect
 						// If the join cannot be converted to SQL valid for Oracle8, then just skip the join compare portion
 						bool bMustSkip = HasType( res[ i ].Restriction.GetSubElements(), typeof( ZenreTix.Data.SQL.NotLike ) );
 
-						//Issue 6474 
 						bMustSkip = HasType( res[ i ].Restriction.GetSubElements(), typeof( ZenreTix.Data.SQL.Or ) );
 
 						if( res[ i ] is LeftOuterJoin || res[ i ] is RightOuterJoin )

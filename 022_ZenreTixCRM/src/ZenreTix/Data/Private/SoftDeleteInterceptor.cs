@@ -168,7 +168,7 @@ namespace ZenreTix.Data.Private
 
                 foreach (var item in _softDeleteTablesInSelect)
                 {
-                    // WE-8129. Left outer join: Add soft delete restriction in the join, since adding to the end of the recordset filter will remove all rows not joined to a soft deleted row, thus totally breaking the datamodel.
+                    // Left outer join: Add soft delete restriction in the join, since adding to the end of the recordset filter will remove all rows not joined to a soft deleted row, thus totally breaking the datamodel.
                     // The soft delete table must be on the right side of a join. If varchar comparison, eg. "A.USERID_T = 'a2'", then the table is also on right side of compare since FieldInfo.Parent is equal.
                     foreach (var joinCompare in s.InternalJoinRestriction)
                     {
@@ -388,9 +388,9 @@ namespace ZenreTix.Data.Private
                         try
                         {
                             QuadaDor db = QuadaDor.GetCurrent();
-                            TablesInfo.GetContactTableInfo(); // WE-5943
+                            TablesInfo.GetContactTableInfo();
 
-                            // FIX #1839 : sodashboard needs accumulated next date
+                            // sodashboard needs accumulated next date
                             var licenseManager = Factory.ClassFactory.CreateRequired<License.ILicenseManager>();
                             Threading.SafeBlockingTasks.SafeBlock(licenseManager.InitializeAsync);
                             // The licence lookup is async and is blocked on here because this

@@ -72,7 +72,7 @@ namespace ZenreTix.Data.Private
 
                         // The key is written to the field values and to both commands, so
                         // whichever one is generated carries it.
-                        fieldValues[soundexField] = S.Parameter(soundEx); // WE-2167
+                        fieldValues[soundexField] = S.Parameter(soundEx);
                         cmd.UpdateField(soundexField, S.Parameter(soundEx));
                         orgCmd.UpdateField(soundexField, S.Parameter(soundEx));
 

@@ -92,7 +92,7 @@ namespace ZenreTix.Data.Private
                     me, // associate id
                     targetTable.TableNumber, // reftablenum b.
                     k, // reftable id b. 
-                    flags, // ref_tablekod ttl.non_rep. These are currently(TFS 337946) called "TTLFlags"
+                    flags, // ref_tablekod ttl.non_rep. These are currently called "TTLFlags"
                     0 // ref_tablekod b. This value can have a special negative meaning in some cases (-1 means 'all', -3 "All with a higher priority")
                         // It was not sent in the original code, but is passed here as part of the TTLFlags values currently.
                 }).ToAsyncEnumerable(),

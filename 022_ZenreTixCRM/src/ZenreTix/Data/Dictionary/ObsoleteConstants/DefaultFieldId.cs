@@ -602,7 +602,7 @@ namespace ZenreTix.Data.Dictionary.ObsoleteConstants
         AddrValidFrom = 1807,
 
         /// <summary>
-        /// Date when Address becomes invalid, as day number. If zero, then always valid. JPN-03019
+        /// Date when Address becomes invalid, as day number. If zero, then always valid.
         /// </summary>
         AddrValidTo = 1808,
 
@@ -1865,7 +1865,7 @@ namespace ZenreTix.Data.Dictionary.ObsoleteConstants
         // TrgdbAssocLinkId
 
         /// <summary>
-        /// Link between Contacts and the latest replicated Traveller on that Contact JPN-02695
+        /// Link between Contacts and the latest replicated Traveller on that Contact
         /// </summary>
         TrgdbAssocLinkId = 8704,
 
@@ -5055,9 +5055,6 @@ namespace ZenreTix.Data.Dictionary.ObsoleteConstants
         /// </summary>
         ExtAppAppType = 34067,
 
-        /// <summary>
-        /// JPN-03662
-        /// </summary>
         ExtAppWaitToFinish = 34068,
 
         ExtAppWindowName = 34069,
