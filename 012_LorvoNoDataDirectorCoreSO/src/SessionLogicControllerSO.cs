@@ -174,8 +174,7 @@ namespace LorvoNo.DataDirector.Core.SO
         {
             var Search = new UserPreferenceRow.CustomSearch();
             Search.Restriction = Search.TableInfo.Prefsection.Equal(S.Parameter("SentryAddonNames")).And(Search.TableInfo.Prefkey.Equal(S.Parameter(SentryId))).And(Search.TableInfo.Deflevel.Equal(S.Parameter(((int) PreferenceLevel.Individual)))).And(Search.TableInfo.Maxlevel.Equal(S.Parameter(((int) PreferenceLevel.Individual)))).And(Search.TableInfo.OwnerId.Equal(S.Parameter(AssociateId)));
-            var Pref = UserPreferenceRow.GetFromCustomSearch(Search);
-            return Pref;
+            return UserPreferenceRow.GetFromCustomSearch(Search);
         }
         #endregion
 

@@ -153,8 +153,7 @@ namespace LorvoNo.Common.GUI
         {
             using (Graphics graphics = this.CreateGraphics())
             {
-                var size = new Size(Convert.ToInt32(Math.Round(graphics.DpiX)), Convert.ToInt32(Math.Round(graphics.DpiY)));
-                return size;
+                return new Size(Convert.ToInt32(Math.Round(graphics.DpiX)), Convert.ToInt32(Math.Round(graphics.DpiY)));
             }
         }
 

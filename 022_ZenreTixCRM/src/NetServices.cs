@@ -187,8 +187,7 @@ namespace ZenreTix.CRM
         static Dictionary<string, string> ParseNetServicesJson(string json)
         {
             // A JSON "null" body deserializes to null, which then fails at the signature check.
-            var d = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(json);
-            return d;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(json);
         }
     }
 

@@ -299,8 +299,7 @@ namespace ZenreTix.CRM
                 throw new SoLicenseException("zenretix.erp-sync", true);
             }
 
-            var quoteConnection = new QuoteConnection(connectorName);
-            return quoteConnection;
+            return new QuoteConnection(connectorName);
         }
 
         public async Task<QuoteConnection> SaveConnectionAsync(QuoteConnection quoteConnection, CancellationToken cancellationToken = default)

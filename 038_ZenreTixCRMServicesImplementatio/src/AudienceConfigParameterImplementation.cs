@@ -156,8 +156,7 @@ namespace ZenreTix.CRM.Services.Implementation
 			// order.
 			searchRow.OrderBy.Add( searchRow.TableInfo.Seqno );
 
-			AudienceConfigRows configRows = searchRow;
-			return configRows;
+			return searchRow;
 		}
 
 		/// <summary>

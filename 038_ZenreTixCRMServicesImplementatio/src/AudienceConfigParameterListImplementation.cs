@@ -132,8 +132,7 @@ namespace ZenreTix.CRM.Services.Implementation
 			searchRow.OrderBy.Add( searchRow.TableInfo.ConfigName );
 			searchRow.OrderBy.Add( searchRow.TableInfo.Seqno );
 
-			AudienceConfigRows configRows = searchRow;
-			return configRows;
+			return searchRow;
 		}
 	}
 }

@@ -40,8 +40,7 @@ namespace ZenreTix.Diagnostics
                     env[kv.Key] = kv.Value;
 
             // A plugin that returns null still yields a disposable, never null.
-            IDisposable disposable = _soOperation.TraceOperation(operationname, env, dependencyTypeName) ?? new DisposableDummy();
-            return disposable;
+            return _soOperation.TraceOperation(operationname, env, dependencyTypeName) ?? new DisposableDummy();
         }
     }
 }

@@ -26,8 +26,7 @@ public class SoRequestItems : ISoRequestItems
         // entries; a stored value not of TItem yields default.
         if (_items.TryGetValue(typeof(TItem), out thing) && thing is TItem)
         {
-            var item = (TItem)thing;
-            return item;
+            return (TItem)thing;
         }
 
         return default(TItem);

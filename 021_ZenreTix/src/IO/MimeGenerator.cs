@@ -55,8 +55,7 @@ namespace ZenreTix.IO
             // decode from the input encoding, then encode to the output encoding
             byte[] outputArray = Encoding.Convert(inputEncoding, outputEncoding, inputArray);
             // convert byte array back to stream
-            Stream outputStream = outputArray.ToStream();
-            return outputStream;
+            return outputArray.ToStream();
         }
 
         /// <summary>

@@ -328,8 +328,7 @@ public static class XmlUtil
         {
             if (childNode.NodeType == System.Xml.XmlNodeType.Text)
             {
-                var retVal = (childNode as System.Xml.XmlText).Value;
-                return retVal;
+                return (childNode as System.Xml.XmlText).Value;
             }
         }
 

@@ -349,8 +349,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // Created outside the lock so slow plugin constructors do not block other factory
             // calls.
-            IArchiveProvider result = (IArchiveProvider)pluginInfo.Create(context);
-            return result;
+            return (IArchiveProvider)pluginInfo.Create(context);
         }
 
         private string DebugDumpCreateArguments(Type[] constructorArgumentTypes, object[] constructorArguments)

@@ -46,8 +46,7 @@ namespace ZenreTix.CRM.ArchiveLists
         protected override ContactTableInfo SetJoin()
         {
             // Adds no join: this extender re-labels the parent contact table.
-            var parent = (ContactTableInfo)base.TableToExtend;
-            return parent;
+            return (ContactTableInfo)base.TableToExtend;
         }
 
         /// <inheritdoc />

@@ -33,8 +33,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		{
 			// Reads the table through TableToExtend, which returns the _primaryTable set in the
 			// constructor.
-			var usageStats = (UsageStatsTableInfo)TableToExtend;
-			return usageStats;
+			return (UsageStatsTableInfo)TableToExtend;
 		}
 
 		/// <summary>

@@ -62,8 +62,7 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         protected override WebAppUsageTableInfo SetJoin()
         {
-            var webAppUsage = (WebAppUsageTableInfo)TableToExtend;
-            return webAppUsage;
+            return (WebAppUsageTableInfo)TableToExtend;
         }
 
         /// <summary>

@@ -267,8 +267,7 @@ namespace ZenreTix.CRM.BulkUpdate
             if (binaryObjectRows.Count > 0)
             {
                 byte[] bytearray = binaryObjectRows[0].BinaryData.ToByteArray(0);
-                string str = Encoding.UTF8.GetString(bytearray);
-                return str;
+                return Encoding.UTF8.GetString(bytearray);
             }
 
             return string.Empty;

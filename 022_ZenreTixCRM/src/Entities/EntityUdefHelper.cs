@@ -94,8 +94,7 @@ public sealed class EntityUdefHelper : UdefValueHelper {
     public async Task<List<string>> GetProgIdsAsync() {
         if (await ClassFactory.CreateRequired<ISystemEventHelper>()
             .IsPublishEventActiveAsync(_type).ConfigureAwait(false)) {
-            var progIds = new List<string>();
-            return progIds;
+            return new List<string>();
         }
 
         var definitions = (await ClassFactory.CreateRequired<ICacheManager>()

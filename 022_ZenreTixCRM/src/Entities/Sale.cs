@@ -1788,8 +1788,7 @@ namespace ZenreTix.CRM.Entities
 
         public static Sale FromSaleRow(SaleRow row)
         {
-            Sale retVal = new Sale(row, null);
-            return retVal;
+            return new Sale(row, null);
         }
 
         /// <summary>
@@ -1797,8 +1796,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         public static Sale FromSaleRow(SaleRow row, SaleIdxBase idx)
         {
-            Sale retVal = new Sale(row, idx);
-            return retVal;
+            return new Sale(row, idx);
         }
         #region WorkInProgress
         private ActivityLinksHelper _linksHelper;

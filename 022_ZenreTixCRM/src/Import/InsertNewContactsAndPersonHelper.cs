@@ -562,86 +562,72 @@ namespace ZenreTix.CRM.Import
 
         private IEnumerable<object[]> GetPersontChatRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("chat", "email_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("chat", "email_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersontInternetPhoneRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("internetphone", "email_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("internetphone", "email_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonEMailRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("email", "email_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("email", "email_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonPrivatePhoneRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("privatephone", "phone_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("privatephone", "phone_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonMobilePhoneRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("mobilephone", "phone_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("mobilephone", "phone_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonOfficePhoneRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("officephone", "phone_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("officephone", "phone_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonFaxRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("fax", "phone_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("fax", "phone_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonOtherRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("other", "phone_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("other", "phone_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonAddressRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("address", "address_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("address", "address_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonInfoRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("info", "text_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("info", "text_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonUdefSmallRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("udefsmall", "udpersonSmall_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("udefsmall", "udpersonSmall_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonUdefLargeRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("udeflarge", "udpersonLarge_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("udeflarge", "udpersonLarge_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonUrlRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("url", "url_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("url", "url_id", startId, table, _personInserted, _personLookup);
         }
 
         private IEnumerable<object[]> GetPersonInterestRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("interest", "personinterest_id", startId, table, _personInserted, _personLookup);
-            return rows;
+            return GetRelatedTableRows("interest", "personinterest_id", startId, table, _personInserted, _personLookup);
         }
 
         /// <summary>
@@ -675,62 +661,52 @@ namespace ZenreTix.CRM.Import
 
         private IEnumerable<object[]> GetContactInterestRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("interest", "contactinterest_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("interest", "contactinterest_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactEMailRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("email", "email_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("email", "email_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactPhoneRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("phone", "phone_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("phone", "phone_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactFaxRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("fax", "phone_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("fax", "phone_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactAddressRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("address", "address_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("address", "address_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactPostalAddressRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("postaladdress", "address_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("postaladdress", "address_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactInfoRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("info", "text_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("info", "text_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactUdefSmallRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("udefsmall", "udcontactSmall_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("udefsmall", "udcontactSmall_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactUdefLargeRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("udeflarge", "udcontactLarge_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("udeflarge", "udcontactLarge_id", startId, table, _contactInserted, _contactLookup);
         }
 
         private IEnumerable<object[]> GetContactUrlRows(int startId, SoTable table)
         {
-            var rows = GetRelatedTableRows("url", "url_id", startId, table, _contactInserted, _contactLookup);
-            return rows;
+            return GetRelatedTableRows("url", "url_id", startId, table, _contactInserted, _contactLookup);
         }
 
         /// <summary>

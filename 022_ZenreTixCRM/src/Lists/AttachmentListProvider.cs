@@ -57,8 +57,7 @@ namespace ZenreTix.CRM.Lists
       string descriptionString = Util.ParameterBuilder.Format(Environment.NewLine, attName,attSize);
 
       // The rank is lastRank plus one, so items are numbered in read order.
-      SoListItem item = new SoListItem(attId, attName, descriptionString, ++lastRank, false, string.Empty, 0, string.Empty, string.Empty, string.Empty, "");
-      return item;
+      return new SoListItem(attId, attName, descriptionString, ++lastRank, false, string.Empty, 0, string.Empty, string.Empty, string.Empty, "");
     }
 
     /// <summary>

@@ -90,8 +90,7 @@ namespace ZenreTix.CRM.Lists
         argument = "IsFavorite";
       }
 
-      SoListItem item = new SoListItem(sorPublishId, name, string.Empty, ++lastRank, false, string.Empty, 0, string.Empty, string.Empty, argument, "");
-      return item;
+      return new SoListItem(sorPublishId, name, string.Empty, ++lastRank, false, string.Empty, 0, string.Empty, string.Empty, argument, "");
     }
 
     protected override TableInfo TableInfo

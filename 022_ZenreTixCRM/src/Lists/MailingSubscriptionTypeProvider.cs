@@ -50,8 +50,7 @@ namespace ZenreTix.CRM.Lists
         private ISoListItem MakeListItem(int id, string name, string tooltip, int rank, short deleted)
         {
             // A rank above short.MaxValue would overflow when cast to short.
-            SoListItem item = new SoListItem(id, name, tooltip, (short)rank, deleted != 0, ProviderName, 0, string.Empty, string.Empty, string.Empty, string.Empty);
-            return item;
+            return new SoListItem(id, name, tooltip, (short)rank, deleted != 0, ProviderName, 0, string.Empty, string.Empty, string.Empty, string.Empty);
         }
     }
 }

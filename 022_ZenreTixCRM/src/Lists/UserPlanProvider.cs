@@ -72,8 +72,7 @@ namespace ZenreTix.CRM.Lists
             var tooltip = reader.GetString(_license.Tooltip);
             // The license id is the item id and the module name goes in the extra-info slot; rank
             // is passed before the increment.
-            SoListItem item = new SoListItem(context, desc, tooltip, lastRank++, bold, string.Empty, 0, nameTemplate, string.Empty, reader.GetString(_license.ModuleName), "");
-            return item;
+            return new SoListItem(context, desc, tooltip, lastRank++, bold, string.Empty, 0, nameTemplate, string.Empty, reader.GetString(_license.ModuleName), "");
         }
 
         protected override TableInfo TableInfo

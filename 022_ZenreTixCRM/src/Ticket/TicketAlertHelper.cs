@@ -149,8 +149,7 @@ namespace ZenreTix.CRM.Ticket
         private async Task<int> GetTicketAlertTimeoutAsync(int priority, short alertLevel, CancellationToken cancellationToken)
         {
             // Reads the configured timeout, in minutes, for this priority and alert level.
-            int timeout = await S.NewSelect<TicketAlertTableInfo>(x => x.Priority.Equal(priority).And(x.AlertLevel.Equal(alertLevel))).ExecuteScalarAsync<int>(t => t.AlertTimeout, cancellationToken);
-            return timeout;
+            return await S.NewSelect<TicketAlertTableInfo>(x => x.Priority.Equal(priority).And(x.AlertLevel.Equal(alertLevel))).ExecuteScalarAsync<int>(t => t.AlertTimeout, cancellationToken);
         }
     }
 }

@@ -607,8 +607,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		public static bool ConvertShortToBool(short value)
 		{
 			// Only positive values are true; zero and negatives are false.
-			bool convert = value > 0;
-			return convert;
+			return value > 0;
 		}
 
 		/// <summary>

@@ -10,8 +10,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public static CategorizationStatusResponse GetTrainingStatus()
         {
             var helper = new HugoAIHelper();
-            var response = helper.GetMLModelStatus();
-            return response;
+            return helper.GetMLModelStatus();
         }
     }
 }

@@ -13,8 +13,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             var categorizationItem = ClassFactory.Create<CategoryGuessing>().GetCategorizationRequestItem(ticketId);
             var helper = new HugoAIHelper();
-            var guessedCategory = helper.GuessCategory(categorizationItem);
-            return guessedCategory;
+            return helper.GuessCategory(categorizationItem);
         }
 
         public static string TrainCategoryGuesser(int selectionId, int maxItems, int maxTextLength)

@@ -1038,8 +1038,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var search = new ChatTopicUserRow.CustomSearch();
             search.Restriction = search.TableInfo.UserId.Equal(ejId)
                 .And(search.TableInfo.TopicId.Equal(chatTopicId));
-            var row = ChatTopicUserRow.GetFromCustomSearch(search);
-            return row;
+            return ChatTopicUserRow.GetFromCustomSearch(search);
         }
 
         internal static ChatTopicAgent GetChatTopicUserAgent(int chatTopicId, string usernameOrId)

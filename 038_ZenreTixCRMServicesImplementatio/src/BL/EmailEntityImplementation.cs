@@ -3369,8 +3369,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 			if (calendar != null && calendar.Events != null && (calendar.Events.Count == 1))
 			{
 				string uid = calendar.Events.First().Uid;
-				int appointmentId = AppointmentUtility.GetAppointmentIdFromUID(uid);
-				return appointmentId;
+				return AppointmentUtility.GetAppointmentIdFromUID(uid);
 			}
 
 			return 0;

@@ -294,8 +294,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (erpConnectionId <= 0)
                 return new StringDictionary();
             var rows = ConnectionConfigFieldRows.GetFromIdxErpConnectionId(erpConnectionId);
-            var result = StringDictionary.FromDictionary(rows.ToArray().ToDictionary(r => r.FieldKey, r => r.FieldValue));
-            return result;
+            return StringDictionary.FromDictionary(rows.ToArray().ToDictionary(r => r.FieldKey, r => r.FieldValue));
         }
 
         public static string[] ToggleErpConnectionActive(int erpConnectionId)
@@ -398,8 +397,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public static bool SupportsAdvancedSearch(int erpConnectionId, ErpActorType erpActorType)
         {
             var handler = ErpConnectionHandlerFacade.OpenConnection(erpConnectionId);
-            var supportAdvancedSearch = handler.SupportsAdvancedSearch(erpActorType);
-            return supportAdvancedSearch;
+            return handler.SupportsAdvancedSearch(erpActorType);
         }
 
         #endregion

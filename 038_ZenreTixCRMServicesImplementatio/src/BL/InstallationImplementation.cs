@@ -374,8 +374,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var linkCount = GetNumberUserAssigned();
             if (linkCount == 0)
                 throw new KeyNotFoundException("USER license links not found!");
-            var result = $"{linkCount} User license links detected.";
-            return result;
+            return $"{linkCount} User license links detected.";
         }
     }
 }

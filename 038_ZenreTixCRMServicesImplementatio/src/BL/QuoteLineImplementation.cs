@@ -203,8 +203,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
         public static QuoteLine[]? GetQuoteLines(int quoteAlternativeId)
         {
-            var quoteData = QuoteCarrierUtility.QuoteLineRowsToCarrier(QuoteLineRows.GetFromIdxQuoteAlternativeId(quoteAlternativeId));
-            return quoteData;
+            return QuoteCarrierUtility.QuoteLineRowsToCarrier(QuoteLineRows.GetFromIdxQuoteAlternativeId(quoteAlternativeId));
         }
 
         public static ProductExtraDataField[] GetExtraInfo(string quoteLineExtraData)

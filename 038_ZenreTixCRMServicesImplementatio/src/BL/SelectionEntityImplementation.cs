@@ -548,8 +548,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 return null;
 
             var svc = new ArchiveAgentLocal();
-            var columns = svc.GetArchiveListByColumns2("ShadowSelection", select, "", $"selectionId eq {selectionId}", "", 0, int.MaxValue);
-            return columns;
+            return svc.GetArchiveListByColumns2("ShadowSelection", select, "", $"selectionId eq {selectionId}", "", 0, int.MaxValue);
         }
 
         /// <summary>
@@ -1634,8 +1633,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         public int AddContactSelectionMembersFromSearch(int selectionId, string storageKey)
         {
             // Unlike the other adds, the last argument is true here.
-            int count = _contactPersonSelection.AddContactSelectionMembersFromArchiveRows(selectionId, _contactPersonSelection.GetSelectionMembersFromSearch(storageKey), false, true);
-            return count;
+            return _contactPersonSelection.AddContactSelectionMembersFromArchiveRows(selectionId, _contactPersonSelection.GetSelectionMembersFromSearch(storageKey), false, true);
         }
 
         /// <summary>
@@ -1706,8 +1704,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>The number of selectionmembers added</returns>
         public int AddSelectionMembersFromSearch(int selectionId, string storageKey)
         {
-            int count = _genericSelection.AddSelectionMembersFromSearch(selectionId, storageKey);
-            return count;
+            return _genericSelection.AddSelectionMembersFromSearch(selectionId, storageKey);
         }
 
         /// <summary>
@@ -1718,8 +1715,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// <returns>The number of selectionmembers removed</returns>
         public int RemoveSelectionMembersFromSearch(int selectionId, string storageKey)
         {
-            int count = _genericSelection.RemoveSelectionMembersFromSearch(selectionId, storageKey);
-            return count;
+            return _genericSelection.RemoveSelectionMembersFromSearch(selectionId, storageKey);
         }
 
         /// <summary>

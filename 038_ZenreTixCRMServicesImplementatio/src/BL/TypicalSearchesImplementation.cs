@@ -30,8 +30,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 .Where(r => r.ToLowerInvariant().EndsWith("typicalsearch.json")).ToArray();
             string[] nonDefaultSearches = GetTypicalSearchFiles();
 
-            int numberOfSteps = jsonTypicalSearches.Length + nonDefaultSearches.Length;
-            return numberOfSteps;
+            return jsonTypicalSearches.Length + nonDefaultSearches.Length;
         }
 
         public static string UpdateTypicalSearch(TypicalSearches searches)

@@ -27,8 +27,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         /// <returns>A ECRMSecurityHelper instance you need to call EndOverrideSecurity on when done.</returns>
         public static ECRMSecurityHelper BeginOverrideSecurity()
         {
-            var instance = new ECRMSecurityHelper();
-            return instance;
+            return new ECRMSecurityHelper();
         }
 
         /// <summary>

@@ -19,8 +19,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.CriteriaInformation GetCriteriaInformation(string storageType, string providerName, string storageKey, string[] staticColumns)
         {
             ZenreTix.CRM.Services.CriteriaInformation base_result = this.InnerAgent.GetCriteriaInformation(storageType, providerName, storageKey, staticColumns);
-            ZenreTix.Services85.CriteriaInformation result = ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -30,8 +29,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.CriteriaInformation GetCriteriaInformationWithContext(string storageType, string providerName, string storageKey, string[] staticColumns, string context)
         {
             ZenreTix.CRM.Services.CriteriaInformation base_result = this.InnerAgent.GetCriteriaInformationWithContext(storageType, providerName, storageKey, staticColumns, context);
-            ZenreTix.Services85.CriteriaInformation result = ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -62,8 +60,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.Services.CriteriaInformation base_result = this.InnerAgent.SaveRestrictionsAndGetCriteriaInformation(storageType, providerName, storageKey, mapped_restrictions, staticColumns);
-            ZenreTix.Services85.CriteriaInformation result = ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -73,8 +70,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.FindResults Find(string storageType, string providerName, string storageKey, int pageSize, int pageNumber)
         {
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.Find(storageType, providerName, storageKey, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -85,8 +81,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictions(mapped_restrictions, providerName, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -97,8 +92,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictionsColumns(mapped_restrictions, providerName, desiredColumns, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -107,8 +101,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public string[] GetAvailableRestrictionColumns(string storageType, string providerName)
         {
-            string[] result = this.InnerAgent.GetAvailableRestrictionColumns(storageType, providerName);
-            return result;
+            return this.InnerAgent.GetAvailableRestrictionColumns(storageType, providerName);
         }
 
         /// <summary>
@@ -118,8 +111,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.CriteriaInformation GetSpecifiedCriteriaInformationWithDefaults(string storageType, string providerName, string storageKey, string[] desiredColumnNames, string[] staticColumns)
         {
             ZenreTix.CRM.Services.CriteriaInformation base_result = this.InnerAgent.GetSpecifiedCriteriaInformationWithDefaults(storageType, providerName, storageKey, desiredColumnNames, staticColumns);
-            ZenreTix.Services85.CriteriaInformation result = ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -129,8 +121,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.CriteriaInformation GetSpecifiedCriteriaInformationWithDefaultsWithContext(string storageType, string providerName, string storageKey, string[] desiredColumnNames, string[] staticColumns, string context)
         {
             ZenreTix.CRM.Services.CriteriaInformation base_result = this.InnerAgent.GetSpecifiedCriteriaInformationWithDefaultsWithContext(storageType, providerName, storageKey, desiredColumnNames, staticColumns, context);
-            ZenreTix.Services85.CriteriaInformation result = ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -143,8 +134,7 @@ namespace ZenreTix.Services85
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictionsColumnsOrderBy(mapped_restrictions, providerName, desiredColumns, mapped_orderBy, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
         
         /// <summary>
@@ -153,8 +143,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ArchiveColumnInfo[] GetDefaultDesiredColumns(string storageType, string providerName, string storageKey)
         {
             ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumns(storageType, providerName, storageKey);
-            ZenreTix.Services85.ArchiveColumnInfo[] result = ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -163,8 +152,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ArchiveOrderByInfo[] GetDefaultOrderBy(string storageType, string providerName, string storageKey)
         {
             ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] base_result = this.InnerAgent.GetDefaultOrderBy(storageType, providerName, storageKey);
-            ZenreTix.Services85.ArchiveOrderByInfo[] result = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -176,8 +164,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] base_result = this.InnerAgent.PopulateRestrictions(providerName, mapped_restrictions);
-            ZenreTix.Services85.ArchiveRestrictionInfo[] result = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -187,8 +174,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restrictions);
             ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumnsFromRestrictions(providerName, mapped_restrictions);
-            ZenreTix.Services85.ArchiveColumnInfo[] result = ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -197,8 +183,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ArchiveOrderByInfo[] GetDefaultOrderByFromDesiredColumns(string providerName, string[] desiredColumns)
         {
             ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] base_result = this.InnerAgent.GetDefaultOrderByFromDesiredColumns(providerName, desiredColumns);
-            ZenreTix.Services85.ArchiveOrderByInfo[] result = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.ToServices85(base_result);
         }
         
         /// <summary>
@@ -209,8 +194,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindOrderBy(storageType, providerName, storageKey, pageSize, pageNumber, mapped_orderBy);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -222,8 +206,7 @@ namespace ZenreTix.Services85
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_extraRestrictions = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(extraRestrictions);
             ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindWithExtraRestrictions(storageType, providerName, storageKey, mapped_extraRestrictions, mapped_orderBy, desiredColumns, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -234,8 +217,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo[] mapped_orderBy = ZenreTix.Services85.Converters.ArchiveOrderByInfoConverter.FromServices85(orderBy);
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindWithColumns(storageType, providerName, storageKey, desiredColumns, pageSize, pageNumber, mapped_orderBy);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -262,8 +244,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.CriteriaInformation SaveRestrictionsAndGetCriteriaInformation2(string storageType, string providerName, string storageKey, string restrictions, string staticColumns)
         {
             ZenreTix.CRM.Services.CriteriaInformation base_result = this.InnerAgent.SaveRestrictionsAndGetCriteriaInformation2(storageType, providerName, storageKey, restrictions, staticColumns);
-            ZenreTix.Services85.CriteriaInformation result = ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.CriteriaInformationConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -272,8 +253,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.FindResults FindFromRestrictions2(string restrictions, string providerName, int pageSize, int pageNumber)
         {
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictions2(restrictions, providerName, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -282,8 +262,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.FindResults FindFromRestrictionsColumns2(string restrictions, string providerName, string desiredColumns, int pageSize, int pageNumber)
         {
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictionsColumns2(restrictions, providerName, desiredColumns, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -293,8 +272,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.FindResults FindFromRestrictionsColumnsOrderBy2(string restrictions, string providerName, string desiredColumns, string orderBy, int pageSize, int pageNumber)
         {
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindFromRestrictionsColumnsOrderBy2(restrictions, providerName, desiredColumns, orderBy, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -304,8 +282,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ArchiveColumnInfo[] GetDefaultDesiredColumnsFromRestrictions2(string providerName, string restrictions)
         {
             ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo[] base_result = this.InnerAgent.GetDefaultDesiredColumnsFromRestrictions2(providerName, restrictions);
-            ZenreTix.Services85.ArchiveColumnInfo[] result = ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ArchiveColumnInfoConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -314,8 +291,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.FindResults FindOrderBy2(string storageType, string providerName, string storageKey, int pageSize, int pageNumber, string orderBy)
         {
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindOrderBy2(storageType, providerName, storageKey, pageSize, pageNumber, orderBy);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -325,8 +301,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.FindResults FindWithExtraRestrictions2(string storageType, string providerName, string storageKey, string extraRestrictions, string orderBy, string desiredColumns, int pageSize, int pageNumber)
         {
             ZenreTix.CRM.Services.FindResults base_result = this.InnerAgent.FindWithExtraRestrictions2(storageType, providerName, storageKey, extraRestrictions, orderBy, desiredColumns, pageSize, pageNumber);
-            ZenreTix.Services85.FindResults result = ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.FindResultsConverter.ToServices85(base_result);
         }
     }
 }

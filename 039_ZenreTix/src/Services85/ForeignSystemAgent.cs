@@ -17,8 +17,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignAppEntity CreateDefaultForeignAppEntity()
         {
             ZenreTix.CRM.Services.ForeignAppEntity base_result = this.InnerAgent.CreateDefaultForeignAppEntity();
-            ZenreTix.Services85.ForeignAppEntity result = ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -30,8 +29,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.Services.ForeignAppEntity mapped_foreignAppEntity = ZenreTix.Services85.Converters.ForeignAppEntityConverter.FromServices85(foreignAppEntity);
             ZenreTix.CRM.Services.ForeignAppEntity base_result = this.InnerAgent.SaveForeignAppEntity(mapped_foreignAppEntity);
-            ZenreTix.Services85.ForeignAppEntity result = ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -45,8 +43,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignAppEntity GetForeignAppEntity(int foreignAppEntityId)
         {
             ZenreTix.CRM.Services.ForeignAppEntity base_result = this.InnerAgent.GetForeignAppEntity(foreignAppEntityId);
-            ZenreTix.Services85.ForeignAppEntity result = ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -55,8 +52,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignAppEntity GetAppByName(string applicationName)
         {
             ZenreTix.CRM.Services.ForeignAppEntity base_result = this.InnerAgent.GetAppByName(applicationName);
-            ZenreTix.Services85.ForeignAppEntity result = ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignAppEntityConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -65,15 +61,13 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignDevice[] GetApplicationDevices(string applicationName)
         {
             ZenreTix.CRM.Services.ForeignDevice[] base_result = this.InnerAgent.GetApplicationDevices(applicationName);
-            ZenreTix.Services85.ForeignDevice[] result = ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
         }
 
         public ZenreTix.Services85.ForeignDevice GetDeviceByName(string applicationName, string deviceName)
         {
             ZenreTix.CRM.Services.ForeignDevice base_result = this.InnerAgent.GetDeviceByName(applicationName, deviceName);
-            ZenreTix.Services85.ForeignDevice result = ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -82,8 +76,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignDevice GetDeviceByIdentifier(string applicationName, string deviceName, string deviceIdentifier)
         {
             ZenreTix.CRM.Services.ForeignDevice base_result = this.InnerAgent.GetDeviceByIdentifier(applicationName, deviceName, deviceIdentifier);
-            ZenreTix.Services85.ForeignDevice result = ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -92,8 +85,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignDevice AddDeviceByIdentifier(string applicationName, string deviceName, string deviceIdentifier)
         {
             ZenreTix.CRM.Services.ForeignDevice base_result = this.InnerAgent.AddDeviceByIdentifier(applicationName, deviceName, deviceIdentifier);
-            ZenreTix.Services85.ForeignDevice result = ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -104,8 +96,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.Services.ForeignDevice mapped_foreignDevice = ZenreTix.Services85.Converters.ForeignDeviceConverter.FromServices85(foreignDevice);
             ZenreTix.CRM.Services.ForeignDevice base_result = this.InnerAgent.SaveDeviceByIdentifier(applicationName, deviceName, deviceIdentifier, mapped_foreignDevice);
-            ZenreTix.Services85.ForeignDevice result = ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -122,8 +113,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignKey GetKey(string applicationName, string deviceName, string keyName, string tableName, int recordId)
         {
             ZenreTix.CRM.Services.ForeignKey base_result = this.InnerAgent.GetKey(applicationName, deviceName, keyName, tableName, recordId);
-            ZenreTix.Services85.ForeignKey result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -131,8 +121,7 @@ namespace ZenreTix.Services85
         /// </summary>
         public string GetKeyValue(string applicationName, string deviceName, string keyName, string tableName, int recordId)
         {
-            string result = this.InnerAgent.GetKeyValue(applicationName, deviceName, keyName, tableName, recordId);
-            return result;
+            return this.InnerAgent.GetKeyValue(applicationName, deviceName, keyName, tableName, recordId);
         }
 
         /// <summary>
@@ -141,14 +130,12 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignKey GetKeyOnDeviceIdentifier(string applicationName, string deviceName, string deviceIdentifier, string keyName, string tableName, int recordId)
         {
             ZenreTix.CRM.Services.ForeignKey base_result = this.InnerAgent.GetKeyOnDeviceIdentifier(applicationName, deviceName, deviceIdentifier, keyName, tableName, recordId);
-            ZenreTix.Services85.ForeignKey result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         public string GetKeyValueOnDeviceIdentifier(string applicationName, string deviceName, string deviceIdentifier, string keyName, string tableName, int recordId)
         {
-            string result = this.InnerAgent.GetKeyValueOnDeviceIdentifier(applicationName, deviceName, deviceIdentifier, keyName, tableName, recordId);
-            return result;
+            return this.InnerAgent.GetKeyValueOnDeviceIdentifier(applicationName, deviceName, deviceIdentifier, keyName, tableName, recordId);
         }
         
         /// <summary>
@@ -159,8 +146,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.Services.ForeignKey mapped_foreignKey = ZenreTix.Services85.Converters.ForeignKeyConverter.FromServices85(foreignKey);
             ZenreTix.CRM.Services.ForeignKey base_result = this.InnerAgent.AddForeignKey(mapped_foreignKey, applicationName, deviceName, deviceIdentifier);
-            ZenreTix.Services85.ForeignKey result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -170,8 +156,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.Services.ForeignKey mapped_foreignKey = ZenreTix.Services85.Converters.ForeignKeyConverter.FromServices85(foreignKey);
             ZenreTix.CRM.Services.ForeignKey base_result = this.InnerAgent.SaveForeignKey(mapped_foreignKey, applicationName, deviceName, deviceIdentifier);
-            ZenreTix.Services85.ForeignKey result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -189,8 +174,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignKey GetKeyByValue(string applicationName, string deviceName, string keyName, string keyValue, string tableName)
         {
             ZenreTix.CRM.Services.ForeignKey base_result = this.InnerAgent.GetKeyByValue(applicationName, deviceName, keyName, keyValue, tableName);
-            ZenreTix.Services85.ForeignKey result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -199,15 +183,13 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignKey GetKeyByValueAndIdentifier(string applicationName, string deviceName, string deviceIdentifier, string keyName, string keyValue, string tableName)
         {
             ZenreTix.CRM.Services.ForeignKey base_result = this.InnerAgent.GetKeyByValueAndIdentifier(applicationName, deviceName, deviceIdentifier, keyName, keyValue, tableName);
-            ZenreTix.Services85.ForeignKey result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         public ZenreTix.Services85.ForeignDevice GetForeignDevice(int foreignDeviceId)
         {
             ZenreTix.CRM.Services.ForeignDevice base_result = this.InnerAgent.GetForeignDevice(foreignDeviceId);
-            ZenreTix.Services85.ForeignDevice result = ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -218,8 +200,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.Services.ForeignDevice mapped_foreignDevice = ZenreTix.Services85.Converters.ForeignDeviceConverter.FromServices85(foreignDevice);
             ZenreTix.CRM.Services.ForeignDevice base_result = this.InnerAgent.SaveForeignDevice(mapped_foreignDevice, applicationName);
-            ZenreTix.Services85.ForeignDevice result = ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignDeviceConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -249,36 +230,31 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.ForeignKey[] GetDeviceKeys(string applicationName, string deviceName)
         {
             ZenreTix.CRM.Services.ForeignKey[] base_result = this.InnerAgent.GetDeviceKeys(applicationName, deviceName);
-            ZenreTix.Services85.ForeignKey[] result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         public ZenreTix.Services85.ForeignKey[] GetApplicationKeys(string applicationName)
         {
             ZenreTix.CRM.Services.ForeignKey[] base_result = this.InnerAgent.GetApplicationKeys(applicationName);
-            ZenreTix.Services85.ForeignKey[] result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         public ZenreTix.Services85.ForeignKey[] GetDeviceKeysOnDeviceIdentifier(string applicationName, string deviceName, string deviceIdentifier)
         {
             ZenreTix.CRM.Services.ForeignKey[] base_result = this.InnerAgent.GetDeviceKeysOnDeviceIdentifier(applicationName, deviceName, deviceIdentifier);
-            ZenreTix.Services85.ForeignKey[] result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         public ZenreTix.Services85.ForeignKey[] GetDeviceKeysOnDeviceIdentifierTable(string applicationName, string deviceName, string deviceIdentifier, string tableName)
         {
             ZenreTix.CRM.Services.ForeignKey[] base_result = this.InnerAgent.GetDeviceKeysOnDeviceIdentifierTable(applicationName, deviceName, deviceIdentifier, tableName);
-            ZenreTix.Services85.ForeignKey[] result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
 
         public ZenreTix.Services85.ForeignKey[] GetDeviceKeysOnDeviceIdentifierTableRecordId(string applicationName, string deviceName, string deviceIdentifier, string tableName, int recordId)
         {
             ZenreTix.CRM.Services.ForeignKey[] base_result = this.InnerAgent.GetDeviceKeysOnDeviceIdentifierTableRecordId(applicationName, deviceName, deviceIdentifier, tableName, recordId);
-            ZenreTix.Services85.ForeignKey[] result = ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ForeignKeyConverter.ToServices85(base_result);
         }
     }
 }

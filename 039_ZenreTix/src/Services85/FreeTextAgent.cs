@@ -49,8 +49,7 @@ namespace ZenreTix.Services85
 
         public string[] GetStopWordList()
         {
-            string[] result = this.InnerAgent.GetStopWordList();
-            return result;
+            return this.InnerAgent.GetStopWordList();
         }
 
         /// <summary>
@@ -72,8 +71,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.MDOListItem[] GetSuggestedStopWords(int countWords)
         {
             ZenreTix.CRM.Services.MDOListItem[] base_result = this.InnerAgent.GetSuggestedStopWords(countWords);
-            ZenreTix.Services85.MDOListItem[] result = ZenreTix.Services85.Converters.MDOListItemConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.MDOListItemConverter.ToServices85(base_result);
         }
         
         /// <summary>
@@ -83,8 +81,7 @@ namespace ZenreTix.Services85
         public ZenreTix.Services85.BatchTaskInfo RegenerateIndex(bool runAsBatch)
         {
             ZenreTix.CRM.Services.BatchTaskInfo base_result = this.InnerAgent.RegenerateIndex(runAsBatch);
-            ZenreTix.Services85.BatchTaskInfo result = ZenreTix.Services85.Converters.BatchTaskInfoConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.BatchTaskInfoConverter.ToServices85(base_result);
         }
     }
 }

@@ -17,8 +17,7 @@ namespace ZenreTix.Services85
         {
             ZenreTix.CRM.Services.ImportLine[] mapped_importLines = ZenreTix.Services85.Converters.ImportLineConverter.FromServices85(importLines);
             ZenreTix.CRM.Services.ImportLine[] base_result = this.InnerAgent.PreviewImport(mapped_importLines, columnDefinition, culture, context);
-            ZenreTix.Services85.ImportLine[] result = ZenreTix.Services85.Converters.ImportLineConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ImportLineConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -27,15 +26,13 @@ namespace ZenreTix.Services85
         public int[] SaveImport(ZenreTix.Services85.ImportLine[] importLines, string[] columnDefinition, bool createSelection, string culture, string context)
         {
             ZenreTix.CRM.Services.ImportLine[] mapped_importLines = ZenreTix.Services85.Converters.ImportLineConverter.FromServices85(importLines);
-            int[] result = this.InnerAgent.SaveImport(mapped_importLines, columnDefinition, createSelection, culture, context);
-            return result;
+            return this.InnerAgent.SaveImport(mapped_importLines, columnDefinition, createSelection, culture, context);
         }
 
         public ZenreTix.Services85.ImportLine CreateDefaultImportLine(int countColumns)
         {
             ZenreTix.CRM.Services.ImportLine base_result = this.InnerAgent.CreateDefaultImportLine(countColumns);
-            ZenreTix.Services85.ImportLine result = ZenreTix.Services85.Converters.ImportLineConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ImportLineConverter.ToServices85(base_result);
         }
 
         /// <summary>
@@ -47,8 +44,7 @@ namespace ZenreTix.Services85
             ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] mapped_restriction = ZenreTix.Services85.Converters.ArchiveRestrictionInfoConverter.FromServices85(restriction);
             ZenreTix.Data.ErpActorType mapped_erpActorType = ZenreTix.Services85.Converters.ErpActorTypeConverter.FromServices85(erpActorType);
             ZenreTix.CRM.Services.ImportErpData base_result = this.InnerAgent.CreateErpImportData(mapped_restriction, columns, connectionId, mapped_erpActorType);
-            ZenreTix.Services85.ImportErpData result = ZenreTix.Services85.Converters.ImportErpDataConverter.ToServices85(base_result);
-            return result;
+            return ZenreTix.Services85.Converters.ImportErpDataConverter.ToServices85(base_result);
         }
     }
 }

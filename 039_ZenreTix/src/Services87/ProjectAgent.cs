@@ -91,8 +91,7 @@ namespace ZenreTix.Services87
 		public int CreateNewEntry(DuplicateEntry duplicate)
 		{
 			// The id returned by the inner service is handed back unchanged.
-			int res = InnerAgent.CreateNewEntry( DuplicateEntryConverter.FromServices87(duplicate)  );
-return res;
+			return InnerAgent.CreateNewEntry( DuplicateEntryConverter.FromServices87(duplicate)  );
 		}
 		public void SetDuplicateRulesStatus(DuplicateRule[] rules)
 		{

@@ -80,8 +80,7 @@ namespace ZenreTix.Util
     {
         public static AsyncListProviderWrapper _CreateSearcher(string i_ListProviderName, string i_ExtraInfoForProvider, string i_SearchValue)
         {
-            AsyncListProviderWrapper wrapper = new AsyncListProviderWrapper(i_ListProviderName, i_ExtraInfoForProvider, i_SearchValue);
-            return wrapper;
+            return new AsyncListProviderWrapper(i_ListProviderName, i_ExtraInfoForProvider, i_SearchValue);
         }
 
     }

@@ -993,8 +993,7 @@ namespace ZenreTix.Util
             string subject = ev.Summary ?? "";
             subject = subjectPrefix + subject;
             string newBody = description ?? ev.Description ?? "";
-            var mailItem = CreateEmail(envelope, method, subject, newBody);
-            return mailItem;
+            return CreateEmail(envelope, method, subject, newBody);
         }
 
         public static MailItem CreateEmail(MailEnvelope envelope, CalMethod method, string subject, string description)

@@ -425,8 +425,7 @@ namespace ZenreTix.Services87.Converters
                 return null;
 
             // The model type is built through its constructor rather than by setting properties.
-            var target = new ZenreTix.CRM.Security.TableRight(source.Mask.FromServices87(), source.Reason);
-            return target;
+            return new ZenreTix.CRM.Security.TableRight(source.Mask.FromServices87(), source.Reason);
         }
 
         /// <summary>
@@ -481,8 +480,7 @@ namespace ZenreTix.Services87.Converters
 
             // The model FieldRight comes from RightsFactory instead of a constructor, so equal
             // mask and reason pairs may return a shared instance.
-            var target = RightsFactory.Get(source.Mask.FromServices87(), source.Reason);
-            return target;
+            return RightsFactory.Get(source.Mask.FromServices87(), source.Reason);
         }
 
         /// <summary>
@@ -539,8 +537,7 @@ namespace ZenreTix.Services87.Converters
             // Lookup ignores case and returns null instead of throwing when the name does not
             // resolve, so an unknown type name gives a property with no type.
             var type = source.FieldType == null ? null : Type.GetType(source.FieldType, false, true);
-            var target = new ZenreTix.CRM.Security.FieldProperty(source.FieldRight.FromServices87(), type, source.FieldLength);
-            return target;
+            return new ZenreTix.CRM.Security.FieldProperty(source.FieldRight.FromServices87(), type, source.FieldLength);
         }
 
         /// <summary>

@@ -150,8 +150,7 @@ namespace ZenreTix.Data.Private
       AppointmentClassification classification = new AppointmentClassification(appointment);
       Restriction appointmentCriteria = GetAppointmentCounterCriteria(cvSearch.TableInfo, classification);
 
-      CounterSet counters = RetrieveCounterSetFromDatabase(cvSearch, appointmentCriteria, appointment.ContactId, appointment.ProjectId);
-      return counters;
+      return RetrieveCounterSetFromDatabase(cvSearch, appointmentCriteria, appointment.ContactId, appointment.ProjectId);
     }
 
     private CounterSet RetrieveCounterSetFromDatabase(CounterValueRows.CustomSearch cvSearch, Restriction details, int contactId, int projectId)

@@ -28,8 +28,7 @@ namespace ZenreTix.Security.Principal {
         public SoAuthenticationType SoAuthenticationType { get => SoAuthenticationType.SoOidc; }
         public SecurityToken[] Source {
             get {
-                var result = _source;
-                return result;
+                return _source;
             }
         }
 
