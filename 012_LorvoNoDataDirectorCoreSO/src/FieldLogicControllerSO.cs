@@ -914,7 +914,7 @@ namespace LorvoNo.DataDirector.Core.SO
                     var select = TablesInfo.GetSelectionTableInfo();
                     query.ReturnFields.Add(select.SelectionId, select.Name);
                     // Seltype 0 restricts the search to static selections.
-                    query.Restriction = select.Name.Like(Search + "%").And(select.Seltype.Equal(S.Parameter(0)));
+                    query.Restriction = select.Name.Like(Search + "%").And(select.Seltype.Equal(S.Parameter((int)SelectionType.Static)));
                     query.OrderBy.SortOrder.Add(select.Name, OrderBySortType.Ascending);
                     query.AddIgnoreAutoSentryTableInfo(select);
                     break;

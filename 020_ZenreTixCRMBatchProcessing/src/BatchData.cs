@@ -292,7 +292,7 @@ namespace ZenreTix.CRM.BatchProcessing
                     var rs = new BinaryObjectLinkRows.CustomSearch();
                     rs.Restriction = rs.TableInfo.OwnerRecord.Equal(S.Parameter(id))
                                         .And(rs.TableInfo.OwnerTable.Equal(S.Parameter(owner)))
-                                        .And(rs.TableInfo.LinkType.Equal(S.Parameter(6)));
+                                        .And(rs.TableInfo.LinkType.Equal(S.Parameter((int)BlobLinkType.BatchTask)));
 
 
                     BinaryObjectLinkRows links = BinaryObjectLinkRows.GetFromCustomSearch(rs);

@@ -22,7 +22,7 @@ namespace ZenreTix.Utilities.Verifiers
         /// <summary>
         /// Principals of this associate type count as a failed explicit login.
         /// </summary>
-        private const AssociateType RejectedAssociateType = (AssociateType)7;
+        private const AssociateType RejectedAssociateType = AssociateType.Anonymous;
 
         public ConnectionVerifier()
             : base()

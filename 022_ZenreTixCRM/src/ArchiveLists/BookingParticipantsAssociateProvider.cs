@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
                 // Get Attendees base on the registration
                 RootQuery.Query.JoinRestriction.InnerJoin(assoc.AssociateId.Equal(_appntInfo.AssociateId),
-                    assoc.Type.Equal(S.Parameter(0)));
+                    assoc.Type.Equal(S.Parameter((int)AssociateType.Employee)));
 
                 RootQuery.Query.JoinRestriction.InnerJoin(_appntInfo.MotherId.Equal(appntInfoWithNewAlias.MotherId));
 

@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.ArchiveLists
         protected override void InnerModifyQuery()
         {
             base.InnerModifyQuery();
-            RootQuery.Query.RestrictionAnd(AppointmentInfo.Status.Equal(S.Parameter(13)));
+            RootQuery.Query.RestrictionAnd(AppointmentInfo.Status.Equal(S.Parameter((int)AppointmentStatus.AssignmentDeclined)));
         }
 
         protected override void InnerPopulateRowFromReader(SoDataReader reader, ArchiveRow row)

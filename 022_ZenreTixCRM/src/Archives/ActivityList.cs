@@ -406,7 +406,7 @@ namespace ZenreTix.CRM.Archives
                 // Timestamped appointments have the same mother id as the appointment that created them
                 sel.Restriction = _a.AssociateId.UnEqual(S.Parameter(0))
                     .And(_a.MotherId.Equal(S.Parameter(0)).Or(_a.MotherId.Equal(_a.AppointmentId)))
-                    .And(_a.Type.In(S.Parameter(1), S.Parameter(2)));
+                    .And(_a.Type.In(S.Parameter((int)AppointmentType.inDiary), S.Parameter((int)AppointmentType.inChecklist)));
 
                 // Adds restrictions if any
                 sel.Restriction = ParseRestriction(sel.Restriction);
@@ -466,7 +466,7 @@ namespace ZenreTix.CRM.Archives
                 // only one of the two parts.
                 sel.Restriction = _a.AssociateId.Equal(S.Parameter(0))
                     .And(_a.Status.LessThan(S.Parameter(4)))
-                    .And(_a.Type.In(S.Parameter(1), S.Parameter(2)));
+                    .And(_a.Type.In(S.Parameter((int)AppointmentType.inDiary), S.Parameter((int)AppointmentType.inChecklist)));
 
                 // Adds restrictions if any
                 sel.Restriction = ParseRestriction(sel.Restriction);
@@ -524,7 +524,7 @@ namespace ZenreTix.CRM.Archives
                 docSelect.JoinRestriction.LeftOuterJoin(_assRegistered.PersonId.Equal(_personRegistered.PersonId));
 
                 // Only these appointment types are treated as document entries.
-                docSelect.Restriction = _a.Type.In(S.Parameter(4), S.Parameter(5), S.Parameter(8), S.Parameter(9));
+                docSelect.Restriction = _a.Type.In(S.Parameter((int)AppointmentType.Document), S.Parameter((int)AppointmentType.SavedReport), S.Parameter((int)AppointmentType.MergeDraft), S.Parameter((int)AppointmentType.MergeFinal));
 
                 // Adds restrictions if any
                 docSelect.Restriction = ParseRestriction(docSelect.Restriction);

@@ -196,7 +196,7 @@ namespace ZenreTix.CRM.Cache
         {
             // Only associates indexed by person with Type 0 are listed. Associates without a
             // person record never appear, whatever their type.
-            var associates = _associatePersons.Values.Where(a => a.Record.Type == 0);
+            var associates = _associatePersons.Values.Where(a => a.Record.Type == AssociateType.Employee);
 
             if (!includeRetired)
                 associates = associates.Where(a => !a.IsRetired);

@@ -1574,7 +1574,7 @@ namespace ZenreTix.CRM.Entities
 					// E-mails, chat addresses and internet phones share one table and are told
 					// apart by Type 0, 1 and 2. The save hooks force each list's type back, so the
 					// lists do not mix.
-					query.Restriction = query.TableInfo.PersonId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.Type.Equal(S.Parameter(0)));
+					query.Restriction = query.TableInfo.PersonId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.Type.Equal(S.Parameter((int)EmailType.Email)));
 					query.OrderBy.Add(query.TableInfo.Rank);
 					_emails = await EmailRows.GetFromCustomSearchAsync(query, cancellationToken);
 				}
@@ -1598,7 +1598,7 @@ namespace ZenreTix.CRM.Entities
 				else
 				{
 					var query = new EmailRows.CustomSearch();
-					query.Restriction = query.TableInfo.PersonId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.Type.Equal(S.Parameter(1)));
+					query.Restriction = query.TableInfo.PersonId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.Type.Equal(S.Parameter((int)EmailType.ChatEmail)));
 					query.OrderBy.Add((query.TableInfo.Rank));
 					_chatEmails = await EmailRows.GetFromCustomSearchAsync(query, cancellationToken);
 				}
@@ -1648,7 +1648,7 @@ namespace ZenreTix.CRM.Entities
 				else
 				{
 					var query = new EmailRows.CustomSearch();
-					query.Restriction = query.TableInfo.PersonId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.Type.Equal(S.Parameter(2)));
+					query.Restriction = query.TableInfo.PersonId.Equal(S.Parameter(Row.PersonId)).And(query.TableInfo.Type.Equal(S.Parameter((int)EmailType.InternetPhone)));
 					query.OrderBy.Add((query.TableInfo.Rank));
 					_internetPhones = await EmailRows.GetFromCustomSearchAsync(query, cancellationToken);
 				}

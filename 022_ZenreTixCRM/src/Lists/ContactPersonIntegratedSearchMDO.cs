@@ -739,8 +739,8 @@ namespace ZenreTix.CRM.Lists
             if (SoPreference.GetBool("Functions", "SaintRankDuplicateContacts", false) && QuadaDor.GetCurrent().Saint)
             {
                 CounterValueTableInfo cvti = TablesInfo.GetCounterValueTableInfo();
-                Restriction joinRestriction = cvti.RecordType.Equal(S.Parameter(10)).And(
-                                              cvti.Direction.Equal(S.Parameter(3))).And(
+                Restriction joinRestriction = cvti.RecordType.Equal(S.Parameter((int)TaskType.SaintAll)).And(
+                                              cvti.Direction.Equal(S.Parameter((int)TaskDirection.SaintAll))).And(
                                               cvti.IntentId.Equal(S.Parameter(0)));
 
                 sql.JoinRestriction.LeftOuterJoin(contact.ContactId.Equal(cvti.ContactId), joinRestriction);

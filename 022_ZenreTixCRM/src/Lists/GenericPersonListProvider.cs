@@ -109,7 +109,7 @@ namespace ZenreTix.CRM.Lists
                                     ZenreTix.CRM.Rows.AssociateRows.CustomSearch search = new ZenreTix.CRM.Rows.AssociateRows.CustomSearch();
                                     // Only associates of type 0 that are not deleted are included;
                                     // a group filter is added unless the value is -2.
-                                    search.Restriction = search.TableInfo.Type.Equal(S.Parameter(0)).And(search.TableInfo.Deleted.Equal(S.Parameter(0)));
+                                    search.Restriction = search.TableInfo.Type.Equal(S.Parameter((int)AssociateType.Employee)).And(search.TableInfo.Deleted.Equal(S.Parameter(0)));
                                     if (keyValue[1] != "-2")
                                         search.RestrictionAnd(search.TableInfo.GroupIdx.Equal(S.Parameter(Convert.ToInt32(keyValue[1]))));
 

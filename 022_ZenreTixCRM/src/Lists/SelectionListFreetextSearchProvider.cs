@@ -188,7 +188,7 @@ namespace ZenreTix.CRM.Lists
             string address = string.Empty;
 
             // Any seltype other than 0 is labelled "dynamic", combined selections included.
-            string longTitle = reader.GetInt32(selecionTi.Seltype) == 0 ? "static" : "dynamic";
+            string longTitle = reader.GetInt32(selecionTi.Seltype) == (int)SelectionType.Static ? "static" : "dynamic";
 
             return new SoListItem(id, name, subtitle, (short)(lastRank + 1), favorite, icon, color, address, string.Empty, longTitle);
         }

@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Lists
         {
             var sel = S.NewSelect();
             sel.ReturnFields.Add(_extAppTableInfo.ExtAppId, _extAppTableInfo.Name, _groupLinkTableInfo.GroupId);
-            sel.RestrictionAnd(_extAppTableInfo.AppType.Equal(S.Parameter(4)));
+            sel.RestrictionAnd(_extAppTableInfo.AppType.Equal(S.Parameter((int)ApplicationType.URL)));
             // Inner join, so a panel with no group links is never listed.
             sel.JoinRestriction.InnerJoin(_extAppTableInfo.ExtAppId.Equal(_groupLinkTableInfo.ExtAppId));
             // Ordering by panel id is required: OnRead merges consecutive rows with the same id

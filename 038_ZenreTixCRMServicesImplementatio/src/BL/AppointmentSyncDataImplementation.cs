@@ -447,9 +447,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Filter out specific appointment statuses
             select.RestrictionAnd(
-                ati.Status.NotIn(S.Parameter(0), S.Parameter(4),
-                     S.Parameter(9), S.Parameter(10),
-                     S.Parameter(13)));
+                ati.Status.NotIn(S.Parameter((int)AppointmentStatus.UnknownOrPostIt), S.Parameter((int)AppointmentStatus.Hidden),
+                     S.Parameter((int)AppointmentStatus.BookingDeclined), S.Parameter((int)AppointmentStatus.BookingDeleted),
+                     S.Parameter((int)AppointmentStatus.AssignmentDeclined)));
 
             // Re-set join restrictions
             select.JoinRestriction.LeftOuterJoin(

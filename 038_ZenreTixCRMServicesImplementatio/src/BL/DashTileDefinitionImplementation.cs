@@ -223,13 +223,13 @@ public class DashTileDefinitionImplementation
         {
             switch (selectionType)
             {
-                case 0:
+                case (short)SelectionType.Static:
                     data.ProviderName = info.StaticProvider;
                     break;
-                case 2:
+                case (short)SelectionType.Combined:
                     data.ProviderName = info.CombinedProvider;
                     break;
-                case 1:
+                case (short)SelectionType.Dynamic:
                     data.ProviderName = info.DynamicProvider;
                     break;
                 default:

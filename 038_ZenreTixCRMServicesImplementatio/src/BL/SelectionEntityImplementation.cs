@@ -793,7 +793,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Seltype 0 (static) has no criteria to copy, so turning it into a conditional
             // selection is refused before anything is written.
-            if (originalSelection.Selection.Seltype == 0 && targetSelectionType == SelectionType.Conditional)
+            if (originalSelection.Selection.Seltype == (int)SelectionType.Static && targetSelectionType == SelectionType.Conditional)
             {
                 throw new SoIllegalOperationException("A dynamic selection cannot be created from a static selection");
             }
@@ -848,15 +848,15 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             }
 
             // do not need anymore selectionMemberOverView because static selection is created. Check happens other way around
-            if (useShadow && originalSelection.Selection.Row.Seltype == 1)
+            if (useShadow && originalSelection.Selection.Row.Seltype == (int)SelectionType.Conditional)
             {
                 targetSelectionType = SelectionType.Static;
             }
 
             // aren't we same Types of  Selections, then we want TO BE FIRST SAVED AS Static
-            if (originalSelection.Selection.Seltype == 0 || targetSelectionType == SelectionType.Static) // either original selection was static, or we are creating a new static selection
+            if (originalSelection.Selection.Seltype == (int)SelectionType.Static || targetSelectionType == SelectionType.Static) // either original selection was static, or we are creating a new static selection
             {
-                dataContainer.Selection.Seltype = 0;
+                dataContainer.Selection.Seltype = (short)SelectionType.Static;
                 dataContainer.Save();
                 if (copyMembers)
                 {
@@ -899,7 +899,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 dataContainer.Save();
                 // Only a conditional copy with copyMembers gets the criteria groups. Without
                 // copyMembers the new conditional selection has no criteria.
-                if (dataContainer.Selection.Seltype == 1 & copyMembers)
+                if (dataContainer.Selection.Seltype == (int)SelectionType.Conditional & copyMembers)
                 {
                     // copy dynamic criteria group
                     ArchiveRestrictionGroup[] criteriaGroups = GetDynamicSelectionCriteriaGroups(originalSelection.Selection.SelectionId);
@@ -1730,9 +1730,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // "selection=<id>".
             SelectionRow selectionRow = SelectionRow.GetFromIdxSelectionId(selectionId);
             short tableNumber = selectionRow.TargetTableNumber;
-            if (selectionRow.IsNew || selectionRow.Seltype != 1)
+            if (selectionRow.IsNew || selectionRow.Seltype != (int)SelectionType.Conditional)
                 return null;
-            if (selectionRow.Seltype == 0) // not conditional
+            if (selectionRow.Seltype == (int)SelectionType.Static) // not conditional
                 return null;
             if (selectionRow.Seltype == (int)SelectionType.Complex)
                 return null;
@@ -1766,10 +1766,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             SelectionRow selectionRow = SelectionRow.GetFromIdxSelectionId(selectionId);
             short tableNumber = selectionRow.TargetTableNumber;
-            if (selectionRow.IsNew || selectionRow.Seltype != 1)
+            if (selectionRow.IsNew || selectionRow.Seltype != (int)SelectionType.Conditional)
                 return null;
 
-            if (selectionRow.Seltype == 0) // not conditional
+            if (selectionRow.Seltype == (int)SelectionType.Static) // not conditional
                 return null;
             if (selectionRow.Seltype == (int) SelectionType.Complex)
                 return null;
@@ -2040,7 +2040,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 selectionDataContainer.Selection.Name = selectionName;
                 selectionDataContainer.VisibleForHelper.VisibleFor = Visibility.Associate;
                 selectionDataContainer.VisibleForHelper.AssociateId = SoContext.CurrentPrincipal.AssociateId;
-                selectionDataContainer.Selection.Seltype = 0; // Static
+                selectionDataContainer.Selection.Seltype = (short)SelectionType.Static;
                 selectionDataContainer.Selection.SystemType = SelectionSystemType.TemporaryShortTermStatic;
                 return selectionDataContainer;
             }
@@ -2092,7 +2092,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             SelectionRow row = sedc.MainRow;
             SelectionTableInfo tInfo = row.SelectionTableInfo;
 
-            if (sedc.MainRow.Seltype == 2)
+            if (sedc.MainRow.Seltype == (int)SelectionType.Complex)
             {
                 if (row.CombinationType != (SelectionUnionType)row.GetPersistedFieldValue(tInfo.CombinationType) ||
                     row.LeftSelectionId != (int)row.GetPersistedFieldValue(tInfo.LeftSelectionId) ||
@@ -2241,7 +2241,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                     // selections are checked for emptiness against "contact". The selection type
                     // passed is only static or conditional, so a combined selection (2) is checked
                     // as conditional.
-                    bool empty = contactPersonSelection.IsSelectionEmpty(_selection.SelectionId, _selection.Row.Seltype == 0 ? SelectionType.Static : SelectionType.Conditional, QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(persistedValue == 0 ? QuadaDor.GetCurrent().Dictionary["contact"].TableNumber : persistedValue).Name);
+                    bool empty = contactPersonSelection.IsSelectionEmpty(_selection.SelectionId, _selection.Row.Seltype == (int)SelectionType.Static ? SelectionType.Static : SelectionType.Conditional, QuadaDor.GetCurrent().Dictionary.GetFromTableNumber(persistedValue == 0 ? QuadaDor.GetCurrent().Dictionary["contact"].TableNumber : persistedValue).Name);
                     if (!empty)
                         _targetTableNumberOverride = persistedValue;
                 }

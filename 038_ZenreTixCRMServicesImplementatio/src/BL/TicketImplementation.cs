@@ -206,7 +206,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
             result.FieldProperties.Add("AlertLevel", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.AlertLevel), typeof(short), ShortLength));
 
             result.AlertTimeout = ticket.AlertTimeout[qeh.Reader];
-            result.FieldProperties.Add("AlertTimeout", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.AlertTimeout), typeof(DateTime), 16));
+            result.FieldProperties.Add("AlertTimeout", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.AlertTimeout), typeof(DateTime), DateTimeLength));
             
             result.ReadByOwner = ticket.ReadByOwner[qeh.Reader];
             result.FieldProperties.Add("ReadByOwner", new FieldProperty(qeh.Reader.Sentries.FieldRight(ticket.ReadByOwner), typeof(DateTime), DateTimeLength));

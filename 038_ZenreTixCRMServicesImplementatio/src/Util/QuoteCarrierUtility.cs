@@ -149,7 +149,7 @@ public class QuoteCarrierUtility
 		sqlCommand.RestrictionAnd(binaryObjectLinkTableInfo.OwnerRecord.Equal(S.Parameter(quoteLineRow.QuoteLineId)));
 		// Link type 10 limits the match to thumbnail links, so other binary data linked to the
 		// same line is not returned.
-		sqlCommand.RestrictionAnd(binaryObjectLinkTableInfo.OwnerTable.Equal(S.Parameter(((ZenreTix.Data.SQL.TableInfo)quoteLineTableInfo).Definition.TableNumber)).And(binaryObjectLinkTableInfo.LinkType.Equal(S.Parameter((BlobLinkType)10))));
+		sqlCommand.RestrictionAnd(binaryObjectLinkTableInfo.OwnerTable.Equal(S.Parameter(((ZenreTix.Data.SQL.TableInfo)quoteLineTableInfo).Definition.TableNumber)).And(binaryObjectLinkTableInfo.LinkType.Equal(S.Parameter(BlobLinkType.QuoteLineThumbnail))));
 		sqlCommand.JoinRestriction.InnerJoin(binaryObjectLinkTableInfo.BinaryObjectId.Equal(binaryObjectTableInfo.BinaryObjectId));
 		sqlCommand.ReturnFields.Add(binaryObjectTableInfo.BinaryData);
 		// ExecuteScalar returns only the first matching value. When no thumbnail is linked, it

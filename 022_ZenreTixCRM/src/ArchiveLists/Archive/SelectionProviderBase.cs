@@ -73,19 +73,19 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
                 this.RemoveSubProvider(_dynamicProvider);
                 this.RemoveSubProvider(_combinedProvider);
             }
-            else if (selection.Seltype == 0)
+            else if (selection.Seltype == (int)SelectionType.Static)
             {
                 // static selection
                 this.RemoveSubProvider(_dynamicProvider);
                 this.RemoveSubProvider(_combinedProvider);
             }
-            else if (selection.Seltype == 1)
+            else if (selection.Seltype == (int)SelectionType.Dynamic)
             {
                 // dynamic selection
                 this.RemoveSubProvider(_staticProvider);
                 this.RemoveSubProvider(_combinedProvider);
             }
-            else if (selection.Seltype == 2)
+            else if (selection.Seltype == (int)SelectionType.Combined)
             {
                 // combined selection
                 this.RemoveSubProvider(_staticProvider);

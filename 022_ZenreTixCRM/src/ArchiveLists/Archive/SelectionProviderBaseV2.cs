@@ -96,17 +96,17 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 			else
 			{
 				// Seltype 0 is static, 1 is dynamic and 2 is combined, as the branches below show.
-				if (selection.Seltype == 0) // static
+				if (selection.Seltype == (int)SelectionType.Static) // static
 				{
 					Providers.Remove(_dynamicProvider);
 					Providers.Remove(_combinedProvider);
 				}
-				else if (selection.Seltype == 1) // dynamic
+				else if (selection.Seltype == (int)SelectionType.Dynamic) // dynamic
 				{
 					Providers.Remove(_staticProvider);
 					Providers.Remove(_combinedProvider);
 				}
-				else if (selection.Seltype == 2) // combined
+				else if (selection.Seltype == (int)SelectionType.Combined) // combined
 				{
 					Providers.Remove(_staticProvider);
 					Providers.Remove(_dynamicProvider);

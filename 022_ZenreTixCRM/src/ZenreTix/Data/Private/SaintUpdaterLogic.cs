@@ -106,35 +106,35 @@ namespace ZenreTix.Data.Private
       // Here the direction is the general one, stored as 3, while type and intent stay specific.
       Restriction pr3 =
             cvInfo.RecordType.Equal(S.Parameter(classification.TaskType))
-                .And(cvInfo.Direction.Equal(S.Parameter(3)))
+                .And(cvInfo.Direction.Equal(S.Parameter((int)TaskDirection.SaintAll)))
                 .And(cvInfo.IntentId.Equal(S.Parameter(classification.Intent)));
 
       // Record type 10 marks the counter that is general across record types.
       Restriction pr4 =
-            cvInfo.RecordType.Equal(S.Parameter(10))
+            cvInfo.RecordType.Equal(S.Parameter((int)TaskType.SaintAll))
                 .And(cvInfo.Direction.Equal(S.Parameter(classification.TaskDirection)))
                 .And(cvInfo.IntentId.Equal(S.Parameter(classification.Intent)));
 
       Restriction pr5 =
-            cvInfo.RecordType.Equal(S.Parameter(10))
+            cvInfo.RecordType.Equal(S.Parameter((int)TaskType.SaintAll))
                 .And(cvInfo.Direction.Equal(S.Parameter(classification.TaskDirection)))
                 .And(cvInfo.IntentId.Equal(S.Parameter(0)));
 
       Restriction pr6 =
-            cvInfo.RecordType.Equal(S.Parameter(10))
-                .And(cvInfo.Direction.Equal(S.Parameter(3)))
+            cvInfo.RecordType.Equal(S.Parameter((int)TaskType.SaintAll))
+                .And(cvInfo.Direction.Equal(S.Parameter((int)TaskDirection.SaintAll)))
                 .And(cvInfo.IntentId.Equal(S.Parameter(classification.Intent)));
 
 
       Restriction pr9 =
             cvInfo.RecordType.Equal(S.Parameter(classification.TaskType))
-                .And(cvInfo.Direction.Equal(S.Parameter(3)))
+                .And(cvInfo.Direction.Equal(S.Parameter((int)TaskDirection.SaintAll)))
                 .And(cvInfo.IntentId.Equal(S.Parameter(0)));
 
       // The fully general counter, with every dimension at its general value.
       Restriction pr10 =
-            cvInfo.RecordType.Equal(S.Parameter(10))
-                .And(cvInfo.Direction.Equal(S.Parameter(3)))
+            cvInfo.RecordType.Equal(S.Parameter((int)TaskType.SaintAll))
+                .And(cvInfo.Direction.Equal(S.Parameter((int)TaskDirection.SaintAll)))
                 .And(cvInfo.IntentId.Equal(S.Parameter(0)));
 
 
