@@ -46,7 +46,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             row.Workdir = extAppEntity.Workdir;
             row.ShowState = extAppEntity.ShowState;
             // Always stored as type 1; GetFromId refuses existing rows of any other type.
-            row.AppType = 1;            
+            row.AppType = (short)ApplicationType.ExtApplication;            
             row.Navigation = extAppEntity.VisibleIn;
             row.Parameters = extAppEntity.Parameters;
             row.ShowState = extAppEntity.ShowState;
@@ -116,7 +116,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // A missing id gives a new row, which is returned as a default entity instead of
             // throwing.
             ExtAppRow row = new ExtAppRow.IdxExtAppId(extAppEntityId);
-            if(!row.IsNew && row.AppType!=1)
+            if(!row.IsNew && row.AppType!=(int)ApplicationType.ExtApplication)
                 throw new SoException(@"Error, the item you try to load is not an external application", true);
 
             ExtAppEntity extAppEntity;
