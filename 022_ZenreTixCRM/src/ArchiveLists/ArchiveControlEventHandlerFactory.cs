@@ -68,11 +68,11 @@ namespace ZenreTix.CRM.ArchiveLists
                 var argumentProbes = constructorArguments.Skip(1).ToArray();
                 // A constructor matching the remaining argument types is used if found. Otherwise
                 // the plugin is created through its default path and those arguments are dropped.
-                var dodger = provider.PluginImplementationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, argumentProbeTypes, new ParameterModifier[0]);
-                if (dodger == null)
+                var constructor = provider.PluginImplementationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, argumentProbeTypes, new ParameterModifier[0]);
+                if (constructor == null)
                     retval = provider.Create();
                 else
-                    retval = dodger.Invoke(argumentProbes);
+                    retval = constructor.Invoke(argumentProbes);
 
                 return retval;
             });

@@ -243,13 +243,13 @@ public static class RestrictionOperations
         // exactly one Add*Operators method.
         _knownOperators.Add("entity", ops);
 
-        var moltaidi = new TwoWayDictionary<string, string>();
-        moltaidi.Add(OpEquals, "Is equal");
+        var reporterOperatorConversionTable = new TwoWayDictionary<string, string>();
+        reporterOperatorConversionTable.Add(OpEquals, "Is equal");
 
         // Report mappings are two-way. An operator name and a report label must each be unique
         // within one table, or the reverse lookup in ReporterOperatorNameToOperatorName would
         // become ambiguous.
-        _reportCriteraMapping.Add("entity", moltaidi);
+        _reportCriteraMapping.Add("entity", reporterOperatorConversionTable);
     }
     private static void AddFloatOperators()
     {

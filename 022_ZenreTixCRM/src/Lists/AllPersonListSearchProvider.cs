@@ -173,11 +173,11 @@ namespace ZenreTix.CRM.Lists
                         string[] searchTermArray = new[] { String.Join( "%", orderedPermutation.Take( splitIndex ) ) };
 
                         Restriction restriction = null;
-                        foreach( string solomon in searchTermArray.Concat( orderedPermutation.Skip( splitIndex ) ) )
+                        foreach( string searchTerm in searchTermArray.Concat( orderedPermutation.Skip( splitIndex ) ) )
                         {
                             // With a single search term, a one-letter term adds no restriction, so
                             // restriction can stay null for that branch.
-                            if( _searchTerms.Length < 2 && solomon.Length < 2 )
+                            if( _searchTerms.Length < 2 && searchTerm.Length < 2 )
                                 continue; //Do not filter on one letter search terms.
 
                             // The e-mail table is fetched only once a term actually produces a
@@ -186,9 +186,9 @@ namespace ZenreTix.CRM.Lists
                             if( _emailTable == null )
                                 _emailTable = TablesInfo.GetEmailTableInfo();
 
-                            Parameter searchParam = S.Parameter( solomon + "%" );
-                            Parameter crossSearchParam = GetWildCard( solomon, contains, !contains );
-                            Parameter emailSearchParameter = contains ? S.Parameter( "%" + solomon + "%" ) : S.Parameter( solomon + "%" );
+                            Parameter searchParam = S.Parameter( searchTerm + "%" );
+                            Parameter crossSearchParam = GetWildCard( searchTerm, contains, !contains );
+                            Parameter emailSearchParameter = contains ? S.Parameter( "%" + searchTerm + "%" ) : S.Parameter( searchTerm + "%" );
 
                             Restriction personContainsRestriction = _personTable.Firstname.Like( searchParam ).Or( _personTable.Lastname.Like( searchParam ) ).Or( _personTable.Department.Like( searchParam ) ).Or( _emailTable.EmailAddress.Like( emailSearchParameter ) );
                             Restriction email = _emailTable.EmailAddress.Like( emailSearchParameter );

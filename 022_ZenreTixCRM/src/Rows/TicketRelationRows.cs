@@ -190,9 +190,9 @@ namespace ZenreTix.CRM.Rows
                 // Sentries are taken off the new row before the index writes its key column and
                 // put back afterwards, so presetting the key on a fresh row goes around the checks
                 // those sentries would apply to an ordinary field change.
-                Security.SentryCollection rubbish = RemoveSentriesFrom(newRow);
+                Security.SentryCollection sentries = RemoveSentriesFrom(newRow);
                 _idx.UpdateRow(newRow);
-                newRow.Sentries.Add(rubbish);
+                newRow.Sentries.Add(sentries);
             }
             return newRow;
         }

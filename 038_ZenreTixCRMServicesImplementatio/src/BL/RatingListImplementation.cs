@@ -21,23 +21,23 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             Argument[] ratings = Argument.ToArgumentArray(ratingIds);
 
-            ProbRows.CustomSearch список = new ProbRows.CustomSearch();
+            ProbRows.CustomSearch search = new ProbRows.CustomSearch();
             // Ids that match no row are left out, so the result can be shorter than the input and
             // comes sorted by name, not in input order.
-            список.Restriction = список.TableInfo.ProbId.In(ratings);
-            список.OrderBy.Add(список.TableInfo.Name);
+            search.Restriction = search.TableInfo.ProbId.In(ratings);
+            search.OrderBy.Add(search.TableInfo.Name);
 
-            return RatingImplementation.PopulateFromHDB((ProbRows)список);
+            return RatingImplementation.PopulateFromHDB((ProbRows)search);
         }
 
         public static Rating[] GetRatings()
         {
-            ProbRows.CustomSearch список = new ProbRows.CustomSearch();
+            ProbRows.CustomSearch search = new ProbRows.CustomSearch();
             // Only rows whose Deleted column is 0 are returned.
-            список.Restriction = список.TableInfo.Deleted.Equal(S.Parameter(0));
-            список.OrderBy.Add(список.TableInfo.Name);
+            search.Restriction = search.TableInfo.Deleted.Equal(S.Parameter(0));
+            search.OrderBy.Add(search.TableInfo.Name);
 
-            return RatingImplementation.PopulateFromHDB((ProbRows)список);
+            return RatingImplementation.PopulateFromHDB((ProbRows)search);
         }
 
         /// <summary>

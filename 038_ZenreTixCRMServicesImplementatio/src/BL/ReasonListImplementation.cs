@@ -21,22 +21,22 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
 			Argument[] ratings = Argument.ToArgumentArray(reasonIds);
 
-			ReasonRows.CustomSearch список = new ReasonRows.CustomSearch();
-			список.Restriction = список.TableInfo.ReasonId.In(ratings);
-			список.OrderBy.Add(список.TableInfo.Name);
+			ReasonRows.CustomSearch search = new ReasonRows.CustomSearch();
+			search.Restriction = search.TableInfo.ReasonId.In(ratings);
+			search.OrderBy.Add(search.TableInfo.Name);
 
-			return ReasonImplementation.PopulateFromHDB((ReasonRows)список);
+			return ReasonImplementation.PopulateFromHDB((ReasonRows)search);
 		}
 
 	    public static Reason[] GetReasons()
 	    {
-	        ReasonRows.CustomSearch список = new ReasonRows.CustomSearch();
+	        ReasonRows.CustomSearch search = new ReasonRows.CustomSearch();
 	        // Any Deleted value other than 1 counts as live here, unlike the rating list, which
 	        // requires exactly 0.
-	        список.Restriction = список.TableInfo.Deleted.UnEqual(S.Parameter(1));
-	        список.OrderBy.Add(список.TableInfo.Name);
+	        search.Restriction = search.TableInfo.Deleted.UnEqual(S.Parameter(1));
+	        search.OrderBy.Add(search.TableInfo.Name);
 
-	        return ReasonImplementation.PopulateFromHDB((ReasonRows)список);
+	        return ReasonImplementation.PopulateFromHDB((ReasonRows)search);
 	    }
 	}
 }

@@ -21,11 +21,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             Argument[] ratings = Argument.ToArgumentArray(reasonSoldIds);
 
-            ReasonSoldRows.CustomSearch список = new ReasonSoldRows.CustomSearch();
-            список.Restriction = список.TableInfo.ReasonSoldId.In(ratings);
-            список.OrderBy.Add(список.TableInfo.Name);
+            ReasonSoldRows.CustomSearch search = new ReasonSoldRows.CustomSearch();
+            search.Restriction = search.TableInfo.ReasonSoldId.In(ratings);
+            search.OrderBy.Add(search.TableInfo.Name);
 
-            return ReasonSoldImplementation.PopulateFromHDB(список.ToReasonSoldRows());
+            return ReasonSoldImplementation.PopulateFromHDB(search.ToReasonSoldRows());
         }
 
         /// <summary>
@@ -33,10 +33,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static ReasonSold[] GetAllReasonSold()
         {
-            ReasonSoldRows.CustomSearch список = new ReasonSoldRows.CustomSearch();
-            список.OrderBy.Add(список.TableInfo.Name);
+            ReasonSoldRows.CustomSearch search = new ReasonSoldRows.CustomSearch();
+            search.OrderBy.Add(search.TableInfo.Name);
 
-            return ReasonSoldImplementation.PopulateFromHDB(список.ToReasonSoldRows());
+            return ReasonSoldImplementation.PopulateFromHDB(search.ToReasonSoldRows());
         }
     }
 

@@ -21,11 +21,11 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             Argument[] ratings = Argument.ToArgumentArray(reasonStalledIds);
 
-            ReasonStalledRows.CustomSearch список = new ReasonStalledRows.CustomSearch();
-            список.Restriction = список.TableInfo.ReasonStalledId.In(ratings);
-            список.OrderBy.Add(список.TableInfo.Name);
+            ReasonStalledRows.CustomSearch search = new ReasonStalledRows.CustomSearch();
+            search.Restriction = search.TableInfo.ReasonStalledId.In(ratings);
+            search.OrderBy.Add(search.TableInfo.Name);
 
-            return ReasonStalledImplementation.PopulateFromHDB((ReasonStalledRows)список);
+            return ReasonStalledImplementation.PopulateFromHDB((ReasonStalledRows)search);
         }
 
         /// <summary>
@@ -33,10 +33,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// </summary>
         public static ReasonStalled[] GetAllReasonStalled()
         {
-            ReasonStalledRows.CustomSearch список = new ReasonStalledRows.CustomSearch();
-            список.OrderBy.Add(список.TableInfo.Name);
+            ReasonStalledRows.CustomSearch search = new ReasonStalledRows.CustomSearch();
+            search.OrderBy.Add(search.TableInfo.Name);
 
-            return ReasonStalledImplementation.PopulateFromHDB((ReasonStalledRows)список);
+            return ReasonStalledImplementation.PopulateFromHDB((ReasonStalledRows)search);
         }
     }
 

@@ -58,13 +58,13 @@ namespace ZenreTix.Security.Principal {
                 .And(((CredentialsTableInfo)(credentialsToDelete.Table)).IsActive.Equal(CredentialUsage.Locked)));
             var expiredCredentials = credentialsToDelete.Records(t => t.CredentialsId);
 
-            int[] teta = expiredCredentials.Select(r => r.Table.CredentialsId[r]).ToArray();
+            int[] credentialIds = expiredCredentials.Select(r => r.Table.CredentialsId[r]).ToArray();
 
             // Bulk delete is skipped when nothing matched.
-            if (teta.Length > 0) {
+            if (credentialIds.Length > 0) {
                 DatabaseOperations dbOp = DatabaseOperations.GetCurrent();
                 dbOp.SetOptions(false, ZenreTix.Data.TtlFlags.None);
-                dbOp.BulkDelete(credentialsToDelete.Table.Definition, teta);
+                dbOp.BulkDelete(credentialsToDelete.Table.Definition, credentialIds);
             }
             } finally {
             lock (this) // Don't start 10 different threads due to concurrency issues
