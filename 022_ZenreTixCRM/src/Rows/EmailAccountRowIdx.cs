@@ -9,7 +9,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace ZenreTix.CRM.Rows
 {
-	using PrivateSelect = ZenreTix.CRM.Rows.EmailAccountRow;
 
 partial class EmailAccountRow
 {
@@ -65,7 +64,7 @@ partial class EmailAccountRow
         {
         	// The row is created with this index, so it takes this index's table info, and
         	// UpdateRow can preset key fields when nothing is found.
-        	EmailAccountRow row = (PrivateSelect)ZenreTix.Factory.ClassFactory.Create(typeof(PrivateSelect), new Object[] { this });
+        	EmailAccountRow row = (EmailAccountRow)ZenreTix.Factory.ClassFactory.Create(typeof(EmailAccountRow), new Object[] { this });
             await row.RowLoadAsync(handler, cancellationToken);
             return row;
         }
@@ -107,7 +106,7 @@ partial class EmailAccountRow
         /// </summary>
         public EmailAccountRow ToEmailAccountRow(ITableRowLoadHandler handler)
         {
-        	EmailAccountRow row = (PrivateSelect)ZenreTix.Factory.ClassFactory.Create(typeof(PrivateSelect), new Object[] { this });
+        	EmailAccountRow row = (EmailAccountRow)ZenreTix.Factory.ClassFactory.Create(typeof(EmailAccountRow), new Object[] { this });
             row.RowLoad(handler);
             return row;
         }

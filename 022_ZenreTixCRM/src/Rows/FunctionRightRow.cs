@@ -1,4 +1,4 @@
-using Sentry = ZenreTix.CRM.Security.EFieldRight;
+using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using System;
 using System.IO;
 using System.Threading.Tasks;
@@ -355,29 +355,29 @@ namespace ZenreTix.CRM.Rows
                         // Without read rights the column's default comes back instead of the
                         // stored value, so callers cannot tell a denied read from a default;
                         // IsPersistedFieldValueKnown tells them apart.
-                        return _sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(Sentry.Read) ? _persistedFunctionRightId : 0;
+                        return _sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(EFieldRight.Read) ? _persistedFunctionRightId : 0;
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(Sentry.Read) ? _persistedName : String.Empty;
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read) ? _persistedName : String.Empty;
                     case "righttype":
-                        return _sentries.FieldRight(_tableInfo.RightType).CanDo(Sentry.Read) ? _persistedRightType : (System.Int16)0;
+                        return _sentries.FieldRight(_tableInfo.RightType).CanDo(EFieldRight.Read) ? _persistedRightType : (System.Int16)0;
                     case "isbuiltin":
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(Sentry.Read) ? _persistedIsBuiltIn : (System.Int16)0;
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read) ? _persistedIsBuiltIn : (System.Int16)0;
                     case "encryptedcheck":
-                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(Sentry.Read) ? _persistedEncryptedCheck : String.Empty;
+                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read) ? _persistedEncryptedCheck : String.Empty;
                     // Only the short alias is matched here, so the full name "requiredmodulename"
                     // lands on the default branch and throws.
                     case "requiredmodule":
-                        return _sentries.FieldRight(_tableInfo.RequiredModuleName).CanDo(Sentry.Read) ? _persistedRequiredModuleName : String.Empty;
+                        return _sentries.FieldRight(_tableInfo.RequiredModuleName).CanDo(EFieldRight.Read) ? _persistedRequiredModuleName : String.Empty;
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(Sentry.Read) ? _persistedRegistered : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read) ? _persistedRegistered : DateTime.MinValue;
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Sentry.Read) ? _persistedRegisteredAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read) ? _persistedRegisteredAssociateId : 0;
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(Sentry.Read) ? _persistedUpdated : DateTime.MinValue;
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read) ? _persistedUpdated : DateTime.MinValue;
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Sentry.Read) ? _persistedUpdatedAssociateId : 0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read) ? _persistedUpdatedAssociateId : 0;
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Sentry.Read) ? _persistedUpdatedCount : (System.Int16)0;
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read) ? _persistedUpdatedCount : (System.Int16)0;
                     default:
                         throw new System.ArgumentException("Unknown field: " + field.Name);
                 }
@@ -394,29 +394,29 @@ namespace ZenreTix.CRM.Rows
             {
                 switch (field.Name.ToLowerInvariant().Replace("_", "")) {
                     case "functionrightid": 
-                        return _sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.FunctionRightId).CanDo(EFieldRight.Read);
                     case "name":
-                        return _sentries.FieldRight(_tableInfo.Name).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.Name).CanDo(EFieldRight.Read);
                     case "righttype":
-                        return _sentries.FieldRight(_tableInfo.RightType).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.RightType).CanDo(EFieldRight.Read);
                     case "isbuiltin":
-                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.IsBuiltIn).CanDo(EFieldRight.Read);
                     case "encryptedcheck":
-                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.EncryptedCheck).CanDo(EFieldRight.Read);
                     // As in GetPersistedFieldValue, only the short alias matches, so
                     // "requiredmodulename" falls through and returns false.
                     case "requiredmodule":
-                        return _sentries.FieldRight(_tableInfo.RequiredModuleName).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.RequiredModuleName).CanDo(EFieldRight.Read);
                     case "registered":
-                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.Registered).CanDo(EFieldRight.Read);
                     case "registeredassociateid":
-                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.RegisteredAssociateId).CanDo(EFieldRight.Read);
                     case "updated":
-                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.Updated).CanDo(EFieldRight.Read);
                     case "updatedassociateid":
-                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedAssociateId).CanDo(EFieldRight.Read);
                     case "updatedcount":
-                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(Sentry.Read);
+                        return _sentries.FieldRight(_tableInfo.UpdatedCount).CanDo(EFieldRight.Read);
                     // An unknown field yields false here, where GetPersistedFieldValue throws for
                     // it.
                     default: 

@@ -7,7 +7,7 @@ using ZenreTix.Factory;
 
 using ZenreTix.Data;
 using ZenreTix.Data.SQL;
-using SQL = ZenreTix.Data.S;
+using S = ZenreTix.Data.S;
 using ZenreTix.Exceptions;
 using ZenreTix.Util.Validation;
 
@@ -162,7 +162,7 @@ namespace ZenreTix.CRM.Rows
         {
             // The key parameter always comes from the current key, which is -1 after SetRowAsNew
             // until SetPrimaryKey runs.
-            get { return SQL.Parameter(Convert.ToInt32(_currentProfileId)); }
+            get { return S.Parameter(Convert.ToInt32(_currentProfileId)); }
         }
 
         protected override FieldInfo InnerPrimaryKey
@@ -219,16 +219,16 @@ namespace ZenreTix.CRM.Rows
                 {
                     // On insert every column is sent, including unchanged defaults such as UserId
                     // -1 and empty headers. The table then always receives a full set of values.
-                    innerValuePairs[_tableInfo.ProfileId] = SQL.Parameter(_currentProfileId);
-                    innerValuePairs[_tableInfo.Name] = SQL.Parameter(_currentName);
-                    innerValuePairs[_tableInfo.UserId] = SQL.Parameter(_currentUserId);
-                    innerValuePairs[_tableInfo.ListTicketHeader] = SQL.Parameter(_currentListTicketHeader);
-                    innerValuePairs[_tableInfo.ListTicketsHeader] = SQL.Parameter(_currentListTicketsHeader);
-                    innerValuePairs[_tableInfo.ListCustomersHeader] = SQL.Parameter(_currentListCustomersHeader);
-                    innerValuePairs[_tableInfo.ListCompaniesHeader] = SQL.Parameter(_currentListCompaniesHeader);
-                    innerValuePairs[_tableInfo.ListTicketsHeader2] = SQL.Parameter(_currentListTicketsHeader2);
-                    innerValuePairs[_tableInfo.ListCustomersHeader2] = SQL.Parameter(_currentListCustomersHeader2);
-                    innerValuePairs[_tableInfo.ListCompaniesHeader2] = SQL.Parameter(_currentListCompaniesHeader2);
+                    innerValuePairs[_tableInfo.ProfileId] = S.Parameter(_currentProfileId);
+                    innerValuePairs[_tableInfo.Name] = S.Parameter(_currentName);
+                    innerValuePairs[_tableInfo.UserId] = S.Parameter(_currentUserId);
+                    innerValuePairs[_tableInfo.ListTicketHeader] = S.Parameter(_currentListTicketHeader);
+                    innerValuePairs[_tableInfo.ListTicketsHeader] = S.Parameter(_currentListTicketsHeader);
+                    innerValuePairs[_tableInfo.ListCustomersHeader] = S.Parameter(_currentListCustomersHeader);
+                    innerValuePairs[_tableInfo.ListCompaniesHeader] = S.Parameter(_currentListCompaniesHeader);
+                    innerValuePairs[_tableInfo.ListTicketsHeader2] = S.Parameter(_currentListTicketsHeader2);
+                    innerValuePairs[_tableInfo.ListCustomersHeader2] = S.Parameter(_currentListCustomersHeader2);
+                    innerValuePairs[_tableInfo.ListCompaniesHeader2] = S.Parameter(_currentListCompaniesHeader2);
                 }
                 else
                 {
@@ -240,23 +240,23 @@ namespace ZenreTix.CRM.Rows
                     // On update only the columns whose current value differs from the persisted
                     // one are sent. A row with no changes yields an empty collection.
                     if (_currentName != _persistedName)
-                        innerValuePairs[_tableInfo.Name] = SQL.Parameter(_currentName);
+                        innerValuePairs[_tableInfo.Name] = S.Parameter(_currentName);
                     if (_currentUserId != _persistedUserId)
-                        innerValuePairs[_tableInfo.UserId] = SQL.Parameter(_currentUserId);
+                        innerValuePairs[_tableInfo.UserId] = S.Parameter(_currentUserId);
                     if (_currentListTicketHeader != _persistedListTicketHeader)
-                        innerValuePairs[_tableInfo.ListTicketHeader] = SQL.Parameter(_currentListTicketHeader);
+                        innerValuePairs[_tableInfo.ListTicketHeader] = S.Parameter(_currentListTicketHeader);
                     if (_currentListTicketsHeader != _persistedListTicketsHeader)
-                        innerValuePairs[_tableInfo.ListTicketsHeader] = SQL.Parameter(_currentListTicketsHeader);
+                        innerValuePairs[_tableInfo.ListTicketsHeader] = S.Parameter(_currentListTicketsHeader);
                     if (_currentListCustomersHeader != _persistedListCustomersHeader)
-                        innerValuePairs[_tableInfo.ListCustomersHeader] = SQL.Parameter(_currentListCustomersHeader);
+                        innerValuePairs[_tableInfo.ListCustomersHeader] = S.Parameter(_currentListCustomersHeader);
                     if (_currentListCompaniesHeader != _persistedListCompaniesHeader)
-                        innerValuePairs[_tableInfo.ListCompaniesHeader] = SQL.Parameter(_currentListCompaniesHeader);
+                        innerValuePairs[_tableInfo.ListCompaniesHeader] = S.Parameter(_currentListCompaniesHeader);
                     if (_currentListTicketsHeader2 != _persistedListTicketsHeader2)
-                        innerValuePairs[_tableInfo.ListTicketsHeader2] = SQL.Parameter(_currentListTicketsHeader2);
+                        innerValuePairs[_tableInfo.ListTicketsHeader2] = S.Parameter(_currentListTicketsHeader2);
                     if (_currentListCustomersHeader2 != _persistedListCustomersHeader2)
-                        innerValuePairs[_tableInfo.ListCustomersHeader2] = SQL.Parameter(_currentListCustomersHeader2);
+                        innerValuePairs[_tableInfo.ListCustomersHeader2] = S.Parameter(_currentListCustomersHeader2);
                     if (_currentListCompaniesHeader2 != _persistedListCompaniesHeader2)
-                        innerValuePairs[_tableInfo.ListCompaniesHeader2] = SQL.Parameter(_currentListCompaniesHeader2);
+                        innerValuePairs[_tableInfo.ListCompaniesHeader2] = S.Parameter(_currentListCompaniesHeader2);
                 }
 
                 return innerValuePairs;
@@ -775,7 +775,7 @@ namespace ZenreTix.CRM.Rows
                 {
                     // The restriction matches exactly one key value through a parameter, never
                     // through inlined text.
-                    return TableInfo.ProfileId.Equal(SQL.Parameter(_profileId));
+                    return TableInfo.ProfileId.Equal(S.Parameter(_profileId));
                 }
             }
         }

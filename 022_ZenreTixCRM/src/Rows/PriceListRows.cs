@@ -1,6 +1,6 @@
 using System.Threading;
 using ZenreTix.CRM.Data;
-using Homeless = ZenreTix.Data.SQL;
+using SQL = ZenreTix.Data.SQL;
 using S = ZenreTix.Data.S;
 using System.Threading.Tasks;
 
@@ -271,7 +271,7 @@ namespace ZenreTix.CRM.Rows
             }
 
 
-            protected override Homeless.Restriction InnerRestriction
+            protected override SQL.Restriction InnerRestriction
             {
                 get
                 {
@@ -321,11 +321,11 @@ namespace ZenreTix.CRM.Rows
             }
 
 
-            protected override Homeless.Restriction InnerRestriction
+            protected override SQL.Restriction InnerRestriction
             {
                 get
                 {
-                    Homeless.Restriction innerResctriction = null;
+                    SQL.Restriction innerResctriction = null;
                     if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = TableInfo.ValidFrom.Equal(S.Parameter(_validFrom));
@@ -402,11 +402,11 @@ namespace ZenreTix.CRM.Rows
             }
 
 
-            protected override Homeless.Restriction InnerRestriction
+            protected override SQL.Restriction InnerRestriction
             {
                 get
                 {
-                    Homeless.Restriction innerResctriction = null;
+                    SQL.Restriction innerResctriction = null;
                     // The ValidFrom term always comes first and starts the restriction, so the
                     // ValidTo term can always be joined to it with And without a null check.
                     if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
@@ -501,11 +501,11 @@ namespace ZenreTix.CRM.Rows
             }
 
 
-            protected override Homeless.Restriction InnerRestriction
+            protected override SQL.Restriction InnerRestriction
             {
                 get
                 {
-                    Homeless.Restriction innerResctriction = null;
+                    SQL.Restriction innerResctriction = null;
                     if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = TableInfo.ValidFrom.Equal(S.Parameter(_validFrom));
@@ -615,11 +615,11 @@ namespace ZenreTix.CRM.Rows
             }
 
 
-            protected override Homeless.Restriction InnerRestriction
+            protected override SQL.Restriction InnerRestriction
             {
                 get
                 {
-                    Homeless.Restriction innerResctriction = null;
+                    SQL.Restriction innerResctriction = null;
                     if (_validFromSearchType == ZenreTix.Util.DateTimeSearchType.Exact)
                     {
                         innerResctriction = TableInfo.ValidFrom.Equal(S.Parameter(_validFrom));
@@ -648,12 +648,12 @@ namespace ZenreTix.CRM.Rows
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         public sealed class CustomSearch : PriceListRows.PriceListRowsIdx
         {
-            private Homeless.Restriction _restriction;
-            private Homeless.OrderBy _orderBy;
+            private SQL.Restriction _restriction;
+            private SQL.OrderBy _orderBy;
 
             public CustomSearch()
             {
-                _orderBy = Homeless.PrivateSelect.CreateOrderBy();
+                _orderBy = SQL.PrivateSelect.CreateOrderBy();
                 
             }
 
@@ -668,7 +668,7 @@ namespace ZenreTix.CRM.Rows
             /// <summary>
             /// This stays null until Restriction is set or one of the join methods is called.
             /// </summary>
-            protected override Homeless.Restriction InnerRestriction
+            protected override SQL.Restriction InnerRestriction
             {
                 get 
                 {
@@ -676,14 +676,14 @@ namespace ZenreTix.CRM.Rows
                 }
             }
 
-            protected override Homeless.OrderBy InnerOrderBy
+            protected override SQL.OrderBy InnerOrderBy
             {
                 get
                 {
                     return _orderBy;
                 }
             }
-            public Homeless.Restriction Restriction
+            public SQL.Restriction Restriction
             {
                 get { return _restriction; }
                 set { _restriction = value; }
@@ -693,7 +693,7 @@ namespace ZenreTix.CRM.Rows
             /// The OrderBy is made in the constructor and has no setter, so callers add sort terms
             /// to this one instance.
             /// </summary>
-            public Homeless.OrderBy OrderBy
+            public SQL.OrderBy OrderBy
             {
                 get { return _orderBy; }
             }
@@ -703,7 +703,7 @@ namespace ZenreTix.CRM.Rows
             /// The first call on an empty restriction only stores the given term, so a chain of
             /// calls can start without a seed restriction.
             /// </summary>
-            public void RestrictionAnd(Homeless.Restriction rightHandSide)
+            public void RestrictionAnd(SQL.Restriction rightHandSide)
             {
                 if (_restriction == null)
                 {
@@ -719,7 +719,7 @@ namespace ZenreTix.CRM.Rows
             /// Terms join in call order: each new term is ORed with everything built so far, so
             /// mixing RestrictionAnd and RestrictionOr groups from the left.
             /// </summary>
-            public void RestrictionOr(Homeless.Restriction rightHandSide)
+            public void RestrictionOr(SQL.Restriction rightHandSide)
             {
                 if (_restriction == null)
                 {

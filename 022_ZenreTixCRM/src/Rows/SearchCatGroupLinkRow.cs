@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using ZenreTix.Exceptions;
 using ZenreTix.Data.SQL;
 using ZenreTix.Data;
-using Parameter = ZenreTix.Data.S;
+using S = ZenreTix.Data.S;
 using ZenreTix.CRM.Data;
 using ZenreTix.Data.Schema;
 using ZenreTix.Factory;
@@ -421,7 +421,7 @@ namespace ZenreTix.CRM.Rows
         {
 			// Built from the current key, which equals the persisted key whenever an UPDATE is
 			// allowed.
-			get { return Parameter.Parameter(Convert.ToInt32(_currentSearchcatgrouplinkId)); }
+			get { return S.Parameter(Convert.ToInt32(_currentSearchcatgrouplinkId)); }
 		}
 		
 		protected override FieldInfo InnerPrimaryKey 
@@ -474,16 +474,16 @@ namespace ZenreTix.CRM.Rows
 				ArgumentParameterCollection FieldValuePairs = new ArgumentParameterCollection();
 				if (IsNew)
 				{
-					FieldValuePairs[_tableInfo.SearchcatgrouplinkId] = Parameter.Parameter(_currentSearchcatgrouplinkId);							
-					FieldValuePairs[_tableInfo.SearchCatId] = Parameter.Parameter(_currentSearchCatId);							
-					FieldValuePairs[_tableInfo.GroupId] = Parameter.Parameter(_currentGroupId);							
-					FieldValuePairs[_tableInfo.Registered] = Parameter.Parameter(_currentRegistered);							
-					FieldValuePairs[_tableInfo.RegisteredAssociateId] = Parameter.Parameter(_currentRegisteredAssociateId);							
-					FieldValuePairs[_tableInfo.Updated] = Parameter.Parameter(_currentUpdated);							
-					FieldValuePairs[_tableInfo.UpdatedAssociateId] = Parameter.Parameter(_currentUpdatedAssociateId);							
+					FieldValuePairs[_tableInfo.SearchcatgrouplinkId] = S.Parameter(_currentSearchcatgrouplinkId);							
+					FieldValuePairs[_tableInfo.SearchCatId] = S.Parameter(_currentSearchCatId);							
+					FieldValuePairs[_tableInfo.GroupId] = S.Parameter(_currentGroupId);							
+					FieldValuePairs[_tableInfo.Registered] = S.Parameter(_currentRegistered);							
+					FieldValuePairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);							
+					FieldValuePairs[_tableInfo.Updated] = S.Parameter(_currentUpdated);							
+					FieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);							
 					// UpdatedCount is the only parameter built with the extra true flag, in both
 					// branches.
-					FieldValuePairs[_tableInfo.UpdatedCount] = Parameter.Parameter(_currentUpdatedCount, true);							
+					FieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);							
 				}
 				else
 				{
@@ -494,19 +494,19 @@ namespace ZenreTix.CRM.Rows
                         throw new SoIllegalOperationException("The persisted and current primary key (e.g. SearchCatGroupLink.SearchcatgrouplinkId) should be the same for an SQL UPDATE command!", true);
 					}
 					if (_currentSearchCatId != _persistedSearchCatId)
-						FieldValuePairs[_tableInfo.SearchCatId] = Parameter.Parameter(_currentSearchCatId);
+						FieldValuePairs[_tableInfo.SearchCatId] = S.Parameter(_currentSearchCatId);
 					if (_currentGroupId != _persistedGroupId)
-						FieldValuePairs[_tableInfo.GroupId] = Parameter.Parameter(_currentGroupId);
+						FieldValuePairs[_tableInfo.GroupId] = S.Parameter(_currentGroupId);
 					if (_currentRegistered != _persistedRegistered)
-						FieldValuePairs[_tableInfo.Registered] = Parameter.Parameter(_currentRegistered);
+						FieldValuePairs[_tableInfo.Registered] = S.Parameter(_currentRegistered);
 					if (_currentRegisteredAssociateId != _persistedRegisteredAssociateId)
-						FieldValuePairs[_tableInfo.RegisteredAssociateId] = Parameter.Parameter(_currentRegisteredAssociateId);
+						FieldValuePairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
 					if (_currentUpdated != _persistedUpdated)
-						FieldValuePairs[_tableInfo.Updated] = Parameter.Parameter(_currentUpdated);
+						FieldValuePairs[_tableInfo.Updated] = S.Parameter(_currentUpdated);
 					if (_currentUpdatedAssociateId != _persistedUpdatedAssociateId)
-						FieldValuePairs[_tableInfo.UpdatedAssociateId] = Parameter.Parameter(_currentUpdatedAssociateId);
+						FieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
 					if (_currentUpdatedCount != _persistedUpdatedCount)
-						FieldValuePairs[_tableInfo.UpdatedCount] = Parameter.Parameter(_currentUpdatedCount, true);
+						FieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 				}
 		    
 				return FieldValuePairs;
@@ -1033,7 +1033,7 @@ namespace ZenreTix.CRM.Rows
             protected override Restriction InnerRestriction
             {
                 // Restricts the query to the single row whose key equals the given value.
-                get { return TableInfo.SearchcatgrouplinkId.Equal(Parameter.Parameter(_searchcatgrouplinkId)); }
+                get { return TableInfo.SearchcatgrouplinkId.Equal(S.Parameter(_searchcatgrouplinkId)); }
             }
         }
         #endregion

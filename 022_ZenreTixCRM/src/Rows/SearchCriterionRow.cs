@@ -3,7 +3,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
 using Zomp.SyncMethodGenerator;
-using Activator = ZenreTix.Factory.ClassFactory;
+using ClassFactory = ZenreTix.Factory.ClassFactory;
 
 namespace ZenreTix.CRM.Rows;
 using Exceptions = global::ZenreTix.Exceptions; // ZenreTix.CRM.Exceptions would hide it
@@ -378,7 +378,7 @@ public partial class SearchCriterionRow : TableRowBase
 
     public static SearchCriterionRow CreateNew()
     {
-        return (SearchCriterionRow)Activator.Create(typeof(SearchCriterionRow));
+        return (SearchCriterionRow)ClassFactory.Create(typeof(SearchCriterionRow));
     }
 
     public static SearchCriterionRow GetFromReader(Data.SoDataReader reader, SearchCriterionTableInfo tableInfo)
@@ -950,7 +950,7 @@ public partial class SearchCriterionRow : TableRowBase
         [CreateSyncVersion(OmitNullableDirective = true)]
         public async Task<SearchCriterionRow> ToSearchCriterionRowAsync(ITableRowLoadHandler handler, CancellationToken cancellationToken = default)
         {
-            var row = (SearchCriterionRow)Activator.Create(typeof(SearchCriterionRow), this);
+            var row = (SearchCriterionRow)ClassFactory.Create(typeof(SearchCriterionRow), this);
             await row.RowLoadAsync(handler, cancellationToken);
             return row;
         }

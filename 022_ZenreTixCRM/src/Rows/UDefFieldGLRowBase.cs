@@ -9,7 +9,7 @@ namespace ZenreTix.CRM.Rows
 	using ZenreTix.Exceptions;
 	using ZenreTix.Factory;
 
-	using Atos = ZenreTix.Data.S;
+	using S = ZenreTix.Data.S;
 	using StringBuilder = System.Text.StringBuilder;
 	using Zomp.SyncMethodGenerator;
 
@@ -525,7 +525,7 @@ namespace ZenreTix.CRM.Rows
 				get
 				{
 					// The key is sent as a query parameter and not written into the SQL text.
-					return this.TableInfo.UDefFieldGLId.Equal(Atos.Parameter(_uDefFieldGLId));
+					return this.TableInfo.UDefFieldGLId.Equal(S.Parameter(_uDefFieldGLId));
 				}
 			}
 		}
@@ -760,7 +760,7 @@ namespace ZenreTix.CRM.Rows
 			{
 				// The key is always sent as an int parameter, so it matches the type used by
 				// IdxUDefFieldGLId.
-				return Atos.Parameter(Convert.ToInt32(_currentUDefFieldGLId));
+				return S.Parameter(Convert.ToInt32(_currentUDefFieldGLId));
 			}
 		}
 		#endregion
@@ -846,15 +846,15 @@ namespace ZenreTix.CRM.Rows
 				// sends only the columns whose current value differs from the persisted one.
 				if (this.IsNew)
 				{
-					fieldValuePairs[_tableInfo.UDefFieldGLId] = Atos.Parameter(_currentUDefFieldGLId);
-					fieldValuePairs[_tableInfo.UDefFieldId] = Atos.Parameter(_currentUDefFieldId);
-					fieldValuePairs[_tableInfo.FieldLineNo] = Atos.Parameter(_currentFieldLineNo, true);
-					fieldValuePairs[_tableInfo.GroupId] = Atos.Parameter(_currentGroupId);
-					fieldValuePairs[_tableInfo.Registered] = Atos.Parameter(_currentRegistered);
-					fieldValuePairs[_tableInfo.RegisteredAssociateId] = Atos.Parameter(_currentRegisteredAssociateId);
-					fieldValuePairs[_tableInfo.Updated] = Atos.Parameter(_currentUpdated);
-					fieldValuePairs[_tableInfo.UpdatedAssociateId] = Atos.Parameter(_currentUpdatedAssociateId);
-					fieldValuePairs[_tableInfo.UpdatedCount] = Atos.Parameter(_currentUpdatedCount, true);
+					fieldValuePairs[_tableInfo.UDefFieldGLId] = S.Parameter(_currentUDefFieldGLId);
+					fieldValuePairs[_tableInfo.UDefFieldId] = S.Parameter(_currentUDefFieldId);
+					fieldValuePairs[_tableInfo.FieldLineNo] = S.Parameter(_currentFieldLineNo, true);
+					fieldValuePairs[_tableInfo.GroupId] = S.Parameter(_currentGroupId);
+					fieldValuePairs[_tableInfo.Registered] = S.Parameter(_currentRegistered);
+					fieldValuePairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
+					fieldValuePairs[_tableInfo.Updated] = S.Parameter(_currentUpdated);
+					fieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
+					fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 				}
 				else
 				{
@@ -870,42 +870,42 @@ namespace ZenreTix.CRM.Rows
 					// for an update is empty.
 					if (_currentUDefFieldId != _persistedUDefFieldId)
 					{
-						fieldValuePairs[_tableInfo.UDefFieldId] = Atos.Parameter(_currentUDefFieldId);
+						fieldValuePairs[_tableInfo.UDefFieldId] = S.Parameter(_currentUDefFieldId);
 					}
 
 					if (_currentFieldLineNo != _persistedFieldLineNo)
 					{
-						fieldValuePairs[_tableInfo.FieldLineNo] = Atos.Parameter(_currentFieldLineNo, true);
+						fieldValuePairs[_tableInfo.FieldLineNo] = S.Parameter(_currentFieldLineNo, true);
 					}
 
 					if (_currentGroupId != _persistedGroupId)
 					{
-						fieldValuePairs[_tableInfo.GroupId] = Atos.Parameter(_currentGroupId);
+						fieldValuePairs[_tableInfo.GroupId] = S.Parameter(_currentGroupId);
 					}
 
 					if (_currentRegistered != _persistedRegistered)
 					{
-						fieldValuePairs[_tableInfo.Registered] = Atos.Parameter(_currentRegistered);
+						fieldValuePairs[_tableInfo.Registered] = S.Parameter(_currentRegistered);
 					}
 
 					if (_currentRegisteredAssociateId != _persistedRegisteredAssociateId)
 					{
-						fieldValuePairs[_tableInfo.RegisteredAssociateId] = Atos.Parameter(_currentRegisteredAssociateId);
+						fieldValuePairs[_tableInfo.RegisteredAssociateId] = S.Parameter(_currentRegisteredAssociateId);
 					}
 
 					if (_currentUpdated != _persistedUpdated)
 					{
-						fieldValuePairs[_tableInfo.Updated] = Atos.Parameter(_currentUpdated);
+						fieldValuePairs[_tableInfo.Updated] = S.Parameter(_currentUpdated);
 					}
 
 					if (_currentUpdatedAssociateId != _persistedUpdatedAssociateId)
 					{
-						fieldValuePairs[_tableInfo.UpdatedAssociateId] = Atos.Parameter(_currentUpdatedAssociateId);
+						fieldValuePairs[_tableInfo.UpdatedAssociateId] = S.Parameter(_currentUpdatedAssociateId);
 					}
 
 					if (_currentUpdatedCount != _persistedUpdatedCount)
 					{
-						fieldValuePairs[_tableInfo.UpdatedCount] = Atos.Parameter(_currentUpdatedCount, true);
+						fieldValuePairs[_tableInfo.UpdatedCount] = S.Parameter(_currentUpdatedCount, true);
 					}
 
 				}

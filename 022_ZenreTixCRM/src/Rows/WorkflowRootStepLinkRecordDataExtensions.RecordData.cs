@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Zomp.SyncMethodGenerator;
-using SQL = ZenreTix.Data.S;
+using S = ZenreTix.Data.S;
 
 namespace ZenreTix.CRM.Rows;
 
@@ -47,22 +47,22 @@ public static partial class WorkflowRootStepLinkRecordDataExtensions
     public static async Task<ZenreTix.Data.SQL.Insert> ToInsertAsync(this WorkflowRootStepLinkRecordData record, CancellationToken cancellationToken = default)
     {
         var ti = ZenreTix.Data.TablesInfo.GetWorkflowRootStepLinkTableInfo();
-        var ins = SQL.NewInsert();
+        var ins = S.NewInsert();
 
         // Zero means "no id yet": only then is a fresh id taken from the sequence, and it is
         // written back onto the record so the caller sees the id that was inserted.
         record.WorkflowRootStepLinkId = record.WorkflowRootStepLinkId is not 0 ? record.WorkflowRootStepLinkId : await ZenreTix.Data.Sequence.GetNextAsync(ti, cancellationToken);
-        ins.FieldValuePairs.Add(ti.WorkflowRootStepLinkId, SQL.Parameter(record.WorkflowRootStepLinkId));
-        ins.FieldValuePairs.Add(ti.WorkflowId, SQL.Parameter(record.WorkflowId));
-        ins.FieldValuePairs.Add(ti.WorkflowStepId, SQL.Parameter(record.WorkflowStepId));
-        ins.FieldValuePairs.Add(ti.Rank, SQL.Parameter(record.Rank));
-        ins.FieldValuePairs.Add(ti.Registered, SQL.Parameter(record.Registered));
-        ins.FieldValuePairs.Add(ti.RegisteredAssociateId, SQL.Parameter(record.RegisteredAssociateId));
-        ins.FieldValuePairs.Add(ti.Updated, SQL.Parameter(record.Updated));
-        ins.FieldValuePairs.Add(ti.UpdatedAssociateId, SQL.Parameter(record.UpdatedAssociateId));
+        ins.FieldValuePairs.Add(ti.WorkflowRootStepLinkId, S.Parameter(record.WorkflowRootStepLinkId));
+        ins.FieldValuePairs.Add(ti.WorkflowId, S.Parameter(record.WorkflowId));
+        ins.FieldValuePairs.Add(ti.WorkflowStepId, S.Parameter(record.WorkflowStepId));
+        ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank));
+        ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
+        ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
+        ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
+        ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
         // UpdatedCount is the only value passed with the extra true flag; keep that flag when
         // reordering or adding columns.
-        ins.FieldValuePairs.Add(ti.UpdatedCount, SQL.Parameter(record.UpdatedCount, true));
+        ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
         return ins;
     }
 
@@ -85,16 +85,16 @@ public static partial class WorkflowRootStepLinkRecordDataExtensions
             // allocated block.
             record.WorkflowRootStepLinkId = record.WorkflowRootStepLinkId is not 0 ? record.WorkflowRootStepLinkId : nextId++;
 
-            var ins = SQL.NewInsert();
-            ins.FieldValuePairs.Add(ti.WorkflowRootStepLinkId, SQL.Parameter(record.WorkflowRootStepLinkId));
-            ins.FieldValuePairs.Add(ti.WorkflowId, SQL.Parameter(record.WorkflowId));
-            ins.FieldValuePairs.Add(ti.WorkflowStepId, SQL.Parameter(record.WorkflowStepId));
-            ins.FieldValuePairs.Add(ti.Rank, SQL.Parameter(record.Rank));
-            ins.FieldValuePairs.Add(ti.Registered, SQL.Parameter(record.Registered));
-            ins.FieldValuePairs.Add(ti.RegisteredAssociateId, SQL.Parameter(record.RegisteredAssociateId));
-            ins.FieldValuePairs.Add(ti.Updated, SQL.Parameter(record.Updated));
-            ins.FieldValuePairs.Add(ti.UpdatedAssociateId, SQL.Parameter(record.UpdatedAssociateId));
-            ins.FieldValuePairs.Add(ti.UpdatedCount, SQL.Parameter(record.UpdatedCount, true));
+            var ins = S.NewInsert();
+            ins.FieldValuePairs.Add(ti.WorkflowRootStepLinkId, S.Parameter(record.WorkflowRootStepLinkId));
+            ins.FieldValuePairs.Add(ti.WorkflowId, S.Parameter(record.WorkflowId));
+            ins.FieldValuePairs.Add(ti.WorkflowStepId, S.Parameter(record.WorkflowStepId));
+            ins.FieldValuePairs.Add(ti.Rank, S.Parameter(record.Rank));
+            ins.FieldValuePairs.Add(ti.Registered, S.Parameter(record.Registered));
+            ins.FieldValuePairs.Add(ti.RegisteredAssociateId, S.Parameter(record.RegisteredAssociateId));
+            ins.FieldValuePairs.Add(ti.Updated, S.Parameter(record.Updated));
+            ins.FieldValuePairs.Add(ti.UpdatedAssociateId, S.Parameter(record.UpdatedAssociateId));
+            ins.FieldValuePairs.Add(ti.UpdatedCount, S.Parameter(record.UpdatedCount, true));
             yield return ins;
         }
     }
