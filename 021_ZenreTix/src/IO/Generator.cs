@@ -67,7 +67,7 @@ namespace ZenreTix.IO
             switch (encoding)
             {
                 case GeneratorEncoding.Xml:
-                case GeneratorEncoding.MvelvoVik2007Xml:
+                case GeneratorEncoding.MsOffice2007Xml:
                 case GeneratorEncoding.OpenDocumentXml:
                     return System.Text.Encoding.UTF8;
                 default:
@@ -140,12 +140,12 @@ namespace ZenreTix.IO
                 case GeneratorEncoding.MsPowerpoint:
                     generator = new MsWordGenerator(template, tags, encoding, (byte)' ');
                     break;
-                case GeneratorEncoding.MvelvoVik2007:
+                case GeneratorEncoding.MsOffice2007:
                 case GeneratorEncoding.MsWord2007:
-                    generator = new MvelvoVik2007Generator(template, tags);
+                    generator = new MsOffice2007Generator(template, tags);
                     break;
-                case GeneratorEncoding.MvelvoVik2007Xml:
-                    generator = new MvelvoVik2007XmlGenerator(template, tags);
+                case GeneratorEncoding.MsOffice2007Xml:
+                    generator = new MsOffice2007XmlGenerator(template, tags);
                     break;
                 case GeneratorEncoding.OpenDocument:
                     generator = new OpenDocumentGenerator(template, tags);
@@ -208,7 +208,7 @@ namespace ZenreTix.IO
                 case ".docm":
                 case ".xlsx":
                 case ".pptx":
-                    return GeneratorEncoding.MvelvoVik2007;
+                    return GeneratorEncoding.MsOffice2007;
                 case ".odt":
                 case ".ott":
                 case ".ods":

@@ -38,12 +38,12 @@ namespace ZenreTix.IO
         /// <summary>
         /// Microsoft Office 2007 format
         /// </summary>
-        MvelvoVik2007,
+        MsOffice2007,
 
         /// <summary>
         /// Microsoft Office 2007 XML format
         /// </summary>
-        MvelvoVik2007Xml,
+        MsOffice2007Xml,
 
         /// <summary>
         /// URL encoding

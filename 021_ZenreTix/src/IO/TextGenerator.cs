@@ -423,7 +423,7 @@ namespace ZenreTix.IO
                 {
                     tagData = Util.Encoding.UrlEncodeUnicode(tagData);
                 }
-                else if (Encoding == GeneratorEncoding.Xml || Encoding == GeneratorEncoding.MvelvoVik2007Xml)
+                else if (Encoding == GeneratorEncoding.Xml || Encoding == GeneratorEncoding.MsOffice2007Xml)
                 {
                     tagData = Util.Encoding.HtmlEncode(tagData);
                 }

@@ -18,9 +18,9 @@ namespace ZenreTix.Services84
         [EnumMember]
         MsPowerpoint = 5,
         [EnumMember]
-        MvelvoVik2007 = 6,
+        MsOffice2007 = 6,
         [EnumMember]
-        MvelvoVik2007Xml = 7,
+        MsOffice2007Xml = 7,
         [EnumMember]
         Url = 8,
         [EnumMember]

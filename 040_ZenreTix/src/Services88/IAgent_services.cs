@@ -525,10 +525,10 @@ namespace ZenreTix.Services88 {
         MsPowerpoint = 5,
         
         [EnumMember()]
-        MvelvoVik2007 = 6,
+        MsOffice2007 = 6,
         
         [EnumMember()]
-        MvelvoVik2007Xml = 7,
+        MsOffice2007Xml = 7,
         
         [EnumMember()]
         Url = 8,

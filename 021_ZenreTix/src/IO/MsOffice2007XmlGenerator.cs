@@ -7,15 +7,15 @@ namespace ZenreTix.IO
 	/// <summary>
 	/// Merges XML based Microsoft Word document
 	/// </summary>
-	internal class MvelvoVik2007XmlGenerator : TextGenerator
+	internal class MsOffice2007XmlGenerator : TextGenerator
 	{
 		/// <summary>
 		/// Constructor
 		/// </summary>
 		/// <param name="template"></param>
 		/// <param name="tags"></param>
-		public MvelvoVik2007XmlGenerator(Stream template, TagContainer tags) :
-			base(template, tags, Data.GeneratorEncoding.MvelvoVik2007Xml, '{', '}')
+		public MsOffice2007XmlGenerator(Stream template, TagContainer tags) :
+			base(template, tags, Data.GeneratorEncoding.MsOffice2007Xml, '{', '}')
 		{
 
             // Escaped angle-bracket delimiters can be switched off with an option, leaving only

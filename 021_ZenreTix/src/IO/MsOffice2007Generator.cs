@@ -12,15 +12,15 @@ namespace ZenreTix.IO
 	/// <summary>
 	/// Generate merged report for Microsoft Office 2007 document
 	/// </summary>
-	internal class MvelvoVik2007Generator : Generator
+	internal class MsOffice2007Generator : Generator
 	{
         /// <summary>
         /// Constructor
         /// </summary>
         /// <param name="template">A stream containing the source document</param>
         /// <param name="tags">List of tag values</param>
-		public MvelvoVik2007Generator(Stream template, TagContainer tags) :
-			base(template, tags, GeneratorEncoding.MvelvoVik2007)
+		public MsOffice2007Generator(Stream template, TagContainer tags) :
+			base(template, tags, GeneratorEncoding.MsOffice2007)
 		{
 		}
 
@@ -60,7 +60,7 @@ namespace ZenreTix.IO
 								using (var generated = new MemoryStream())
 								{
                                     // if there is a new entry, merge it.
-                                    var templateEncoding = fileExtension == ".xml" ? GeneratorEncoding.MvelvoVik2007Xml : GetEncoding(entry.Name);
+                                    var templateEncoding = fileExtension == ".xml" ? GeneratorEncoding.MsOffice2007Xml : GetEncoding(entry.Name);
 
                                     // Entries ending in .xml use the XML tag rules, while embedded
                                     // .doc, .xls and .ppt entries use the encoding that matches
