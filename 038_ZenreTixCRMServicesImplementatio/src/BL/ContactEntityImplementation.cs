@@ -954,90 +954,90 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 carrier.Source = dataContainer.MainRow.Source;
             if (HandleFieldRights("ActiveErpLinks", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.ActiveErpLinks, typeof(int), EFieldRight.Read, isReadOnly: true))
                 carrier.ActiveErpLinks = dataContainer.MainRow.ActiveErpLinks;
-            FieldProperty interests_freaddf0f;
+            FieldProperty interestsProperty;
             // Interests, persons, active interests and the status monitor id each get their field
             // property from their own helper.
-            carrier.Interests = GetInterestsFromDataContainer(dataContainer, carrier, out interests_freaddf0f);
-            AddFieldProperty("Interests", carrier, interests_freaddf0f);
+            carrier.Interests = GetInterestsFromDataContainer(dataContainer, carrier, out interestsProperty);
+            AddFieldProperty("Interests", carrier, interestsProperty);
             if (dataContainer.Contact.Info != null && HandleFieldRights("Description", carrier, dataContainer.Contact.Info.Sentries, dataContainer.Contact.Info.TextTableInfo.Text, typeof(string), EFieldRight.Read, isReadOnly: true))
                 if (dataContainer.Contact.Info != null)
                     carrier.Description = dataContainer.Contact.Info.Text;
                 else
                     carrier.Description = "";
 
-            FieldProperty updatedBy_fr2ed761;
-            carrier.UpdatedBy = CarrierUtility.GetAssociate(dataContainer.GetUpdatedBy(out updatedBy_fr2ed761));
-            updatedBy_fr2ed761.FieldType = typeof(Associate);
-            AddFieldProperty("UpdatedBy", carrier, updatedBy_fr2ed761);
-            FieldProperty createdBy_fr92d9a;
-            carrier.CreatedBy = CarrierUtility.GetAssociate(dataContainer.GetCreatedBy(out createdBy_fr92d9a));
-            createdBy_fr92d9a.FieldType = typeof(Associate);
-            AddFieldProperty("CreatedBy", carrier, createdBy_fr92d9a);
-            FieldProperty associate_frdca65;
-            carrier.Associate = CarrierUtility.GetAssociate(dataContainer.GetAssociate(out associate_frdca65));
-            associate_frdca65.FieldType = typeof(Associate);
-            AddFieldProperty("Associate", carrier, associate_frdca65);
-            FieldProperty business_fr3e277;
-            carrier.Business = BusinessImplementation.PopulateFromHDB(dataContainer.GetBusiness(out business_fr3e277));
-            business_fr3e277.FieldType = typeof(Business);
-            AddFieldProperty("Business", carrier, business_fr3e277);
-            FieldProperty category_fr34bac;
-            carrier.Category = CategoryImplementation.PopulateFromHDB(dataContainer.GetCategory(out category_fr34bac));
-            category_fr34bac.FieldType = typeof(Category);
-            AddFieldProperty("Category", carrier, category_fr34bac);
-            FieldProperty country_fr483ce;
-            Int32 country_fr483ce_raw = dataContainer.GetCountryId(out country_fr483ce);
+            FieldProperty updatedByProperty;
+            carrier.UpdatedBy = CarrierUtility.GetAssociate(dataContainer.GetUpdatedBy(out updatedByProperty));
+            updatedByProperty.FieldType = typeof(Associate);
+            AddFieldProperty("UpdatedBy", carrier, updatedByProperty);
+            FieldProperty createdByProperty;
+            carrier.CreatedBy = CarrierUtility.GetAssociate(dataContainer.GetCreatedBy(out createdByProperty));
+            createdByProperty.FieldType = typeof(Associate);
+            AddFieldProperty("CreatedBy", carrier, createdByProperty);
+            FieldProperty associateProperty;
+            carrier.Associate = CarrierUtility.GetAssociate(dataContainer.GetAssociate(out associateProperty));
+            associateProperty.FieldType = typeof(Associate);
+            AddFieldProperty("Associate", carrier, associateProperty);
+            FieldProperty businessProperty;
+            carrier.Business = BusinessImplementation.PopulateFromHDB(dataContainer.GetBusiness(out businessProperty));
+            businessProperty.FieldType = typeof(Business);
+            AddFieldProperty("Business", carrier, businessProperty);
+            FieldProperty categoryProperty;
+            carrier.Category = CategoryImplementation.PopulateFromHDB(dataContainer.GetCategory(out categoryProperty));
+            categoryProperty.FieldType = typeof(Category);
+            AddFieldProperty("Category", carrier, categoryProperty);
+            FieldProperty countryProperty;
+            Int32 countryId = dataContainer.GetCountryId(out countryProperty);
             // A country id of 0, which is also what GetCountryId returns without read rights,
             // gives a null country.
-            if (country_fr483ce_raw != 0)
-                carrier.Country = CountryImplementation.GetCountry(country_fr483ce_raw);
+            if (countryId != 0)
+                carrier.Country = CountryImplementation.GetCountry(countryId);
             else
                 carrier.Country = null;
-            country_fr483ce.FieldType = typeof(Country);
-            AddFieldProperty("Country", carrier, country_fr483ce);
-            FieldProperty persons_fra82df;
-            carrier.Persons = GetPersonsFromDataContainer(dataContainer, carrier, out persons_fra82df);
-            AddFieldProperty("Persons", carrier, persons_fra82df);
+            countryProperty.FieldType = typeof(Country);
+            AddFieldProperty("Country", carrier, countryProperty);
+            FieldProperty personsProperty;
+            carrier.Persons = GetPersonsFromDataContainer(dataContainer, carrier, out personsProperty);
+            AddFieldProperty("Persons", carrier, personsProperty);
             if (HandleFieldRights("NoMailing", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Nomailing, typeof(bool), EFieldRight.Read, isReadOnly: true))
                 carrier.NoMailing = Convert.ToBoolean(dataContainer.MainRow.Nomailing);
             if (HandleFieldRights("Xstop", carrier, dataContainer.MainRow.Sentries, dataContainer.MainRow.ContactTableInfo.Xstop, typeof(bool), EFieldRight.Read, isReadOnly: true))
                 carrier.Xstop = Convert.ToBoolean(dataContainer.MainRow.Xstop);
-            FieldProperty activeInterests_fr4d901;
-            carrier.ActiveInterests = GetActiveInterestsFromDataContainer(dataContainer, carrier, out activeInterests_fr4d901);
-            AddFieldProperty("ActiveInterests", carrier, activeInterests_fr4d901);
-            FieldProperty activeStatusMonitorId_frbc091;
-            carrier.ActiveStatusMonitorId = GetActiveStatusMonitorIdFromDataContainer(dataContainer, carrier, out activeStatusMonitorId_frbc091);
-            AddFieldProperty("ActiveStatusMonitorId", carrier, activeStatusMonitorId_frbc091);
-            FieldProperty supportAssociate_fr684f5;
-            carrier.SupportAssociate = CarrierUtility.GetAssociate(dataContainer.GetSupportAssociate(out supportAssociate_fr684f5));
-            supportAssociate_fr684f5.FieldType = typeof(Associate);
-            AddFieldProperty("SupportAssociate", carrier, supportAssociate_fr684f5);
-            FieldProperty ticketPriority_fr68a98;
-            carrier.TicketPriority = TicketPriorityImplementation.PopulateFromHDB(dataContainer.GetTicketPriority(out ticketPriority_fr68a98));
-            ticketPriority_fr68a98.FieldType = typeof(TicketPriority);
-            AddFieldProperty("TicketPriority", carrier, ticketPriority_fr68a98);
-            FieldProperty customerLanguage_frf0b6f;
-            carrier.CustomerLanguage = CustomerLanguageImplementation.PopulateFromHDB(dataContainer.GetCustomerLanguage(out customerLanguage_frf0b6f));
-            customerLanguage_frf0b6f.FieldType = typeof(CustomerLanguage);
-            AddFieldProperty("CustomerLanguage", carrier, customerLanguage_frf0b6f);
-            FieldProperty supportPerson_fr20d26;
-            Int32 supportPerson_fr20d26_raw = dataContainer.GetSupportPersonId(out supportPerson_fr20d26);
+            FieldProperty activeInterestsProperty;
+            carrier.ActiveInterests = GetActiveInterestsFromDataContainer(dataContainer, carrier, out activeInterestsProperty);
+            AddFieldProperty("ActiveInterests", carrier, activeInterestsProperty);
+            FieldProperty activeStatusMonitorIdProperty;
+            carrier.ActiveStatusMonitorId = GetActiveStatusMonitorIdFromDataContainer(dataContainer, carrier, out activeStatusMonitorIdProperty);
+            AddFieldProperty("ActiveStatusMonitorId", carrier, activeStatusMonitorIdProperty);
+            FieldProperty supportAssociateProperty;
+            carrier.SupportAssociate = CarrierUtility.GetAssociate(dataContainer.GetSupportAssociate(out supportAssociateProperty));
+            supportAssociateProperty.FieldType = typeof(Associate);
+            AddFieldProperty("SupportAssociate", carrier, supportAssociateProperty);
+            FieldProperty ticketPriorityProperty;
+            carrier.TicketPriority = TicketPriorityImplementation.PopulateFromHDB(dataContainer.GetTicketPriority(out ticketPriorityProperty));
+            ticketPriorityProperty.FieldType = typeof(TicketPriority);
+            AddFieldProperty("TicketPriority", carrier, ticketPriorityProperty);
+            FieldProperty customerLanguageProperty;
+            carrier.CustomerLanguage = CustomerLanguageImplementation.PopulateFromHDB(dataContainer.GetCustomerLanguage(out customerLanguageProperty));
+            customerLanguageProperty.FieldType = typeof(CustomerLanguage);
+            AddFieldProperty("CustomerLanguage", carrier, customerLanguageProperty);
+            FieldProperty supportPersonProperty;
+            Int32 supportPersonId = dataContainer.GetSupportPersonId(out supportPersonProperty);
             // Support person id 0, also returned without read rights, gives a null support person.
-            if (supportPerson_fr20d26_raw != 0)
-                carrier.SupportPerson = PersonImplementation.GetPerson(supportPerson_fr20d26_raw);
+            if (supportPersonId != 0)
+                carrier.SupportPerson = PersonImplementation.GetPerson(supportPersonId);
             else
                 carrier.SupportPerson = null;
-            supportPerson_fr20d26.FieldType = typeof(Person);
-            AddFieldProperty("SupportPerson", carrier, supportPerson_fr20d26);
-            FieldProperty address_fr856a7;
-            carrier.Address = GetAddressFromDataContainer(dataContainer, carrier, out address_fr856a7);
-            AddFieldProperty("Address", carrier, address_fr856a7);
-            FieldProperty bounceEmails_fr8d87c;
-            carrier.BounceEmails = GetBounceEmailsFromDataContainer(dataContainer, carrier, out bounceEmails_fr8d87c);
-            AddFieldProperty("BounceEmails", carrier, bounceEmails_fr8d87c);
-            FieldProperty domains_fr24878;
-            carrier.Domains = GetDomainsFromDataContainer(dataContainer, carrier, out domains_fr24878);
-            AddFieldProperty("Domains", carrier, domains_fr24878);
+            supportPersonProperty.FieldType = typeof(Person);
+            AddFieldProperty("SupportPerson", carrier, supportPersonProperty);
+            FieldProperty addressProperty;
+            carrier.Address = GetAddressFromDataContainer(dataContainer, carrier, out addressProperty);
+            AddFieldProperty("Address", carrier, addressProperty);
+            FieldProperty bounceEmailsProperty;
+            carrier.BounceEmails = GetBounceEmailsFromDataContainer(dataContainer, carrier, out bounceEmailsProperty);
+            AddFieldProperty("BounceEmails", carrier, bounceEmailsProperty);
+            FieldProperty domainsProperty;
+            carrier.Domains = GetDomainsFromDataContainer(dataContainer, carrier, out domainsProperty);
+            AddFieldProperty("Domains", carrier, domainsProperty);
             // Existing dictionaries are reused but cleared, so nothing from an earlier carrier
             // state survives.
             carrier.UserDefinedFields = carrier.UserDefinedFields != null ? carrier.UserDefinedFields : new StringDictionary();
@@ -1126,23 +1126,23 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
             }
 
-            FieldProperty emails_fr69e03;
-            carrier.Emails = CarrierUtility.GetEmails(dataContainer.GetEmails(out emails_fr69e03));
-            emails_fr69e03.FieldType = typeof(EntityElement[]);
-            AddFieldProperty("Emails", carrier, emails_fr69e03);
-            FieldProperty urls_frfb17e;
-            carrier.Urls = CarrierUtility.GetUrls(dataContainer.GetUrls(out urls_frfb17e));
-            urls_frfb17e.FieldType = typeof(EntityElement[]);
-            AddFieldProperty("Urls", carrier, urls_frfb17e);
-            FieldProperty phones_fr30542;
+            FieldProperty emailsProperty;
+            carrier.Emails = CarrierUtility.GetEmails(dataContainer.GetEmails(out emailsProperty));
+            emailsProperty.FieldType = typeof(EntityElement[]);
+            AddFieldProperty("Emails", carrier, emailsProperty);
+            FieldProperty urlsProperty;
+            carrier.Urls = CarrierUtility.GetUrls(dataContainer.GetUrls(out urlsProperty));
+            urlsProperty.FieldType = typeof(EntityElement[]);
+            AddFieldProperty("Urls", carrier, urlsProperty);
+            FieldProperty phonesProperty;
             // Phones and faxes are shaped using the row's country id, read without a rights check.
-            carrier.Phones = CarrierUtility.GetPhones(dataContainer.GetPhones(out phones_fr30542), dataContainer.CountryId);
-            phones_fr30542.FieldType = typeof(EntityElement[]);
-            AddFieldProperty("Phones", carrier, phones_fr30542);
-            FieldProperty faxes_fr8e62b;
-            carrier.Faxes = CarrierUtility.GetPhones(dataContainer.GetFaxes(out faxes_fr8e62b), dataContainer.CountryId);
-            faxes_fr8e62b.FieldType = typeof(EntityElement[]);
-            AddFieldProperty("Faxes", carrier, faxes_fr8e62b);
+            carrier.Phones = CarrierUtility.GetPhones(dataContainer.GetPhones(out phonesProperty), dataContainer.CountryId);
+            phonesProperty.FieldType = typeof(EntityElement[]);
+            AddFieldProperty("Phones", carrier, phonesProperty);
+            FieldProperty faxesProperty;
+            carrier.Faxes = CarrierUtility.GetPhones(dataContainer.GetFaxes(out faxesProperty), dataContainer.CountryId);
+            faxesProperty.FieldType = typeof(EntityElement[]);
+            AddFieldProperty("Faxes", carrier, faxesProperty);
 
             #endregion
             PostPopulateCarrierFromDataContainer(carrier, dataContainer);
