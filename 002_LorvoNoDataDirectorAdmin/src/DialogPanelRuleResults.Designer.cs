@@ -191,27 +191,27 @@ namespace LorvoNo.DataDirector.Admin
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                global::System.Windows.Forms.DataGridViewCellEventHandler eventHandler = DataGridViewXRuleResults_CellClick;
-                global::System.Windows.Forms.DataGridViewCellEventHandler eventHandler1 = DataGridViewXRuleResults_CellValueChanged;
-                global::System.Windows.Forms.DataGridViewRowEventHandler eventHandler2 = DataGridViewXRuleResults_DefaultValuesNeeded;
-                global::System.Windows.Forms.DataGridViewDataErrorEventHandler eventHandler3 = DataGridViewXRuleResults_DataError;
-                global::System.EventHandler eventHandler4 = DataGridViewXRuleResults_CurrentCellDirtyStateChanged;
+                global::System.Windows.Forms.DataGridViewCellEventHandler dataGridViewXRuleResultsCellClick = DataGridViewXRuleResults_CellClick;
+                global::System.Windows.Forms.DataGridViewCellEventHandler dataGridViewXRuleResultsCellValueChanged = DataGridViewXRuleResults_CellValueChanged;
+                global::System.Windows.Forms.DataGridViewRowEventHandler dataGridViewXRuleResultsDefaultValuesNeeded = DataGridViewXRuleResults_DefaultValuesNeeded;
+                global::System.Windows.Forms.DataGridViewDataErrorEventHandler dataGridViewXRuleResultsDataError = DataGridViewXRuleResults_DataError;
+                global::System.EventHandler dataGridViewXRuleResultsCurrentCellDirtyStateChanged = DataGridViewXRuleResults_CurrentCellDirtyStateChanged;
                 if (_DataGridViewXRuleResults != null)
                 {
-                    _DataGridViewXRuleResults.CellClick -= eventHandler;
-                    _DataGridViewXRuleResults.CellValueChanged -= eventHandler1;
-                    _DataGridViewXRuleResults.DefaultValuesNeeded -= eventHandler2;
-                    _DataGridViewXRuleResults.DataError -= eventHandler3;
-                    _DataGridViewXRuleResults.CurrentCellDirtyStateChanged -= eventHandler4;
+                    _DataGridViewXRuleResults.CellClick -= dataGridViewXRuleResultsCellClick;
+                    _DataGridViewXRuleResults.CellValueChanged -= dataGridViewXRuleResultsCellValueChanged;
+                    _DataGridViewXRuleResults.DefaultValuesNeeded -= dataGridViewXRuleResultsDefaultValuesNeeded;
+                    _DataGridViewXRuleResults.DataError -= dataGridViewXRuleResultsDataError;
+                    _DataGridViewXRuleResults.CurrentCellDirtyStateChanged -= dataGridViewXRuleResultsCurrentCellDirtyStateChanged;
                 }
                 _DataGridViewXRuleResults = value;
                 if (_DataGridViewXRuleResults != null)
                 {
-                    _DataGridViewXRuleResults.CellClick += eventHandler;
-                    _DataGridViewXRuleResults.CellValueChanged += eventHandler1;
-                    _DataGridViewXRuleResults.DefaultValuesNeeded += eventHandler2;
-                    _DataGridViewXRuleResults.DataError += eventHandler3;
-                    _DataGridViewXRuleResults.CurrentCellDirtyStateChanged += eventHandler4;
+                    _DataGridViewXRuleResults.CellClick += dataGridViewXRuleResultsCellClick;
+                    _DataGridViewXRuleResults.CellValueChanged += dataGridViewXRuleResultsCellValueChanged;
+                    _DataGridViewXRuleResults.DefaultValuesNeeded += dataGridViewXRuleResultsDefaultValuesNeeded;
+                    _DataGridViewXRuleResults.DataError += dataGridViewXRuleResultsDataError;
+                    _DataGridViewXRuleResults.CurrentCellDirtyStateChanged += dataGridViewXRuleResultsCurrentCellDirtyStateChanged;
                 }
             }
         }

@@ -191,24 +191,24 @@ namespace LorvoNo.DataDirector.Admin
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                AdminListCRUD.UpdateClickEventHandler obj0 = AdminListCRUDUsers_UpdateClick;
-                AdminListCRUD.UpdateClickMultiEventHandler obj1 = AdminListCRUDUsers_UpdateClickMulti;
-                AdminListCRUD.ReportClickEventHandler obj2 = AdminListCRUDUsers_ReportClick;
+                AdminListCRUD.UpdateClickEventHandler adminListCRUDUsersUpdateClick = AdminListCRUDUsers_UpdateClick;
+                AdminListCRUD.UpdateClickMultiEventHandler adminListCRUDUsersUpdateClickMulti = AdminListCRUDUsers_UpdateClickMulti;
+                AdminListCRUD.ReportClickEventHandler adminListCRUDUsersReportClick = AdminListCRUDUsers_ReportClick;
                 var withBlock = _AdminListCRUDUsers;
                 if (withBlock is object)
                 {
-                    withBlock.UpdateClick -= obj0;
-                    withBlock.UpdateClickMulti -= obj1;
-                    withBlock.ReportClick -= obj2;
+                    withBlock.UpdateClick -= adminListCRUDUsersUpdateClick;
+                    withBlock.UpdateClickMulti -= adminListCRUDUsersUpdateClickMulti;
+                    withBlock.ReportClick -= adminListCRUDUsersReportClick;
                 }
 
                 _AdminListCRUDUsers = value;
                 withBlock = _AdminListCRUDUsers;
                 if (withBlock is object)
                 {
-                    withBlock.UpdateClick += obj0;
-                    withBlock.UpdateClickMulti += obj1;
-                    withBlock.ReportClick += obj2;
+                    withBlock.UpdateClick += adminListCRUDUsersUpdateClick;
+                    withBlock.UpdateClickMulti += adminListCRUDUsersUpdateClickMulti;
+                    withBlock.ReportClick += adminListCRUDUsersReportClick;
                 }
             }
         }
