@@ -18,48 +18,48 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
+                    object sender = null;
                     // One SendEventArguments instance travels through the Before, After and async
                     // events. Changes a handler makes to it are visible to every later handler and
                     // to the code below.
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
                     // ArgumentTypes must list the same types in the same order as Arguments, so
                     // handlers can interpret each slot without reflection on the values.
-                    context_.ArgumentTypes = new [] { typeof(int), typeof(int), typeof(ZenreTix.CRM.Services.ListItemEntity) };
-                    context_.Arguments = new object[] { id, udListDefinitionId, item};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.ListItemEntity);
+                    eventArgs.ArgumentTypes = new [] { typeof(int), typeof(int), typeof(ZenreTix.CRM.Services.ListItemEntity) };
+                    eventArgs.Arguments = new object[] { id, udListDefinitionId, item};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.ListItemEntity);
                     // The false flag marks a synchronous event: it finishes before the business
                     // layer runs, which is what lets a handler's argument changes take effect.
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveFromListDefinition", false, ref __returnValue, ref context_);
-                    // The arguments are read back from context_.Arguments, not from the
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveFromListDefinition", false, ref sender, ref eventArgs);
+                    // The arguments are read back from eventArgs.Arguments, not from the
                     // parameters, so a BeforeSaveFromListDefinition handler can replace any of
                     // them. A handler that puts a value of another type into a slot makes the cast
                     // throw, and that error is wrapped by the catch below like any business-layer
                     // failure.
-                    ZenreTix.CRM.Services.ListItemEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveFromListDefinition((int) ((object[]) context_.Arguments)[0], (int) ((object[]) context_.Arguments)[1], (ZenreTix.CRM.Services.ListItemEntity) ((object[]) context_.Arguments)[2]);
+                    ZenreTix.CRM.Services.ListItemEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveFromListDefinition((int) ((object[]) eventArgs.Arguments)[0], (int) ((object[]) eventArgs.Arguments)[1], (ZenreTix.CRM.Services.ListItemEntity) ((object[]) eventArgs.Arguments)[2]);
                     // The business result must be stored before the After event is raised, or
                     // handlers would see no result to inspect or replace.
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListDefinition", false, ref __returnValue, ref context_);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListDefinition", false, ref sender, ref eventArgs);
                     // The value is read back so that a replacement made by an After handler is
                     // what gets logged and returned. A replacement of another type fails this cast
                     // and ends up in the catch.
-                    _returnValue = (ZenreTix.CRM.Services.ListItemEntity) context_.ReturnValue;
+                    _returnValue = (ZenreTix.CRM.Services.ListItemEntity) eventArgs.ReturnValue;
                     // This logs the value after After handlers have run, not the raw
                     // business-layer result.
                     context.SetReturnValue(_returnValue);
                     // The async event (flag true) is raised only after the result is final and
                     // logged. Handlers of this event therefore see the same value the caller gets.
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListDefinitionAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListDefinitionAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
                     // Every failure, including ones thrown by event handlers or by the casts
                     // above, is rethrown as SoException. The original exception is kept as the
                     // inner exception and the log context's crash text is appended after a
                     // newline.
-                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -74,25 +74,25 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int), typeof(string), typeof(ZenreTix.CRM.Services.ListItemEntity) };
-                    context_.Arguments = new object[] { id, udListDefinitionName, item};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.ListItemEntity);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveFromListName", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int), typeof(string), typeof(ZenreTix.CRM.Services.ListItemEntity) };
+                    eventArgs.Arguments = new object[] { id, udListDefinitionName, item};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.ListItemEntity);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveFromListName", false, ref sender, ref eventArgs);
                     // The name slot is cast to string, so a Before handler may set it to null and
                     // the business layer will receive null.
-                    ZenreTix.CRM.Services.ListItemEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveFromListName((int) ((object[]) context_.Arguments)[0], (string) ((object[]) context_.Arguments)[1], (ZenreTix.CRM.Services.ListItemEntity) ((object[]) context_.Arguments)[2]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListName", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.ListItemEntity) context_.ReturnValue;
+                    ZenreTix.CRM.Services.ListItemEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveFromListName((int) ((object[]) eventArgs.Arguments)[0], (string) ((object[]) eventArgs.Arguments)[1], (ZenreTix.CRM.Services.ListItemEntity) ((object[]) eventArgs.Arguments)[2]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListName", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.ListItemEntity) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListNameAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveFromListNameAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveFromListName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveFromListName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -107,27 +107,27 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int), typeof(int) };
-                    context_.Arguments = new object[] { id, udListDefinitionId};
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int), typeof(int) };
+                    eventArgs.Arguments = new object[] { id, udListDefinitionId};
                     // ReturnType is void and ReturnValue is never set for this call, so handlers
-                    // must not expect a result in context_.
-                    context_.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteFromListDefinition", false, ref __returnValue, ref context_);
+                    // must not expect a result in eventArgs.
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteFromListDefinition", false, ref sender, ref eventArgs);
                     // Both ids are unboxed from the argument array. Each slot must still hold a
                     // boxed int after the Before event, or the unbox throws.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteFromListDefinition((int) ((object[]) context_.Arguments)[0], (int) ((object[]) context_.Arguments)[1]);
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteFromListDefinition((int) ((object[]) eventArgs.Arguments)[0], (int) ((object[]) eventArgs.Arguments)[1]);
                     // The After event is raised only if the delete returned normally. A failed
                     // delete skips both After events and goes straight to the catch.
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListDefinition", false, ref __returnValue, ref context_);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListDefinitionAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListDefinition", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListDefinitionAsync", true, ref sender, ref eventArgs);
                     return;
                     
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -141,23 +141,23 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int), typeof(string) };
-                    context_.Arguments = new object[] { id, udListDefinitionName};
-                    context_.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteFromListName", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int), typeof(string) };
+                    eventArgs.Arguments = new object[] { id, udListDefinitionName};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteFromListName", false, ref sender, ref eventArgs);
                     // The id and name are taken from the possibly changed argument array, not from
                     // the parameters.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteFromListName((int) ((object[]) context_.Arguments)[0], (string) ((object[]) context_.Arguments)[1]);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListName", false, ref __returnValue, ref context_);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListNameAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteFromListName((int) ((object[]) eventArgs.Arguments)[0], (string) ((object[]) eventArgs.Arguments)[1]);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListName", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteFromListNameAsync", true, ref sender, ref eventArgs);
                     return;
                     
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteFromListName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteFromListName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -172,26 +172,26 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(string) };
-                    context_.Arguments = new object[] { name};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetHeadingsFromName", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(string) };
+                    eventArgs.Arguments = new object[] { name};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetHeadingsFromName", false, ref sender, ref eventArgs);
                     // The name may have been changed by a BeforeGetHeadingsFromName handler.
-                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadingsFromName((string) ((object[]) context_.Arguments)[0]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromName", false, ref __returnValue, ref context_);
+                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadingsFromName((string) ((object[]) eventArgs.Arguments)[0]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromName", false, ref sender, ref eventArgs);
                     // The cast accepts null, so a handler clearing ReturnValue makes this method
                     // return null.
-                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) context_.ReturnValue;
+                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromNameAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromNameAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetHeadingsFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetHeadingsFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -206,25 +206,25 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int) };
-                    context_.Arguments = new object[] { id};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetHeadingsFromListDefinition", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int) };
+                    eventArgs.Arguments = new object[] { id};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetHeadingsFromListDefinition", false, ref sender, ref eventArgs);
                     // The id is unboxed from the argument array, so a Before handler must leave a
                     // boxed int there.
-                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadingsFromListDefinition((int) ((object[]) context_.Arguments)[0]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromListDefinition", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) context_.ReturnValue;
+                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadingsFromListDefinition((int) ((object[]) eventArgs.Arguments)[0]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromListDefinition", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromListDefinitionAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsFromListDefinitionAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetHeadingsFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetHeadingsFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -239,26 +239,26 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(string), typeof(ZenreTix.CRM.Services.HeadingEntity[]) };
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(string), typeof(ZenreTix.CRM.Services.HeadingEntity[]) };
                     // The array is placed in the argument array by reference, so a handler can
                     // change its elements in place as well as replace it.
-                    context_.Arguments = new object[] { name, entities};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingsFromName", false, ref __returnValue, ref context_);
+                    eventArgs.Arguments = new object[] { name, entities};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingsFromName", false, ref sender, ref eventArgs);
                     // The headings passed on are whatever slot 1 holds after the Before event.
-                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsFromName((string) ((object[]) context_.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity[]) ((object[]) context_.Arguments)[1]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromName", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) context_.ReturnValue;
+                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsFromName((string) ((object[]) eventArgs.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity[]) ((object[]) eventArgs.Arguments)[1]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromName", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromNameAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromNameAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingsFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingsFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -273,25 +273,25 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int), typeof(ZenreTix.CRM.Services.HeadingEntity[]) };
-                    context_.Arguments = new object[] { id, entities};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingsFromListDefinition", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int), typeof(ZenreTix.CRM.Services.HeadingEntity[]) };
+                    eventArgs.Arguments = new object[] { id, entities};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingsFromListDefinition", false, ref sender, ref eventArgs);
                     // Both arguments come from the argument array, so Before handlers may replace
                     // the id or the heading array.
-                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsFromListDefinition((int) ((object[]) context_.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity[]) ((object[]) context_.Arguments)[1]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromListDefinition", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) context_.ReturnValue;
+                    ZenreTix.CRM.Services.HeadingEntity[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsFromListDefinition((int) ((object[]) eventArgs.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity[]) ((object[]) eventArgs.Arguments)[1]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromListDefinition", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromListDefinitionAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsFromListDefinitionAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingsFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingsFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -305,25 +305,25 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(string), typeof(ZenreTix.CRM.Services.HeadingEntity) };
-                    context_.Arguments = new object[] { name, entity};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingFromName", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(string), typeof(ZenreTix.CRM.Services.HeadingEntity) };
+                    eventArgs.Arguments = new object[] { name, entity};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingFromName", false, ref sender, ref eventArgs);
                     // The heading entity is cast from slot 1, so a Before handler may substitute
                     // another HeadingEntity instance.
-                    ZenreTix.CRM.Services.HeadingEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingFromName((string) ((object[]) context_.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity) ((object[]) context_.Arguments)[1]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromName", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity) context_.ReturnValue;
+                    ZenreTix.CRM.Services.HeadingEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingFromName((string) ((object[]) eventArgs.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity) ((object[]) eventArgs.Arguments)[1]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromName", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromNameAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromNameAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -338,24 +338,24 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int), typeof(ZenreTix.CRM.Services.HeadingEntity) };
-                    context_.Arguments = new object[] { id, entity};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingFromListDefinition", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int), typeof(ZenreTix.CRM.Services.HeadingEntity) };
+                    eventArgs.Arguments = new object[] { id, entity};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.HeadingEntity);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingFromListDefinition", false, ref sender, ref eventArgs);
                     // The id and entity come from the argument array, not from the parameters.
-                    ZenreTix.CRM.Services.HeadingEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingFromListDefinition((int) ((object[]) context_.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity) ((object[]) context_.Arguments)[1]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromListDefinition", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity) context_.ReturnValue;
+                    ZenreTix.CRM.Services.HeadingEntity _returnValue = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingFromListDefinition((int) ((object[]) eventArgs.Arguments)[0], (ZenreTix.CRM.Services.HeadingEntity) ((object[]) eventArgs.Arguments)[1]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromListDefinition", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.HeadingEntity) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromListDefinitionAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingFromListDefinitionAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.SaveHeadingFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -369,24 +369,24 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(string) };
-                    context_.Arguments = new object[] { name};
-                    context_.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteAllHeadingsFromName", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(string) };
+                    eventArgs.Arguments = new object[] { name};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteAllHeadingsFromName", false, ref sender, ref eventArgs);
                     // The name is read back after the Before event, so a handler can redirect the
                     // delete to another list name.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllHeadingsFromName((string) ((object[]) context_.Arguments)[0]);
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllHeadingsFromName((string) ((object[]) eventArgs.Arguments)[0]);
                     // After events are raised only when the delete completed without throwing.
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromName", false, ref __returnValue, ref context_);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromNameAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromName", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromNameAsync", true, ref sender, ref eventArgs);
                     return;
                     
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteAllHeadingsFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteAllHeadingsFromName failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -400,22 +400,22 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int) };
-                    context_.Arguments = new object[] { id};
-                    context_.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteAllHeadingsFromListDefinition", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int) };
+                    eventArgs.Arguments = new object[] { id};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteAllHeadingsFromListDefinition", false, ref sender, ref eventArgs);
                     // The id must still be a boxed int in slot 0 after the Before event.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllHeadingsFromListDefinition((int) ((object[]) context_.Arguments)[0]);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromListDefinition", false, ref __returnValue, ref context_);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromListDefinitionAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllHeadingsFromListDefinition((int) ((object[]) eventArgs.Arguments)[0]);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromListDefinition", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteAllHeadingsFromListDefinitionAsync", true, ref sender, ref eventArgs);
                     return;
                     
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteAllHeadingsFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.DeleteAllHeadingsFromListDefinition failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -431,27 +431,27 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int) };
-                    context_.Arguments = new object[] { localizedTextId};
-                    context_.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedText", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int) };
+                    eventArgs.Arguments = new object[] { localizedTextId};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedText", false, ref sender, ref eventArgs);
                     // This calls LocalizedTextImplementation rather than the list-item
                     // implementation used by the methods above.
-                    ZenreTix.CRM.Services.LocalizedText _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextImplementation.GetLocalizedText((int) ((object[]) context_.Arguments)[0]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedText", false, ref __returnValue, ref context_);
+                    ZenreTix.CRM.Services.LocalizedText _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextImplementation.GetLocalizedText((int) ((object[]) eventArgs.Arguments)[0]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedText", false, ref sender, ref eventArgs);
                     // An After handler may replace the text, and the replacement is what gets
                     // logged and returned.
-                    _returnValue = (ZenreTix.CRM.Services.LocalizedText) context_.ReturnValue;
+                    _returnValue = (ZenreTix.CRM.Services.LocalizedText) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedText failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedText failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -466,26 +466,26 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
                     // The enum type comes first, matching the order of the values in Arguments.
-                    context_.ArgumentTypes = new [] { typeof(ZenreTix.Data.LocalizedTextType), typeof(int), typeof(int) };
-                    context_.Arguments = new object[] { textType, resourceId, languageId};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextByType", false, ref __returnValue, ref context_);
+                    eventArgs.ArgumentTypes = new [] { typeof(ZenreTix.Data.LocalizedTextType), typeof(int), typeof(int) };
+                    eventArgs.Arguments = new object[] { textType, resourceId, languageId};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextByType", false, ref sender, ref eventArgs);
                     // All three arguments are taken from the argument array after the Before
                     // event, so handlers may change the type, resource or language.
-                    ZenreTix.CRM.Services.LocalizedText _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextImplementation.GetLocalizedTextByType((ZenreTix.Data.LocalizedTextType) ((object[]) context_.Arguments)[0], (int) ((object[]) context_.Arguments)[1], (int) ((object[]) context_.Arguments)[2]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextByType", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.LocalizedText) context_.ReturnValue;
+                    ZenreTix.CRM.Services.LocalizedText _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextImplementation.GetLocalizedTextByType((ZenreTix.Data.LocalizedTextType) ((object[]) eventArgs.Arguments)[0], (int) ((object[]) eventArgs.Arguments)[1], (int) ((object[]) eventArgs.Arguments)[2]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextByType", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.LocalizedText) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextByTypeAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextByTypeAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextByType failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextByType failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -501,27 +501,27 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int[]) };
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int[]) };
                     // The id array goes into one slot by reference, so a handler can change its
                     // contents in place or replace the whole array.
-                    context_.Arguments = new object[] { localizedTextIds};
-                    context_.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextList", false, ref __returnValue, ref context_);
+                    eventArgs.Arguments = new object[] { localizedTextIds};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextList", false, ref sender, ref eventArgs);
                     // This calls LocalizedTextListImplementation, the class used by all the
                     // list-returning text lookups.
-                    ZenreTix.CRM.Services.LocalizedText[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextListImplementation.GetLocalizedTextList((int[]) ((object[]) context_.Arguments)[0]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextList", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) context_.ReturnValue;
+                    ZenreTix.CRM.Services.LocalizedText[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextListImplementation.GetLocalizedTextList((int[]) ((object[]) eventArgs.Arguments)[0]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextList", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextListAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextListAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextList failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextList failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -536,28 +536,28 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
                     // The arrays are empty but not null, so handlers can read Arguments and
                     // ArgumentTypes without a null check.
-                    context_.ArgumentTypes = new System.Type[] { };
-                    context_.Arguments = new object[] { };
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTexts", false, ref __returnValue, ref context_);
+                    eventArgs.ArgumentTypes = new System.Type[] { };
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTexts", false, ref sender, ref eventArgs);
                     // No arguments are read back here, because Before handlers have none to
                     // change. They can still inspect or replace the result later, through the
                     // After event.
                     ZenreTix.CRM.Services.LocalizedText[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextListImplementation.GetLocalizedTexts();
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTexts", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) context_.ReturnValue;
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTexts", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTexts failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTexts failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -571,25 +571,25 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(int) };
-                    context_.Arguments = new object[] { languageId};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextsByLanguageId", false, ref __returnValue, ref context_);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(int) };
+                    eventArgs.Arguments = new object[] { languageId};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextsByLanguageId", false, ref sender, ref eventArgs);
                     // The language id is unboxed from slot 0, so a Before handler can switch the
                     // language that is queried.
-                    ZenreTix.CRM.Services.LocalizedText[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextListImplementation.GetLocalizedTextsByLanguageId((int) ((object[]) context_.Arguments)[0]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByLanguageId", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) context_.ReturnValue;
+                    ZenreTix.CRM.Services.LocalizedText[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextListImplementation.GetLocalizedTextsByLanguageId((int) ((object[]) eventArgs.Arguments)[0]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByLanguageId", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByLanguageIdAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByLanguageIdAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextsByLanguageId failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextsByLanguageId failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }
@@ -603,27 +603,27 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __returnValue = null;
-                    ZenreTix.Events.SendEventArguments context_ = new ZenreTix.Events.SendEventArguments();
-                    context_.ArgumentTypes = new [] { typeof(ZenreTix.Data.LocalizedTextType[]) };
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new [] { typeof(ZenreTix.Data.LocalizedTextType[]) };
                     // The whole type array is one argument and is shared by reference with the
                     // handlers.
-                    context_.Arguments = new object[] { textTypes};
-                    context_.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextsByType", false, ref __returnValue, ref context_);
+                    eventArgs.Arguments = new object[] { textTypes};
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.LocalizedText[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLocalizedTextsByType", false, ref sender, ref eventArgs);
                     // The type array passed on is whatever slot 0 holds after the Before event,
                     // which may be null if a handler sets it so.
-                    ZenreTix.CRM.Services.LocalizedText[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextListImplementation.GetLocalizedTextsByType((ZenreTix.Data.LocalizedTextType[]) ((object[]) context_.Arguments)[0]);
-                    context_.ReturnValue = _returnValue;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByType", false, ref __returnValue, ref context_);
-                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) context_.ReturnValue;
+                    ZenreTix.CRM.Services.LocalizedText[] _returnValue = ZenreTix.CRM.Services.Implementation.BL.LocalizedTextListImplementation.GetLocalizedTextsByType((ZenreTix.Data.LocalizedTextType[]) ((object[]) eventArgs.Arguments)[0]);
+                    eventArgs.ReturnValue = _returnValue;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByType", false, ref sender, ref eventArgs);
+                    _returnValue = (ZenreTix.CRM.Services.LocalizedText[]) eventArgs.ReturnValue;
                     context.SetReturnValue(_returnValue);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByTypeAsync", true, ref __returnValue, ref context_);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetLocalizedTextsByTypeAsync", true, ref sender, ref eventArgs);
                     return _returnValue;
                 }
-                catch (System.Exception ex_)
+                catch (System.Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextsByType failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex_);
+                    throw new ZenreTix.Exceptions.SoException("Service call List.GetLocalizedTextsByType failed with exception" + System.Environment.NewLine + context.GetCrashInformation(), ex);
                 }
             }
         }

@@ -56,12 +56,12 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// caller gets.
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetMrMrsAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
+				} catch (Exception ex) {
 					// The catch also covers exceptions thrown by event handlers, not only by the
 					// business layer. The original exception is kept as the inner exception.
 					// GetCrashInformation is read here, inside the using block, before the log
 					// context is disposed.
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetMrMrs failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetMrMrs failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -102,8 +102,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetMrMrsListAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetMrMrsList failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetMrMrsList failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -140,8 +140,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetMrMrsesAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetMrMrses failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetMrMrses failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -179,8 +179,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPaymentTermAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentTerm failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentTerm failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -211,8 +211,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPaymentTermsAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentTerms failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentTerms failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -249,8 +249,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPaymentTypeAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentType failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentType failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -281,8 +281,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPaymentTypesAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentTypes failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPaymentTypes failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -318,8 +318,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPositionAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPosition failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPosition failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -356,8 +356,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPositionListAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPositionList failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPositionList failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -390,8 +390,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPositionsAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPositions failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPositions failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -427,8 +427,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPriorityAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPriority failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPriority failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -464,8 +464,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPriorityListAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPriorityList failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPriorityList failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -497,8 +497,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPrioritiesAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetPriorities failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetPriorities failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -536,8 +536,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductCategoryAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductCategory failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductCategory failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -568,8 +568,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductCategoriesAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductCategories failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductCategories failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -605,8 +605,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductFamilyAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductFamily failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductFamily failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -637,8 +637,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductFamiliesAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductFamilies failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductFamilies failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -674,8 +674,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductTypeAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductType failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductType failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -706,8 +706,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductTypesAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductTypes failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetProductTypes failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -743,8 +743,8 @@ namespace ZenreTix.CRM.Services.Implementation {
 					__logContext.SetReturnValue(retVal);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProjectStatusAsync", true, ref source, ref args);
 					return retVal;
-				} catch (Exception cee) {
-					throw new ZenreTix.Exceptions.SoException("Service call List.GetProjectStatus failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+				} catch (Exception ex) {
+					throw new ZenreTix.Exceptions.SoException("Service call List.GetProjectStatus failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}
@@ -787,10 +787,10 @@ namespace ZenreTix.CRM.Services.Implementation {
 					ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteProjectStatus", false, ref source, ref args);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteProjectStatusAsync", true, ref source, ref args);
 					return ;
-				} catch (Exception cee) {
+				} catch (Exception ex) {
 					// The wrapped exception may come from a Before handler. In that case nothing
 					// was deleted.
-					throw new ZenreTix.Exceptions.SoException("Service call List.DeleteProjectStatus failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), cee);
+					throw new ZenreTix.Exceptions.SoException("Service call List.DeleteProjectStatus failed with exception" + Environment.NewLine + __logContext.GetCrashInformation(), ex);
 				}
 			}
 		}

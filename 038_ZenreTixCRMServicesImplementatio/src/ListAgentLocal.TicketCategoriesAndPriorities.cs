@@ -33,45 +33,45 @@ namespace ZenreTix.CRM.Services.Implementation
 					
 					// The sender starts as null and is passed by reference to every event. A value
 					// set by one handler is therefore seen by the later events of the same call.
-					Object sender_local_var = null;
+					Object sender = null;
 					// One argument object is shared by the Before, After and Async events. A
 					// change made in an earlier stage is visible to every later one.
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(bool)};
-					param_local_var.Arguments =  new Object[] { includeDeleted};
-					param_local_var.ReturnType = typeof(ZenreTix.CRM.Services.TaskListItem[]);
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(bool)};
+					eventArgs.Arguments =  new Object[] { includeDeleted};
+					eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.TaskListItem[]);
 					
 
-					SoEventManager.SendEvent("BeforeGetAllTasks", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetAllTasks", false, ref sender, ref eventArgs);
 
 					// The argument is read back from the event arguments rather than from the
 					// parameter, because a Before handler may have replaced it. A replacement must
 					// still be a bool at index 0, or the cast throws and the call fails as a
 					// wrapped SoException.
-					ZenreTix.CRM.Services.TaskListItem[]  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TaskListImplementation.GetAllTasks(
-						(bool)((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TaskListItem[]  result = ZenreTix.CRM.Services.Implementation.BL.TaskListImplementation.GetAllTasks(
+						(bool)((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetAllTasks", false, ref sender_local_var, ref param_local_var);
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetAllTasks", false, ref sender, ref eventArgs);
 					// The After handlers may swap the result, so it is read back from ReturnValue.
 					// Null passes the cast. Any value that is not a TaskListItem array throws
 					// InvalidCastException, which the catch below wraps.
-					retval_local_var = (ZenreTix.CRM.Services.TaskListItem[])param_local_var.ReturnValue;
+					result = (ZenreTix.CRM.Services.TaskListItem[])eventArgs.ReturnValue;
 					
 					// The result is logged after the After event, so the log holds what the caller
 					// actually receives, including any plug-in substitution.
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
 					// The asynchronous event is raised only once the call has already succeeded
 					// and been logged. It is still inside the try, so a failure while raising it
 					// turns a finished call into a reported failure.
-					SoEventManager.SendEvent("AfterGetAllTasksAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetAllTasksAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -92,38 +92,38 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int)};
-					param_local_var.Arguments =  new Object[] { ticketCategoryId};
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int)};
+					eventArgs.Arguments =  new Object[] { ticketCategoryId};
 					// ReturnType is declared as void although the method returns a value. Handlers
 					// that branch on ReturnType see void here.
-					param_local_var.ReturnType = typeof(void);
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketCategory", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketCategory", false, ref sender, ref eventArgs);
 
 					// Here too the ID comes from the event arguments, so a Before handler can
 					// redirect the lookup to another category. A replacement must remain a boxed
 					// int.
-					ZenreTix.CRM.Services.TicketCategory  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryImplementation.GetTicketCategory(
-						(int)((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketCategory  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryImplementation.GetTicketCategory(
+						(int)((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketCategory", false, ref sender_local_var, ref param_local_var);
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketCategory", false, ref sender, ref eventArgs);
 					// The After handlers may replace the result. It must stay a TicketCategory or
 					// null.
-					retval_local_var = (ZenreTix.CRM.Services.TicketCategory)param_local_var.ReturnValue;
+					result = (ZenreTix.CRM.Services.TicketCategory)eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketCategoryAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketCategoryAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -140,33 +140,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int)};
-					param_local_var.Arguments =  new Object[] { ticketCategoryEntityId};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int)};
+					eventArgs.Arguments =  new Object[] { ticketCategoryEntityId};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketCategoryEntity", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketCategoryEntity", false, ref sender, ref eventArgs);
 
 					// The entity ID is read from the event arguments. A replacement must stay an
 					// int.
-					ZenreTix.CRM.Services.TicketCategoryEntity  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryEntityImplementation.GetFromId(
-						(int)((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketCategoryEntity  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryEntityImplementation.GetFromId(
+						(int)((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketCategoryEntity", false, ref sender_local_var, ref param_local_var);
-					retval_local_var = (ZenreTix.CRM.Services.TicketCategoryEntity)param_local_var.ReturnValue;
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketCategoryEntity", false, ref sender, ref eventArgs);
+					result = (ZenreTix.CRM.Services.TicketCategoryEntity)eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketCategoryEntityAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketCategoryEntityAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -183,31 +183,31 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
-					param_local_var.Arguments =  new Object[] { fromTicketCategoryId, toTicketCategoryId};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
+					eventArgs.Arguments =  new Object[] { fromTicketCategoryId, toTicketCategoryId};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeMoveAllTickets", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeMoveAllTickets", false, ref sender, ref eventArgs);
 
 					// Both IDs come from the event arguments, so a Before handler may change the
 					// source or the target category before any ticket is moved. Index 0 is the
 					// source and index 1 is the target.
 					ZenreTix.CRM.Services.Implementation.BL.TicketCategoryEntityImplementation.MoveAllTickets(
-						(int)((Object[])param_local_var.Arguments)[0], (int)((Object[])param_local_var.Arguments)[1]
+						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
 					);
 					
 					// No ReturnValue is set for a void call, so After handlers receive whatever
 					// ReturnValue holds, possibly a value left by a Before handler.
-					SoEventManager.SendEvent("AfterMoveAllTickets", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterMoveAllTickets", false, ref sender, ref eventArgs);
 
 
 
 					// The move has already completed when this event fires. A failure here is
 					// still reported to the caller as a failed call.
-					SoEventManager.SendEvent("AfterMoveAllTicketsAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterMoveAllTicketsAsync", true, ref sender, ref eventArgs);
 					
 					return ;
 				}
@@ -228,16 +228,16 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
 					// Empty arrays rather than null, so handlers can index or enumerate them
 					// safely.
-					param_local_var.ArgumentTypes = new Type[0];
-					param_local_var.Arguments =  new Object[0];
-					param_local_var.ReturnType = typeof(void);
+					eventArgs.ArgumentTypes = new Type[0];
+					eventArgs.Arguments =  new Object[0];
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeRebuildFullnames", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeRebuildFullnames", false, ref sender, ref eventArgs);
 
 					// The call takes no arguments, so a Before handler can only observe this call
 					// or throw to cancel it. Throwing is wrapped like any other failure.
@@ -245,11 +245,11 @@ namespace ZenreTix.CRM.Services.Implementation
 						
 					);
 					
-					SoEventManager.SendEvent("AfterRebuildFullnames", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterRebuildFullnames", false, ref sender, ref eventArgs);
 
 
 
-					SoEventManager.SendEvent("AfterRebuildFullnamesAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterRebuildFullnamesAsync", true, ref sender, ref eventArgs);
 					
 					return ;
 				}
@@ -270,33 +270,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int[])};
-					param_local_var.Arguments =  new Object[] { ticketCategoryEntityIds};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int[])};
+					eventArgs.Arguments =  new Object[] { ticketCategoryEntityIds};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketCategoryList", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketCategoryList", false, ref sender, ref eventArgs);
 
 					// A Before handler may replace the ID array, including with null. Null and
 					// empty arrays are passed to the business layer unchanged.
-					ZenreTix.CRM.Services.TicketCategoryEntity[]  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategoryList(
-						(int[])((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketCategoryEntity[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategoryList(
+						(int[])((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketCategoryList", false, ref sender_local_var, ref param_local_var);
-					retval_local_var = (ZenreTix.CRM.Services.TicketCategoryEntity[])param_local_var.ReturnValue;
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketCategoryList", false, ref sender, ref eventArgs);
+					result = (ZenreTix.CRM.Services.TicketCategoryEntity[])eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketCategoryListAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketCategoryListAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -313,35 +313,35 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[0];
-					param_local_var.Arguments =  new Object[0];
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[0];
+					eventArgs.Arguments =  new Object[0];
 					// Here ReturnType names the real result type, unlike the single-item lookups
 					// in this class.
-					param_local_var.ReturnType = typeof(ZenreTix.CRM.Services.TicketCategoryEntity[]);
+					eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.TicketCategoryEntity[]);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketCategories", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketCategories", false, ref sender, ref eventArgs);
 
-					ZenreTix.CRM.Services.TicketCategoryEntity[]  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategories(
+					ZenreTix.CRM.Services.TicketCategoryEntity[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategories(
 						
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketCategories", false, ref sender_local_var, ref param_local_var);
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketCategories", false, ref sender, ref eventArgs);
 					// The result must stay a TicketCategoryEntity array or null, or the cast fails
 					// and the call is wrapped as a failure.
-					retval_local_var = (ZenreTix.CRM.Services.TicketCategoryEntity[])param_local_var.ReturnValue;
+					result = (ZenreTix.CRM.Services.TicketCategoryEntity[])eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketCategoriesAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketCategoriesAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -358,33 +358,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int[])};
-					param_local_var.Arguments =  new Object[] { userGroupIds};
-					param_local_var.ReturnType = typeof(ZenreTix.CRM.Services.MDOListItem[]);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int[])};
+					eventArgs.Arguments =  new Object[] { userGroupIds};
+					eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.MDOListItem[]);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketCategoriesForUserGroups", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketCategoriesForUserGroups", false, ref sender, ref eventArgs);
 
 					// The user group IDs come from the event arguments and may be replaced by a
 					// Before handler. The result is an MDOListItem array, not an entity array.
-					ZenreTix.CRM.Services.MDOListItem[]  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategoriesForUserGroups(
-						(int[])((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.MDOListItem[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategoriesForUserGroups(
+						(int[])((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketCategoriesForUserGroups", false, ref sender_local_var, ref param_local_var);
-					retval_local_var = (ZenreTix.CRM.Services.MDOListItem[])param_local_var.ReturnValue;
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketCategoriesForUserGroups", false, ref sender, ref eventArgs);
+					result = (ZenreTix.CRM.Services.MDOListItem[])eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketCategoriesForUserGroupsAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketCategoriesForUserGroupsAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -401,28 +401,28 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int), typeof(int[])};
-					param_local_var.Arguments =  new Object[] { userGroupId, categoryIds};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int), typeof(int[])};
+					eventArgs.Arguments =  new Object[] { userGroupId, categoryIds};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeSetTicketCategoriesForUserGroup", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeSetTicketCategoriesForUserGroup", false, ref sender, ref eventArgs);
 
 					// The group ID is at index 0 and the category ID array is at index 1. Swapping
 					// their order in the Arguments array breaks both casts.
 					ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.SetTicketCategoriesForUserGroup(
-						(int)((Object[])param_local_var.Arguments)[0], (int[])((Object[])param_local_var.Arguments)[1]
+						(int)((Object[])eventArgs.Arguments)[0], (int[])((Object[])eventArgs.Arguments)[1]
 					);
 					
 					// The category set has already been written when the After handlers run. They
 					// cannot veto it, only react to it or fail the call afterwards.
-					SoEventManager.SendEvent("AfterSetTicketCategoriesForUserGroup", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterSetTicketCategoriesForUserGroup", false, ref sender, ref eventArgs);
 
 
 
-					SoEventManager.SendEvent("AfterSetTicketCategoriesForUserGroupAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterSetTicketCategoriesForUserGroupAsync", true, ref sender, ref eventArgs);
 					
 					return ;
 				}
@@ -441,30 +441,30 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
 					// The argument types are listed in parameter order and must match Arguments
 					// index for index for handlers that inspect them.
-					param_local_var.ArgumentTypes = new Type[] { typeof(int), typeof(TicketCategoryMembershipEntity[]), typeof(TicketCategoryMembershipEntity[]), typeof(TicketCategoryMembershipEntity[])};
-					param_local_var.Arguments =  new Object[] { ticketCategoryId, membershipsToAdd, membershipsToUpdate, membershipsToDelete};
-					param_local_var.ReturnType = typeof(void);
+					eventArgs.ArgumentTypes = new Type[] { typeof(int), typeof(TicketCategoryMembershipEntity[]), typeof(TicketCategoryMembershipEntity[]), typeof(TicketCategoryMembershipEntity[])};
+					eventArgs.Arguments =  new Object[] { ticketCategoryId, membershipsToAdd, membershipsToUpdate, membershipsToDelete};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeUpdateCategoryMemberships", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeUpdateCategoryMemberships", false, ref sender, ref eventArgs);
 
 					// The category ID comes first, followed by the add, update and delete arrays
 					// in that order. Each one is cast from the event arguments, so a handler's
 					// replacement must keep its element type. Null arrays are passed through
 					// unchanged.
 					ZenreTix.CRM.Services.Implementation.BL.TicketCategoryMembershipEntityImplementation.UpdateCategoryMemberships(
-						(int)((Object[])param_local_var.Arguments)[0], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])param_local_var.Arguments)[1], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])param_local_var.Arguments)[2], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])param_local_var.Arguments)[3]
+						(int)((Object[])eventArgs.Arguments)[0], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])eventArgs.Arguments)[1], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])eventArgs.Arguments)[2], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])eventArgs.Arguments)[3]
 					);
 					
-					SoEventManager.SendEvent("AfterUpdateCategoryMemberships", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterUpdateCategoryMemberships", false, ref sender, ref eventArgs);
 
 
 
-					SoEventManager.SendEvent("AfterUpdateCategoryMembershipsAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterUpdateCategoryMembershipsAsync", true, ref sender, ref eventArgs);
 					
 					return ;
 				}
@@ -483,33 +483,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int)};
-					param_local_var.Arguments =  new Object[] { ticketPriorityId};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int)};
+					eventArgs.Arguments =  new Object[] { ticketPriorityId};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketPriority", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketPriority", false, ref sender, ref eventArgs);
 
-					ZenreTix.CRM.Services.TicketPriority  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityImplementation.GetTicketPriority(
-						(int)((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketPriority  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityImplementation.GetTicketPriority(
+						(int)((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketPriority", false, ref sender_local_var, ref param_local_var);
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketPriority", false, ref sender, ref eventArgs);
 					// The After handlers may replace the priority. It must remain a TicketPriority
 					// or null.
-					retval_local_var = (ZenreTix.CRM.Services.TicketPriority)param_local_var.ReturnValue;
+					result = (ZenreTix.CRM.Services.TicketPriority)eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketPriorityAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketPriorityAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -526,33 +526,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int)};
-					param_local_var.Arguments =  new Object[] { ticketPriorityEntityId};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int)};
+					eventArgs.Arguments =  new Object[] { ticketPriorityEntityId};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketPriorityEntity", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketPriorityEntity", false, ref sender, ref eventArgs);
 
 					// The priority entity ID is taken from the event arguments as modified by the
 					// Before handlers.
-					ZenreTix.CRM.Services.TicketPriorityEntity  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityEntityImplementation.GetFromId(
-						(int)((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketPriorityEntity  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityEntityImplementation.GetFromId(
+						(int)((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketPriorityEntity", false, ref sender_local_var, ref param_local_var);
-					retval_local_var = (ZenreTix.CRM.Services.TicketPriorityEntity)param_local_var.ReturnValue;
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketPriorityEntity", false, ref sender, ref eventArgs);
+					result = (ZenreTix.CRM.Services.TicketPriorityEntity)eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketPriorityEntityAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketPriorityEntityAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -569,26 +569,26 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
-					param_local_var.Arguments =  new Object[] { ticketPriorityId, sortOrder};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
+					eventArgs.Arguments =  new Object[] { ticketPriorityId, sortOrder};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeSetTicketPrioritySortOrder", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeSetTicketPrioritySortOrder", false, ref sender, ref eventArgs);
 
 					// A handler can change the priority ID or the target sort position before the
 					// move. Both must remain boxed ints.
 					ZenreTix.CRM.Services.Implementation.BL.TicketPriorityEntityImplementation.SetTicketPrioritySortOrder(
-						(int)((Object[])param_local_var.Arguments)[0], (int)((Object[])param_local_var.Arguments)[1]
+						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
 					);
 					
-					SoEventManager.SendEvent("AfterSetTicketPrioritySortOrder", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterSetTicketPrioritySortOrder", false, ref sender, ref eventArgs);
 
 
 
-					SoEventManager.SendEvent("AfterSetTicketPrioritySortOrderAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterSetTicketPrioritySortOrderAsync", true, ref sender, ref eventArgs);
 					
 					return ;
 				}
@@ -607,33 +607,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int[])};
-					param_local_var.Arguments =  new Object[] { ticketPriorityIds};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int[])};
+					eventArgs.Arguments =  new Object[] { ticketPriorityIds};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketPriorityList", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketPriorityList", false, ref sender, ref eventArgs);
 
 					// The ID array is re-read after the Before event and may be null if a handler
 					// sets it so.
-					ZenreTix.CRM.Services.TicketPriority[]  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetTicketPriorityList(
-						(int[])((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketPriority[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetTicketPriorityList(
+						(int[])((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketPriorityList", false, ref sender_local_var, ref param_local_var);
-					retval_local_var = (ZenreTix.CRM.Services.TicketPriority[])param_local_var.ReturnValue;
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketPriorityList", false, ref sender, ref eventArgs);
+					result = (ZenreTix.CRM.Services.TicketPriority[])eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketPriorityListAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketPriorityListAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -650,33 +650,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[0];
-					param_local_var.Arguments =  new Object[0];
-					param_local_var.ReturnType = typeof(ZenreTix.CRM.Services.TicketPriority[]);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[0];
+					eventArgs.Arguments =  new Object[0];
+					eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.TicketPriority[]);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketPriorities", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketPriorities", false, ref sender, ref eventArgs);
 
-					ZenreTix.CRM.Services.TicketPriority[]  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetTicketPriorities(
+					ZenreTix.CRM.Services.TicketPriority[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetTicketPriorities(
 						
 					);
 					
 					// The result is stored before the After event so that handlers can inspect or
 					// replace it.
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketPriorities", false, ref sender_local_var, ref param_local_var);
-					retval_local_var = (ZenreTix.CRM.Services.TicketPriority[])param_local_var.ReturnValue;
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketPriorities", false, ref sender, ref eventArgs);
+					result = (ZenreTix.CRM.Services.TicketPriority[])eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketPrioritiesAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketPrioritiesAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -693,33 +693,33 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(bool)};
-					param_local_var.Arguments =  new Object[] { includeDeleted};
-					param_local_var.ReturnType = typeof(ZenreTix.CRM.Services.TicketPriorityEntity[]);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(bool)};
+					eventArgs.Arguments =  new Object[] { includeDeleted};
+					eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.TicketPriorityEntity[]);
 					
 
-					SoEventManager.SendEvent("BeforeGetAllTicketPriorities", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetAllTicketPriorities", false, ref sender, ref eventArgs);
 
 					// includeDeleted is re-read from the event arguments, so a Before handler can
 					// force deleted priorities in or out.
-					ZenreTix.CRM.Services.TicketPriorityEntity[]  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetAllTicketPriorities(
-						(bool)((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketPriorityEntity[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetAllTicketPriorities(
+						(bool)((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetAllTicketPriorities", false, ref sender_local_var, ref param_local_var);
-					retval_local_var = (ZenreTix.CRM.Services.TicketPriorityEntity[])param_local_var.ReturnValue;
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetAllTicketPriorities", false, ref sender, ref eventArgs);
+					result = (ZenreTix.CRM.Services.TicketPriorityEntity[])eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetAllTicketPrioritiesAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetAllTicketPrioritiesAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -736,35 +736,35 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int)};
-					param_local_var.Arguments =  new Object[] { ticketStatusEntityId};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int)};
+					eventArgs.Arguments =  new Object[] { ticketStatusEntityId};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGetTicketStatusEntity", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGetTicketStatusEntity", false, ref sender, ref eventArgs);
 
 					// The status ID is re-read after the Before event. A handler may point the
 					// lookup at another status.
-					ZenreTix.CRM.Services.TicketStatusEntity  retval_local_var = ZenreTix.CRM.Services.Implementation.BL.TicketStatusEntityImplementation.GetFromId(
-						(int)((Object[])param_local_var.Arguments)[0]
+					ZenreTix.CRM.Services.TicketStatusEntity  result = ZenreTix.CRM.Services.Implementation.BL.TicketStatusEntityImplementation.GetFromId(
+						(int)((Object[])eventArgs.Arguments)[0]
 					);
 					
-					param_local_var.ReturnValue = retval_local_var;
-					SoEventManager.SendEvent("AfterGetTicketStatusEntity", false, ref sender_local_var, ref param_local_var);
+					eventArgs.ReturnValue = result;
+					SoEventManager.SendEvent("AfterGetTicketStatusEntity", false, ref sender, ref eventArgs);
 					// Any replacement result from the After handlers must be a TicketStatusEntity
 					// or null.
-					retval_local_var = (ZenreTix.CRM.Services.TicketStatusEntity)param_local_var.ReturnValue;
+					result = (ZenreTix.CRM.Services.TicketStatusEntity)eventArgs.ReturnValue;
 					
 					servicecall.SetReturnValue(
-						retval_local_var
+						result
 					);
 
 
-					SoEventManager.SendEvent("AfterGetTicketStatusEntityAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGetTicketStatusEntityAsync", true, ref sender, ref eventArgs);
 					
-					return retval_local_var;
+					return result;
 				}
 			    catch (Exception exc)
 				{
@@ -781,29 +781,29 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
-					param_local_var.Arguments =  new Object[] { fromTicketStatusId, toTicketStatusId};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
+					eventArgs.Arguments =  new Object[] { fromTicketStatusId, toTicketStatusId};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeGlobalChangeTicketStatus", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeGlobalChangeTicketStatus", false, ref sender, ref eventArgs);
 
 					// Index 0 is the status the tickets leave, and index 1 is the status they
 					// receive. A Before handler can alter either one, or throw to stop the global
 					// change.
 					ZenreTix.CRM.Services.Implementation.BL.TicketStatusEntityImplementation.GlobalChangeTicketStatus(
-						(int)((Object[])param_local_var.Arguments)[0], (int)((Object[])param_local_var.Arguments)[1]
+						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
 					);
 					
 					// The status change is done before this event, so handlers see a completed
 					// bulk update.
-					SoEventManager.SendEvent("AfterGlobalChangeTicketStatus", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGlobalChangeTicketStatus", false, ref sender, ref eventArgs);
 
 
 
-					SoEventManager.SendEvent("AfterGlobalChangeTicketStatusAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterGlobalChangeTicketStatusAsync", true, ref sender, ref eventArgs);
 					
 					return ;
 				}
@@ -822,26 +822,26 @@ namespace ZenreTix.CRM.Services.Implementation
 				try
 				{
 					
-					Object sender_local_var = null;
-					SendEventArguments param_local_var = new SendEventArguments();
-					param_local_var.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
-					param_local_var.Arguments =  new Object[] { ticketStatusId, sortOrder};
-					param_local_var.ReturnType = typeof(void);
+					Object sender = null;
+					SendEventArguments eventArgs = new SendEventArguments();
+					eventArgs.ArgumentTypes = new Type[] { typeof(int), typeof(int)};
+					eventArgs.Arguments =  new Object[] { ticketStatusId, sortOrder};
+					eventArgs.ReturnType = typeof(void);
 					
 
-					SoEventManager.SendEvent("BeforeSetTicketStatusSortOrder", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("BeforeSetTicketStatusSortOrder", false, ref sender, ref eventArgs);
 
 					// The status ID and the new sort position are taken from the event arguments
 					// after the Before handlers have run.
 					ZenreTix.CRM.Services.Implementation.BL.TicketStatusEntityImplementation.SetTicketStatusSortOrder(
-						(int)((Object[])param_local_var.Arguments)[0], (int)((Object[])param_local_var.Arguments)[1]
+						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
 					);
 					
-					SoEventManager.SendEvent("AfterSetTicketStatusSortOrder", false, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterSetTicketStatusSortOrder", false, ref sender, ref eventArgs);
 
 
 
-					SoEventManager.SendEvent("AfterSetTicketStatusSortOrderAsync", true, ref sender_local_var, ref param_local_var);
+					SoEventManager.SendEvent("AfterSetTicketStatusSortOrderAsync", true, ref sender, ref eventArgs);
 					
 					return ;
 				}

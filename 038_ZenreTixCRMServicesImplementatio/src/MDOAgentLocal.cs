@@ -32,12 +32,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetList failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -63,12 +63,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListWithHistoryAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetListWithHistory failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -94,12 +94,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListWithRestrictionAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetListWithRestriction failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -125,12 +125,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSimpleListAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetSimpleList failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -156,12 +156,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListItemAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetListItem failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -187,12 +187,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListNamesAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetListNames failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -218,12 +218,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListIdByListNameAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetListIdByListName failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -249,12 +249,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectableSimpleListAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetSelectableSimpleList failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -280,12 +280,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectableListWithRestrictionAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetSelectableListWithRestriction failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -311,12 +311,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectableListWithHistoryAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetSelectableListWithHistory failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -342,12 +342,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectableListAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.GetSelectableList failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }
@@ -373,12 +373,12 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSetSelectedAsync", true, ref sender, ref args);
                     return ret;
                 }
-                catch (Exception generic_exception)
+                catch (Exception ex)
                 {
                     throw new ZenreTix.Exceptions.SoException(
                         "Service call MDO.SetSelected failed with exception" + Environment.NewLine +
                         _scope.GetCrashInformation()
-                        , generic_exception
+                        , ex
                     );
                 }
             }

@@ -18,274 +18,274 @@ namespace ZenreTix.CRM.Services.Implementation {
         
         public ZenreTix.CRM.TimeZoneData[] InitializeTimeZoneData()
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "InitializeTimeZoneData", new string[] { }, new object[] { }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "InitializeTimeZoneData", new string[] { }, new object[] { }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {};
-                    __SOE__.Arguments = new object[] { };
-                    __SOE__.ReturnType = typeof(ZenreTix.CRM.TimeZoneData[]);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeInitializeTimeZoneData", false, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {};
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(ZenreTix.CRM.TimeZoneData[]);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeInitializeTimeZoneData", false, ref sender, ref eventArgs);
                     ZenreTix.CRM.TimeZoneData[] __Result = BL.RemoteTimeZoneMethodsImplementation.InitializeTimeZoneData();
-                    __SOE__.ReturnValue = __Result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterInitializeTimeZoneData", false, ref __SYNC, ref __SOE__);
-                    __Result = (ZenreTix.CRM.TimeZoneData[])__SOE__.ReturnValue;
-                    __serviceLog__.SetReturnValue(__Result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterInitializeTimeZoneDataAsync", true, ref __SYNC, ref __SOE__);
+                    eventArgs.ReturnValue = __Result;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterInitializeTimeZoneData", false, ref sender, ref eventArgs);
+                    __Result = (ZenreTix.CRM.TimeZoneData[])eventArgs.ReturnValue;
+                    logContext.SetReturnValue(__Result);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterInitializeTimeZoneDataAsync", true, ref sender, ref eventArgs);
                     return __Result;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.InitializeTimeZoneData failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.InitializeTimeZoneData failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public int GetBaseTimeZoneId()
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "GetBaseTimeZoneId", new string[] { }, new object[] { }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "GetBaseTimeZoneId", new string[] { }, new object[] { }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {};
-                    __SOE__.Arguments = new object[] { };
-                    __SOE__.ReturnType = typeof(int);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetBaseTimeZoneId", false, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {};
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(int);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetBaseTimeZoneId", false, ref sender, ref eventArgs);
                     int __Result = BL.RemoteTimeZoneMethodsImplementation.GetBaseTimeZoneId();
-                    __SOE__.ReturnValue = __Result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetBaseTimeZoneId", false, ref __SYNC, ref __SOE__);
-                    __Result = (int)__SOE__.ReturnValue;
-                    __serviceLog__.SetReturnValue(__Result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetBaseTimeZoneIdAsync", true, ref __SYNC, ref __SOE__);
+                    eventArgs.ReturnValue = __Result;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetBaseTimeZoneId", false, ref sender, ref eventArgs);
+                    __Result = (int)eventArgs.ReturnValue;
+                    logContext.SetReturnValue(__Result);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetBaseTimeZoneIdAsync", true, ref sender, ref eventArgs);
                     return __Result;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.GetBaseTimeZoneId failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.GetBaseTimeZoneId failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public bool UpdateTimeZoneData()
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "UpdateTimeZoneData", new string[] { }, new object[] { }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "UpdateTimeZoneData", new string[] { }, new object[] { }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {};
-                    __SOE__.Arguments = new object[] { };
-                    __SOE__.ReturnType = typeof(bool);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeUpdateTimeZoneData", false, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {};
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(bool);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeUpdateTimeZoneData", false, ref sender, ref eventArgs);
                     bool __Result = BL.RemoteTimeZoneMethodsImplementation.UpdateTimeZoneData();
-                    __SOE__.ReturnValue = __Result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTimeZoneData", false, ref __SYNC, ref __SOE__);
-                    __Result = (bool)__SOE__.ReturnValue;
-                    __serviceLog__.SetReturnValue(__Result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTimeZoneDataAsync", true, ref __SYNC, ref __SOE__);
+                    eventArgs.ReturnValue = __Result;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTimeZoneData", false, ref sender, ref eventArgs);
+                    __Result = (bool)eventArgs.ReturnValue;
+                    logContext.SetReturnValue(__Result);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTimeZoneDataAsync", true, ref sender, ref eventArgs);
                     return __Result;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.UpdateTimeZoneData failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.UpdateTimeZoneData failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public bool CheckNewTimeZoneDataAvailable()
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "CheckNewTimeZoneDataAvailable", new string[] { }, new object[] { }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "CheckNewTimeZoneDataAvailable", new string[] { }, new object[] { }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {};
-                    __SOE__.Arguments = new object[] { };
-                    __SOE__.ReturnType = typeof(bool);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeCheckNewTimeZoneDataAvailable", false, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {};
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(bool);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeCheckNewTimeZoneDataAvailable", false, ref sender, ref eventArgs);
                     bool __Result = BL.RemoteTimeZoneMethodsImplementation.CheckNewTimeZoneDataAvailable();
-                    __SOE__.ReturnValue = __Result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterCheckNewTimeZoneDataAvailable", false, ref __SYNC, ref __SOE__);
-                    __Result = (bool)__SOE__.ReturnValue;
-                    __serviceLog__.SetReturnValue(__Result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterCheckNewTimeZoneDataAvailableAsync", true, ref __SYNC, ref __SOE__);
+                    eventArgs.ReturnValue = __Result;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterCheckNewTimeZoneDataAvailable", false, ref sender, ref eventArgs);
+                    __Result = (bool)eventArgs.ReturnValue;
+                    logContext.SetReturnValue(__Result);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterCheckNewTimeZoneDataAvailableAsync", true, ref sender, ref eventArgs);
                     return __Result;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.CheckNewTimeZoneDataAvailable failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.CheckNewTimeZoneDataAvailable failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public void ToggleActiveTimeZoneRow(int id)
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "ToggleActiveTimeZoneRow", new string[] { "id" }, new object[] { id }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "ToggleActiveTimeZoneRow", new string[] { "id" }, new object[] { id }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {typeof(int)};
-                    __SOE__.Arguments = new object[] {id};
-                    __SOE__.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeToggleActiveTimeZoneRow", false, ref __SYNC, ref __SOE__);
-                    BL.RemoteTimeZoneMethodsImplementation.ToggleActiveTimeZoneRow((int)((System.Object[])__SOE__.Arguments)[0]);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterToggleActiveTimeZoneRow", false, ref __SYNC, ref __SOE__);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterToggleActiveTimeZoneRowAsync", true, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {typeof(int)};
+                    eventArgs.Arguments = new object[] {id};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeToggleActiveTimeZoneRow", false, ref sender, ref eventArgs);
+                    BL.RemoteTimeZoneMethodsImplementation.ToggleActiveTimeZoneRow((int)((System.Object[])eventArgs.Arguments)[0]);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterToggleActiveTimeZoneRow", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterToggleActiveTimeZoneRowAsync", true, ref sender, ref eventArgs);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.ToggleActiveTimeZoneRow failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.ToggleActiveTimeZoneRow failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public void SetActiveTimeZonesByFilter(string filter, bool active)
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "SetActiveTimeZonesByFilter", new string[] { "filter", "active" }, new object[] { filter, active }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "SetActiveTimeZonesByFilter", new string[] { "filter", "active" }, new object[] { filter, active }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {typeof(string), typeof(bool)};
-                    __SOE__.Arguments = new object[] {filter, active};
-                    __SOE__.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSetActiveTimeZonesByFilter", false, ref __SYNC, ref __SOE__);
-                    BL.RemoteTimeZoneMethodsImplementation.SetActiveTimeZonesByFilter((string)((System.Object[])__SOE__.Arguments)[0], (bool)((System.Object[])__SOE__.Arguments)[1]);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZonesByFilter", false, ref __SYNC, ref __SOE__);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZonesByFilterAsync", true, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {typeof(string), typeof(bool)};
+                    eventArgs.Arguments = new object[] {filter, active};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSetActiveTimeZonesByFilter", false, ref sender, ref eventArgs);
+                    BL.RemoteTimeZoneMethodsImplementation.SetActiveTimeZonesByFilter((string)((System.Object[])eventArgs.Arguments)[0], (bool)((System.Object[])eventArgs.Arguments)[1]);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZonesByFilter", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZonesByFilterAsync", true, ref sender, ref eventArgs);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.SetActiveTimeZonesByFilter failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.SetActiveTimeZonesByFilter failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public System.DateTime TimeOfLastTimeZoneUpdate()
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "TimeOfLastTimeZoneUpdate", new string[] { }, new object[] { }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "TimeOfLastTimeZoneUpdate", new string[] { }, new object[] { }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {};
-                    __SOE__.Arguments = new object[] { };
-                    __SOE__.ReturnType = typeof(System.DateTime);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeTimeOfLastTimeZoneUpdate", false, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {};
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(System.DateTime);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeTimeOfLastTimeZoneUpdate", false, ref sender, ref eventArgs);
                     System.DateTime __Result = BL.RemoteTimeZoneMethodsImplementation.TimeOfLastTimeZoneUpdate();
-                    __SOE__.ReturnValue = __Result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterTimeOfLastTimeZoneUpdate", false, ref __SYNC, ref __SOE__);
-                    __Result = (System.DateTime)__SOE__.ReturnValue;
-                    __serviceLog__.SetReturnValue(__Result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterTimeOfLastTimeZoneUpdateAsync", true, ref __SYNC, ref __SOE__);
+                    eventArgs.ReturnValue = __Result;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterTimeOfLastTimeZoneUpdate", false, ref sender, ref eventArgs);
+                    __Result = (System.DateTime)eventArgs.ReturnValue;
+                    logContext.SetReturnValue(__Result);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterTimeOfLastTimeZoneUpdateAsync", true, ref sender, ref eventArgs);
                     return __Result;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.TimeOfLastTimeZoneUpdate failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.TimeOfLastTimeZoneUpdate failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public bool SetBaseTimeZoneId(int timezoneId)
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "SetBaseTimeZoneId", new string[] { "timezoneId" }, new object[] { timezoneId }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "SetBaseTimeZoneId", new string[] { "timezoneId" }, new object[] { timezoneId }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {typeof(int)};
-                    __SOE__.Arguments = new object[] {timezoneId};
-                    __SOE__.ReturnType = typeof(bool);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSetBaseTimeZoneId", false, ref __SYNC, ref __SOE__);
-                    bool __Result = BL.RemoteTimeZoneMethodsImplementation.SetBaseTimeZoneId((int)((System.Object[])__SOE__.Arguments)[0]);
-                    __SOE__.ReturnValue = __Result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetBaseTimeZoneId", false, ref __SYNC, ref __SOE__);
-                    __Result = (bool)__SOE__.ReturnValue;
-                    __serviceLog__.SetReturnValue(__Result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetBaseTimeZoneIdAsync", true, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {typeof(int)};
+                    eventArgs.Arguments = new object[] {timezoneId};
+                    eventArgs.ReturnType = typeof(bool);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSetBaseTimeZoneId", false, ref sender, ref eventArgs);
+                    bool __Result = BL.RemoteTimeZoneMethodsImplementation.SetBaseTimeZoneId((int)((System.Object[])eventArgs.Arguments)[0]);
+                    eventArgs.ReturnValue = __Result;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetBaseTimeZoneId", false, ref sender, ref eventArgs);
+                    __Result = (bool)eventArgs.ReturnValue;
+                    logContext.SetReturnValue(__Result);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetBaseTimeZoneIdAsync", true, ref sender, ref eventArgs);
                     return __Result;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.SetBaseTimeZoneId failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.SetBaseTimeZoneId failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public int GetDefaultTimeZonePreference()
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "GetDefaultTimeZonePreference", new string[] { }, new object[] { }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "GetDefaultTimeZonePreference", new string[] { }, new object[] { }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {};
-                    __SOE__.Arguments = new object[] { };
-                    __SOE__.ReturnType = typeof(int);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDefaultTimeZonePreference", false, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {};
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(int);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDefaultTimeZonePreference", false, ref sender, ref eventArgs);
                     int __Result = BL.RemoteTimeZoneMethodsImplementation.GetDefaultTimeZonePreference();
-                    __SOE__.ReturnValue = __Result;
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetDefaultTimeZonePreference", false, ref __SYNC, ref __SOE__);
-                    __Result = (int)__SOE__.ReturnValue;
-                    __serviceLog__.SetReturnValue(__Result);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetDefaultTimeZonePreferenceAsync", true, ref __SYNC, ref __SOE__);
+                    eventArgs.ReturnValue = __Result;
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetDefaultTimeZonePreference", false, ref sender, ref eventArgs);
+                    __Result = (int)eventArgs.ReturnValue;
+                    logContext.SetReturnValue(__Result);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterGetDefaultTimeZonePreferenceAsync", true, ref sender, ref eventArgs);
                     return __Result;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.GetDefaultTimeZonePreference failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.GetDefaultTimeZonePreference failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public void DeleteTimeZones()
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "DeleteTimeZones", new string[] { }, new object[] { }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "DeleteTimeZones", new string[] { }, new object[] { }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {};
-                    __SOE__.Arguments = new object[] { };
-                    __SOE__.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteTimeZones", false, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {};
+                    eventArgs.Arguments = new object[] { };
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteTimeZones", false, ref sender, ref eventArgs);
                     BL.RemoteTimeZoneMethodsImplementation.DeleteTimeZones();
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteTimeZones", false, ref __SYNC, ref __SOE__);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteTimeZonesAsync", true, ref __SYNC, ref __SOE__);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteTimeZones", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteTimeZonesAsync", true, ref sender, ref eventArgs);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.DeleteTimeZones failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.DeleteTimeZones failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }
         
         public void SetActiveTimeZoneRow(int id, bool active)
         {
-            using (ServiceLogContext __serviceLog__ = ServiceLogger.DeferredLogCall("TimeZone", "SetActiveTimeZoneRow", new string[] { "id", "active" }, new object[] { id, active }))
+            using (ServiceLogContext logContext = ServiceLogger.DeferredLogCall("TimeZone", "SetActiveTimeZoneRow", new string[] { "id", "active" }, new object[] { id, active }))
             {
                 try {
-                    object __SYNC = null;
-                    ZenreTix.Events.SendEventArguments __SOE__ = new ZenreTix.Events.SendEventArguments();
-                    __SOE__.ArgumentTypes = new System.Type[] {typeof(int), typeof(bool)};
-                    __SOE__.Arguments = new object[] {id, active};
-                    __SOE__.ReturnType = typeof(void);
-                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSetActiveTimeZoneRow", false, ref __SYNC, ref __SOE__);
-                    BL.RemoteTimeZoneMethodsImplementation.SetActiveTimeZoneRow((int)((System.Object[])__SOE__.Arguments)[0], (bool)((System.Object[])__SOE__.Arguments)[1]);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZoneRow", false, ref __SYNC, ref __SOE__);
-                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZoneRowAsync", true, ref __SYNC, ref __SOE__);
+                    object sender = null;
+                    ZenreTix.Events.SendEventArguments eventArgs = new ZenreTix.Events.SendEventArguments();
+                    eventArgs.ArgumentTypes = new System.Type[] {typeof(int), typeof(bool)};
+                    eventArgs.Arguments = new object[] {id, active};
+                    eventArgs.ReturnType = typeof(void);
+                    ZenreTix.Events.SoEventManager.SendEvent("BeforeSetActiveTimeZoneRow", false, ref sender, ref eventArgs);
+                    BL.RemoteTimeZoneMethodsImplementation.SetActiveTimeZoneRow((int)((System.Object[])eventArgs.Arguments)[0], (bool)((System.Object[])eventArgs.Arguments)[1]);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZoneRow", false, ref sender, ref eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent("AfterSetActiveTimeZoneRowAsync", true, ref sender, ref eventArgs);
                     return;
                 }
                 catch (Exception ex)
                 {
-                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.SetActiveTimeZoneRow failed with exception" + Environment.NewLine + __serviceLog__.GetCrashInformation(), ex);
+                    throw new ZenreTix.Exceptions.SoException("Service call TimeZone.SetActiveTimeZoneRow failed with exception" + Environment.NewLine + logContext.GetCrashInformation(), ex);
                 }
             }
         }

@@ -72,9 +72,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultUserDefinedFieldInfoAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.CreateDefaultUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.CreateDefaultUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -102,9 +102,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSaveUserDefinedFieldInfoAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.SaveUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.SaveUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -128,9 +128,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteUserDefinedFieldInfo", false, ref source, ref args);
                         ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteUserDefinedFieldInfoAsync", true, ref source, ref args);
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.DeleteUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.DeleteUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -166,9 +166,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetCustomFieldInfoListAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetCustomFieldInfoList failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetCustomFieldInfoList failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -204,9 +204,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetCustomFieldInfoAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetCustomFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetCustomFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -234,9 +234,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetUserDefinedFieldInfoAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -268,9 +268,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetUserDefinedFieldListAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldList failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldList failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -302,9 +302,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetPublishedUserDefinedFieldListAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedFieldList failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedFieldList failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -340,9 +340,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetUserDefinedFieldFromFieldLabelAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromFieldLabel failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromFieldLabel failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -378,9 +378,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetPublishedUserDefinedFieldFromFieldLabelAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedFieldFromFieldLabel failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedFieldFromFieldLabel failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -416,9 +416,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetUserDefinedFieldFromProgIdAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromProgId failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromProgId failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -454,9 +454,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetPublishedUserDefinedFieldFromProgIdAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedFieldFromProgId failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedFieldFromProgId failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -488,9 +488,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetUserDefinedFieldFromIdsAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromIds failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromIds failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -526,9 +526,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetUserDefinedFieldFromProgIdsAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromProgIds failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedFieldFromProgIds failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -564,9 +564,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterCreateUserDefinedFieldInfoAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.CreateUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.CreateUserDefinedFieldInfo failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -606,9 +606,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterChangeFieldTypeAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.ChangeFieldType failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.ChangeFieldType failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -644,9 +644,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetUserDefinedPageOneFieldsAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedPageOneFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetUserDefinedPageOneFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -682,9 +682,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetPublishedUserDefinedPageOneFieldsAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedPageOneFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetPublishedUserDefinedPageOneFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -716,9 +716,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterPublishAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.Publish failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.Publish failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -746,9 +746,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterRevert", false, ref source, ref args);
                         ZenreTix.Events.SoEventManager.SendEvent("AfterRevertAsync", true, ref source, ref args);
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.Revert failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.Revert failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -776,9 +776,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSaveUserDefinedFieldInfos", false, ref source, ref args);
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSaveUserDefinedFieldInfosAsync", true, ref source, ref args);
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.SaveUserDefinedFieldInfos failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.SaveUserDefinedFieldInfos failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -810,9 +810,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterDetectUnpublishedChangesAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.DetectUnpublishedChanges failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.DetectUnpublishedChanges failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -844,9 +844,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterDetectColumnIdChangesAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.DetectColumnIdChanges failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.DetectColumnIdChanges failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -886,9 +886,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetUserDefinedPageOneField", false, ref source, ref args);
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetUserDefinedPageOneFieldAsync", true, ref source, ref args);
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.SetUserDefinedPageOneField failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.SetUserDefinedPageOneField failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -920,9 +920,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterIsPublishEventActiveAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.IsPublishEventActive failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.IsPublishEventActive failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -952,9 +952,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterIsAnyPublishEventActiveAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.IsAnyPublishEventActive failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.IsAnyPublishEventActive failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -990,9 +990,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterGetChangedPageOneFieldsAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.GetChangedPageOneFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.GetChangedPageOneFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -1024,9 +1024,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetPageOneFieldGrouping", false, ref source, ref args);
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetPageOneFieldGroupingAsync", true, ref source, ref args);
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.SetPageOneFieldGrouping failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.SetPageOneFieldGrouping failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -1062,9 +1062,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetListTableIdAndUDListDefinitionIdFromSelectedListIdAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.SetListTableIdAndUDListDefinitionIdFromSelectedListId failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.SetListTableIdAndUDListDefinitionIdFromSelectedListId failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -1096,9 +1096,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterFigureOutListIdFromListTableIdAndUDListDefinitionIdAsync", true, ref source, ref args);
                         return __result;
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.FigureOutListIdFromListTableIdAndUDListDefinitionId failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.FigureOutListIdFromListTableIdAndUDListDefinitionId failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -1130,9 +1130,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetRankOnFields", false, ref source, ref args);
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetRankOnFieldsAsync", true, ref source, ref args);
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.SetRankOnFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.SetRankOnFields failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
@@ -1160,9 +1160,9 @@
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetPublishStartSystemEvent", false, ref source, ref args);
                         ZenreTix.Events.SoEventManager.SendEvent("AfterSetPublishStartSystemEventAsync", true, ref source, ref args);
                     }
-                    catch (Exception exception0)
+                    catch (Exception ex)
                     {
-                        throw new SoException("Service call UserDefinedFieldInfo.SetPublishStartSystemEvent failed with exception" + Environment.NewLine + log.GetCrashInformation(), exception0);
+                        throw new SoException("Service call UserDefinedFieldInfo.SetPublishStartSystemEvent failed with exception" + Environment.NewLine + log.GetCrashInformation(), ex);
                     }
                 }
             }
