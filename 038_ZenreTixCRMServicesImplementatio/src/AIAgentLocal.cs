@@ -33,20 +33,20 @@ namespace ZenreTix.CRM.Services.Implementation
 			{
 				try
 				 {
-					object __userData = null;
+					object sender = null;
 					SendEventArguments __eventArgs = new SendEventArguments();
 					__eventArgs.ArgumentTypes = new Type[] { };
 					__eventArgs.Arguments = new object[] { };
 					__eventArgs.ReturnType = typeof(CategorizationStatusResponse);
-					SoEventManager.SendEvent("BeforeGetTrainingStatus", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("BeforeGetTrainingStatus", false, ref sender, ref __eventArgs);
 					CategorizationStatusResponse __result = CategorizationStatusResponseImplementation.GetTrainingStatus();
 					__eventArgs.ReturnValue = __result;
-					SoEventManager.SendEvent("AfterGetTrainingStatus", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterGetTrainingStatus", false, ref sender, ref __eventArgs);
 					__result = (CategorizationStatusResponse)__eventArgs.ReturnValue;
 					
 					_context.SetReturnValue(__result);
 
-					SoEventManager.SendEvent("AfterGetTrainingStatusAsync", true, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterGetTrainingStatusAsync", true, ref sender, ref __eventArgs);
 					return __result;
 				}
 				catch (Exception e)
@@ -68,20 +68,20 @@ namespace ZenreTix.CRM.Services.Implementation
 			{
 				try
 				 {
-					object __userData = null;
+					object sender = null;
 					SendEventArguments __eventArgs = new SendEventArguments();
 					__eventArgs.ArgumentTypes = new Type[] { typeof(System.Int32) };
 					__eventArgs.Arguments = new object[] { ticketId };
 					__eventArgs.ReturnType = typeof(System.Int32);
-					SoEventManager.SendEvent("BeforeGuessCategory", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("BeforeGuessCategory", false, ref sender, ref __eventArgs);
 					System.Int32 __result = CategoryGuessImplementation.GuessCategory((System.Int32)((object[])__eventArgs.Arguments)[0]);
 					__eventArgs.ReturnValue = __result;
-					SoEventManager.SendEvent("AfterGuessCategory", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterGuessCategory", false, ref sender, ref __eventArgs);
 					__result = (System.Int32)__eventArgs.ReturnValue;
 					
 					_context.SetReturnValue(__result);
 
-					SoEventManager.SendEvent("AfterGuessCategoryAsync", true, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterGuessCategoryAsync", true, ref sender, ref __eventArgs);
 					return __result;
 				}
 				catch (Exception e)
@@ -104,20 +104,20 @@ namespace ZenreTix.CRM.Services.Implementation
 			{
 				try
 				 {
-					object __userData = null;
+					object sender = null;
 					SendEventArguments __eventArgs = new SendEventArguments();
 					__eventArgs.ArgumentTypes = new Type[] { typeof(System.Int32), typeof(System.Int32), typeof(System.Int32) };
 					__eventArgs.Arguments = new object[] { selectionId, maxItems, maxTextLength };
 					__eventArgs.ReturnType = typeof(System.String);
-					SoEventManager.SendEvent("BeforeTrainCategoryGuesser", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("BeforeTrainCategoryGuesser", false, ref sender, ref __eventArgs);
 					System.String __result = CategoryGuessImplementation.TrainCategoryGuesser((System.Int32)((object[])__eventArgs.Arguments)[0], (System.Int32)((object[])__eventArgs.Arguments)[1], (System.Int32)((object[])__eventArgs.Arguments)[2]);
 					__eventArgs.ReturnValue = __result;
-					SoEventManager.SendEvent("AfterTrainCategoryGuesser", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterTrainCategoryGuesser", false, ref sender, ref __eventArgs);
 					__result = (System.String)__eventArgs.ReturnValue;
 					
 					_context.SetReturnValue(__result);
 
-					SoEventManager.SendEvent("AfterTrainCategoryGuesserAsync", true, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterTrainCategoryGuesserAsync", true, ref sender, ref __eventArgs);
 					return __result;
 				}
 				catch (Exception e)
@@ -138,20 +138,20 @@ namespace ZenreTix.CRM.Services.Implementation
 			{
 				try
 				 {
-					object __userData = null;
+					object sender = null;
 					SendEventArguments __eventArgs = new SendEventArguments();
 					__eventArgs.ArgumentTypes = new Type[] { typeof(System.String) };
 					__eventArgs.Arguments = new object[] { text };
 					__eventArgs.ReturnType = typeof(System.String);
-					SoEventManager.SendEvent("BeforeDetectLanguage", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("BeforeDetectLanguage", false, ref sender, ref __eventArgs);
 					System.String __result = SentimentImplementation.DetectLanguage((System.String)((object[])__eventArgs.Arguments)[0]);
 					__eventArgs.ReturnValue = __result;
-					SoEventManager.SendEvent("AfterDetectLanguage", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterDetectLanguage", false, ref sender, ref __eventArgs);
 					__result = (System.String)__eventArgs.ReturnValue;
 					
 					_context.SetReturnValue(__result);
 
-					SoEventManager.SendEvent("AfterDetectLanguageAsync", true, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterDetectLanguageAsync", true, ref sender, ref __eventArgs);
 					return __result;
 				}
 				catch (Exception e)
@@ -172,20 +172,20 @@ namespace ZenreTix.CRM.Services.Implementation
 			{
 				try
 				 {
-					object __userData = null;
+					object sender = null;
 					SendEventArguments __eventArgs = new SendEventArguments();
 					__eventArgs.ArgumentTypes = new Type[] { typeof(System.String) };
 					__eventArgs.Arguments = new object[] { text };
 					__eventArgs.ReturnType = typeof(ZenreTix.CRM.Services.Sentiment);
-					SoEventManager.SendEvent("BeforeDetectSentiment", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("BeforeDetectSentiment", false, ref sender, ref __eventArgs);
 					ZenreTix.CRM.Services.Sentiment __result = SentimentImplementation.DetectSentiment((System.String)((object[])__eventArgs.Arguments)[0]);
 					__eventArgs.ReturnValue = __result;
-					SoEventManager.SendEvent("AfterDetectSentiment", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterDetectSentiment", false, ref sender, ref __eventArgs);
 					__result = (ZenreTix.CRM.Services.Sentiment)__eventArgs.ReturnValue;
 					
 					_context.SetReturnValue(__result);
 
-					SoEventManager.SendEvent("AfterDetectSentimentAsync", true, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterDetectSentimentAsync", true, ref sender, ref __eventArgs);
 					return __result;
 				}
 				catch (Exception e)
@@ -207,20 +207,20 @@ namespace ZenreTix.CRM.Services.Implementation
 			{
 				try
 				 {
-					object __userData = null;
+					object sender = null;
 					SendEventArguments __eventArgs = new SendEventArguments();
 					__eventArgs.ArgumentTypes = new Type[] { typeof(System.String), typeof(System.String) };
 					__eventArgs.Arguments = new object[] { text, targetLanguage };
 					__eventArgs.ReturnType = typeof(System.String);
-					SoEventManager.SendEvent("BeforeTranslate", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("BeforeTranslate", false, ref sender, ref __eventArgs);
 					System.String __result = SentimentImplementation.Translate((System.String)((object[])__eventArgs.Arguments)[0], (System.String)((object[])__eventArgs.Arguments)[1]);
 					__eventArgs.ReturnValue = __result;
-					SoEventManager.SendEvent("AfterTranslate", false, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterTranslate", false, ref sender, ref __eventArgs);
 					__result = (System.String)__eventArgs.ReturnValue;
 					
 					_context.SetReturnValue(__result);
 
-					SoEventManager.SendEvent("AfterTranslateAsync", true, ref __userData, ref __eventArgs);
+					SoEventManager.SendEvent("AfterTranslateAsync", true, ref sender, ref __eventArgs);
 					return __result;
 				}
 				catch (Exception e)

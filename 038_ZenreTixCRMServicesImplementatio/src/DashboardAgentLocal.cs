@@ -15,20 +15,20 @@ namespace ZenreTix.CRM.Services.Implementation
         public ZenreTix.CRM.Services.Dashboard CreateDefaultDashboard () {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "CreateDefault")) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ReturnType = typeof(ZenreTix.CRM.Services.Dashboard)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeCreateDefaultDashboard", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeCreateDefaultDashboard", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardImplementation.CreateDefault();
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboard", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboard", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.Dashboard)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboardAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboardAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.CreateDefaultDashboard failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -43,7 +43,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public ZenreTix.CRM.Services.Dashboard SaveDashboard (ZenreTix.CRM.Services.Dashboard dashboard) {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "SaveDashboard", "Dashboard", dashboard)) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(ZenreTix.CRM.Services.Dashboard)
@@ -53,16 +53,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.Dashboard)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeSaveDashboard", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeSaveDashboard", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardImplementation.Save((ZenreTix.CRM.Services.Dashboard) __eventArgs.Arguments [0]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboard", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboard", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.Dashboard)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboardAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboardAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.SaveDashboard failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -77,7 +77,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void DeleteDashboard (int dashboardId) {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "Delete", "dashboardId", dashboardId)) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -87,12 +87,12 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(void)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeDeleteDashboard", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeDeleteDashboard", false, ref sender, ref __eventArgs);
 
                     ZenreTix.CRM.Services.Implementation.BL.DashboardImplementation.Delete((int) __eventArgs.Arguments [0]);
 
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboard", false, ref __state, ref __eventArgs);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboardAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboard", false, ref sender, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboardAsync", true, ref sender, ref __eventArgs);
                     return ;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.DeleteDashboard failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -106,20 +106,20 @@ namespace ZenreTix.CRM.Services.Implementation
         public ZenreTix.CRM.Services.DashboardTile CreateDefaultDashboardTile () {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "CreateDefault")) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ReturnType = typeof(ZenreTix.CRM.Services.DashboardTile)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeCreateDefaultDashboardTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeCreateDefaultDashboardTile", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.CreateDefault();
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboardTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboardTile", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DashboardTile)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboardTileAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateDefaultDashboardTileAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.CreateDefaultDashboardTile failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -134,7 +134,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public ZenreTix.CRM.Services.DashboardTile SaveDashboardTile (ZenreTix.CRM.Services.DashboardTile dashboardTile) {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "SaveDashboardTile", "DashboardTile", dashboardTile)) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(ZenreTix.CRM.Services.DashboardTile)
@@ -144,16 +144,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.DashboardTile)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeSaveDashboardTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeSaveDashboardTile", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.Save((ZenreTix.CRM.Services.DashboardTile) __eventArgs.Arguments [0]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboardTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboardTile", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DashboardTile)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboardTileAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSaveDashboardTileAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.SaveDashboardTile failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -168,7 +168,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public void DeleteDashboardTile (int dashboardTileId) {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "Delete", "dashboardTileId", dashboardTileId)) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -178,12 +178,12 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(void)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeDeleteDashboardTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeDeleteDashboardTile", false, ref sender, ref __eventArgs);
 
                     ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.Delete((int) __eventArgs.Arguments [0]);
 
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboardTile", false, ref __state, ref __eventArgs);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboardTileAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboardTile", false, ref sender, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterDeleteDashboardTileAsync", true, ref sender, ref __eventArgs);
                     return ;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.DeleteDashboardTile failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -198,7 +198,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public ZenreTix.CRM.Services.Dashboard GetDashboard (int dashboardId) {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "GetDashboard", "dashboardId", dashboardId)) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -208,16 +208,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(void)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboard", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboard", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardImplementation.GetFromId((int) __eventArgs.Arguments [0]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboard", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboard", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.Dashboard)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.GetDashboard failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -236,7 +236,7 @@ namespace ZenreTix.CRM.Services.Implementation
                   associateId}
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -246,16 +246,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.Dashboard[])
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboards", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboards", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardImplementation.GetDashboards((int) __eventArgs.Arguments [0]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboards", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboards", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.Dashboard[])__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardsAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardsAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.GetDashboards failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -280,7 +280,7 @@ namespace ZenreTix.CRM.Services.Implementation
                   , position}
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -294,16 +294,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.Dashboard)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeSetTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeSetTile", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardImplementation.SetTile((int) __eventArgs.Arguments [0], (int) __eventArgs.Arguments [1], (int) __eventArgs.Arguments [2]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSetTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSetTile", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.Dashboard)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSetTileAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterSetTileAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.SetTile failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -318,7 +318,7 @@ namespace ZenreTix.CRM.Services.Implementation
         public ZenreTix.CRM.Services.DashboardTile GetDashboardTile (int dashboardTileId) {
             using (var __logContext = ZenreTix.CRM.Services.Implementation.ServiceLogger.DeferredLogCall ("Dashboard", "GetDashboardTile", "dashboardTileId", dashboardTileId)) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -328,16 +328,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(void)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboardTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboardTile", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.GetFromId((int) __eventArgs.Arguments [0]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTile", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTile", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DashboardTile)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTileAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTileAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.GetDashboardTile failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -356,7 +356,7 @@ namespace ZenreTix.CRM.Services.Implementation
                   dashboardTileIds}
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int[])
@@ -366,16 +366,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.DashboardTile[])
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboardTiles", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDashboardTiles", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.GetDashboardTiles((int[]) __eventArgs.Arguments [0]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTiles", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTiles", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DashboardTile[])__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTilesAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDashboardTilesAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.GetDashboardTiles failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -394,7 +394,7 @@ namespace ZenreTix.CRM.Services.Implementation
                   chartId}
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(string)
@@ -404,16 +404,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.DashboardTile)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetStandardDashboardTileFromChartId", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetStandardDashboardTileFromChartId", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.GetStandardDashboardTileFromChartId((string) __eventArgs.Arguments [0]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStandardDashboardTileFromChartId", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStandardDashboardTileFromChartId", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DashboardTile)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStandardDashboardTileFromChartIdAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStandardDashboardTileFromChartIdAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.GetStandardDashboardTileFromChartId failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -435,7 +435,7 @@ namespace ZenreTix.CRM.Services.Implementation
                   , restrictions}
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -447,16 +447,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.TileData[])
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetData", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetData", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.GetData((int) __eventArgs.Arguments [0], (string) __eventArgs.Arguments [1]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetData", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetData", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.TileData[])__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDataAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDataAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.GetData failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -486,7 +486,7 @@ namespace ZenreTix.CRM.Services.Implementation
                   , visibleFor}
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -504,16 +504,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.DashboardTile)
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeCreateNewFromTemplate", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeCreateNewFromTemplate", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.CreateNewFromTemplate((int) __eventArgs.Arguments [0], (string) __eventArgs.Arguments [1], (string) __eventArgs.Arguments [2], (int) __eventArgs.Arguments [3], (ZenreTix.CRM.Services.VisibleFor[]) __eventArgs.Arguments [4]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateNewFromTemplate", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateNewFromTemplate", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DashboardTile)__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateNewFromTemplateAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterCreateNewFromTemplateAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.CreateNewFromTemplate failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -538,7 +538,7 @@ namespace ZenreTix.CRM.Services.Implementation
                   , restrictions}
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                           typeof(int)
@@ -552,16 +552,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.TileData[])
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDataWithSelection", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetDataWithSelection", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DashboardTileImplementation.GetDataWithSelection((int) __eventArgs.Arguments [0], (int) __eventArgs.Arguments [1], (string) __eventArgs.Arguments [2]);
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDataWithSelection", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDataWithSelection", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.TileData[])__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDataWithSelectionAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetDataWithSelectionAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Dashboard.GetDataWithSelection failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);

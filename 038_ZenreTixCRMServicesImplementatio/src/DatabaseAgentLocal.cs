@@ -19,7 +19,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                         }
@@ -27,16 +27,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.DictionaryStepInformation[])
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetStepsInDatabase", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetStepsInDatabase", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DictionaryStepInformationImplementation.GetStepsInDatabase();
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsInDatabase", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsInDatabase", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DictionaryStepInformation[])__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsInDatabaseAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsInDatabaseAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Database.GetStepsInDatabase failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);
@@ -54,7 +54,7 @@ namespace ZenreTix.CRM.Services.Implementation
                 }
             )) {
                 try {
-                    object __state = null;
+                    object sender = null;
                     var __eventArgs = new ZenreTix.Events.SendEventArguments () {
                         ArgumentTypes = new System.Type[] {
                         }
@@ -62,16 +62,16 @@ namespace ZenreTix.CRM.Services.Implementation
                         }
                         , ReturnType = typeof(ZenreTix.CRM.Services.DictionaryStepInformation[])
                     };
-                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetStepsFromNetServerCode", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("BeforeGetStepsFromNetServerCode", false, ref sender, ref __eventArgs);
 
                     var result = ZenreTix.CRM.Services.Implementation.BL.DictionaryStepInformationImplementation.GetStepsFromNetServerCode();
 
                     __eventArgs.ReturnValue = result;
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsFromNetServerCode", false, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsFromNetServerCode", false, ref sender, ref __eventArgs);
 
                     result = (ZenreTix.CRM.Services.DictionaryStepInformation[])__eventArgs.ReturnValue;
                     __logContext.SetReturnValue (result);
-                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsFromNetServerCodeAsync", true, ref __state, ref __eventArgs);
+                    ZenreTix.Events.SoEventManager.SendEvent ("AfterGetStepsFromNetServerCodeAsync", true, ref sender, ref __eventArgs);
                     return result;
                 } catch (System.Exception __exception) {
                     throw new ZenreTix.Exceptions.SoException ("Service call Database.GetStepsFromNetServerCode failed with exception" + System.Environment.NewLine + __logContext.GetCrashInformation (), __exception);

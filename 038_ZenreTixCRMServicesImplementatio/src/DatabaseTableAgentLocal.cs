@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string),
@@ -49,13 +49,13 @@ namespace ZenreTix.CRM.Services.Implementation
                             tableName,
                             id};
                     __args.ReturnType = typeof(ZenreTix.CRM.Services.TableRecord);
-                    SoEventManager.SendEvent("BeforeReadRow", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeReadRow", false, ref sender, ref __args);
                     ZenreTix.CRM.Services.TableRecord retval = TableRecordImplementation.ReadRow(((string)(((object[])(__args.Arguments))[0])), ((int)(((object[])(__args.Arguments))[1])));
                     __args.ReturnValue = retval;
-                    SoEventManager.SendEvent("AfterReadRow", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterReadRow", false, ref sender, ref __args);
                     retval = ((ZenreTix.CRM.Services.TableRecord)(__args.ReturnValue));
                     scope.SetReturnValue(retval);
-                    SoEventManager.SendEvent("AfterReadRowAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterReadRowAsync", true, ref sender, ref __args);
                     return retval;
                 }
                 catch (Exception __exception)
@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string),
@@ -90,13 +90,13 @@ namespace ZenreTix.CRM.Services.Implementation
                             tableName,
                             values};
                     __args.ReturnType = typeof(int);
-                    SoEventManager.SendEvent("BeforeInsertRow", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeInsertRow", false, ref sender, ref __args);
                     int retval = TableRecordImplementation.InsertRow(((string)(((object[])(__args.Arguments))[0])), ((ZenreTix.CRM.Services.StringDictionary)(((object[])(__args.Arguments))[1])));
                     __args.ReturnValue = retval;
-                    SoEventManager.SendEvent("AfterInsertRow", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterInsertRow", false, ref sender, ref __args);
                     retval = ((int)(__args.ReturnValue));
                     scope.SetReturnValue(retval);
-                    SoEventManager.SendEvent("AfterInsertRowAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterInsertRowAsync", true, ref sender, ref __args);
                     return retval;
                 }
                 catch (Exception __exception)
@@ -125,7 +125,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string),
@@ -136,10 +136,10 @@ namespace ZenreTix.CRM.Services.Implementation
                             id,
                             values};
                     __args.ReturnType = typeof(void);
-                    SoEventManager.SendEvent("BeforeUpdateRow", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeUpdateRow", false, ref sender, ref __args);
                     TableRecordImplementation.UpdateRow(((string)(((object[])(__args.Arguments))[0])), ((int)(((object[])(__args.Arguments))[1])), ((ZenreTix.CRM.Services.StringDictionary)(((object[])(__args.Arguments))[2])));
-                    SoEventManager.SendEvent("AfterUpdateRow", false, ref __context, ref __args);
-                    SoEventManager.SendEvent("AfterUpdateRowAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterUpdateRow", false, ref sender, ref __args);
+                    SoEventManager.SendEvent("AfterUpdateRowAsync", true, ref sender, ref __args);
                 }
                 catch (Exception __exception)
                 {
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string),
@@ -173,10 +173,10 @@ namespace ZenreTix.CRM.Services.Implementation
                             tableName,
                             id};
                     __args.ReturnType = typeof(void);
-                    SoEventManager.SendEvent("BeforeDeleteRow", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeDeleteRow", false, ref sender, ref __args);
                     TableRecordImplementation.DeleteRow(((string)(((object[])(__args.Arguments))[0])), ((int)(((object[])(__args.Arguments))[1])));
-                    SoEventManager.SendEvent("AfterDeleteRow", false, ref __context, ref __args);
-                    SoEventManager.SendEvent("AfterDeleteRowAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterDeleteRow", false, ref sender, ref __args);
+                    SoEventManager.SendEvent("AfterDeleteRowAsync", true, ref sender, ref __args);
                 }
                 catch (Exception __exception)
                 {
@@ -204,7 +204,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string),
@@ -215,13 +215,13 @@ namespace ZenreTix.CRM.Services.Implementation
                             columns,
                             data};
                     __args.ReturnType = typeof(MassOperationResult);
-                    SoEventManager.SendEvent("BeforeInsert", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeInsert", false, ref sender, ref __args);
                     MassOperationResult retval = MassOperationResultImplementation.Insert(((string)(((object[])(__args.Arguments))[0])), ((string[])(((object[])(__args.Arguments))[1])), ((string[][])(((object[])(__args.Arguments))[2])));
                     __args.ReturnValue = retval;
-                    SoEventManager.SendEvent("AfterInsert", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterInsert", false, ref sender, ref __args);
                     retval = ((MassOperationResult)(__args.ReturnValue));
                     scope.SetReturnValue(retval);
-                    SoEventManager.SendEvent("AfterInsertAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterInsertAsync", true, ref sender, ref __args);
                     return retval;
                 }
                 catch (Exception __exception)
@@ -244,20 +244,20 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string)};
                     __args.Arguments = new object[] {
                             tableName};
                     __args.ReturnType = typeof(MassOperationResult);
-                    SoEventManager.SendEvent("BeforeTruncate", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeTruncate", false, ref sender, ref __args);
                     MassOperationResult retval = MassOperationResultImplementation.Truncate(((string)(((object[])(__args.Arguments))[0])));
                     __args.ReturnValue = retval;
-                    SoEventManager.SendEvent("AfterTruncate", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterTruncate", false, ref sender, ref __args);
                     retval = ((MassOperationResult)(__args.ReturnValue));
                     scope.SetReturnValue(retval);
-                    SoEventManager.SendEvent("AfterTruncateAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterTruncateAsync", true, ref sender, ref __args);
                     return retval;
                 }
                 catch (Exception __exception)
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string),
@@ -312,13 +312,13 @@ namespace ZenreTix.CRM.Services.Implementation
                             nomatchAction,
                             returnRowStatus};
                     __args.ReturnType = typeof(MassOperationResult);
-                    SoEventManager.SendEvent("BeforeUpsert", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeUpsert", false, ref sender, ref __args);
                     MassOperationResult retval = MassOperationResultImplementation.Upsert(((string)(((object[])(__args.Arguments))[0])), ((string[])(((object[])(__args.Arguments))[1])), ((string[])(((object[])(__args.Arguments))[2])), ((string[][])(((object[])(__args.Arguments))[3])), ((UpsertNomatchAction)(((object[])(__args.Arguments))[4])), ((bool)(((object[])(__args.Arguments))[5])));
                     __args.ReturnValue = retval;
-                    SoEventManager.SendEvent("AfterUpsert", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterUpsert", false, ref sender, ref __args);
                     retval = ((MassOperationResult)(__args.ReturnValue));
                     scope.SetReturnValue(retval);
-                    SoEventManager.SendEvent("AfterUpsertAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterUpsertAsync", true, ref sender, ref __args);
                     return retval;
                 }
                 catch (Exception __exception)
@@ -344,7 +344,7 @@ namespace ZenreTix.CRM.Services.Implementation
             {
                 try
                 {
-                    object __context = null;
+                    object sender = null;
                     SendEventArguments __args = new SendEventArguments();
                     __args.ArgumentTypes = new Type[] {
                             typeof(string),
@@ -353,13 +353,13 @@ namespace ZenreTix.CRM.Services.Implementation
                             tableName,
                             iDs};
                     __args.ReturnType = typeof(MassOperationResult);
-                    SoEventManager.SendEvent("BeforeDelete", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("BeforeDelete", false, ref sender, ref __args);
                     MassOperationResult retval = MassOperationResultImplementation.Delete(((string)(((object[])(__args.Arguments))[0])), ((int[])(((object[])(__args.Arguments))[1])));
                     __args.ReturnValue = retval;
-                    SoEventManager.SendEvent("AfterDelete", false, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterDelete", false, ref sender, ref __args);
                     retval = ((MassOperationResult)(__args.ReturnValue));
                     scope.SetReturnValue(retval);
-                    SoEventManager.SendEvent("AfterDeleteAsync", true, ref __context, ref __args);
+                    SoEventManager.SendEvent("AfterDeleteAsync", true, ref sender, ref __args);
                     return retval;
                 }
                 catch (Exception __exception)

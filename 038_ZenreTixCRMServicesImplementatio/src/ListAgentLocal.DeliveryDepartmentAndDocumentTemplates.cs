@@ -37,7 +37,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // The same plug-in slot is passed by ref to the Before, After and Async events, so
                // whatever a Before handler stores here is what the After handlers receive. Warning
                // 219 is suppressed because this method never reads the variable itself.
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetCustomerLanguageList event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -52,7 +52,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // Runs synchronously before the work is done. A handler may replace __args or its
                // Arguments, and the call below then uses those replacements.
-               SoEventManager.SendEvent("BeforeGetCustomerLanguageList", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetCustomerLanguageList", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -67,7 +67,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // Handlers may replace ReturnValue. The value they leave behind is what the caller
                // receives.
-               SoEventManager.SendEvent("AfterGetCustomerLanguageList", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetCustomerLanguageList", false, ref sender, ref __args);
                
                // Reads the result back after the synchronous handlers have run. A handler that
                // stores an object of another type causes an InvalidCastException. A handler that
@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetCustomerLanguageListAsync event
-               SoEventManager.SendEvent("AfterGetCustomerLanguageListAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetCustomerLanguageListAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -111,7 +111,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetCustomerLanguages event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // After events.
                __args.ReturnType = typeof(ZenreTix.CRM.Services.CustomerLanguage[]);
                
-               SoEventManager.SendEvent("BeforeGetCustomerLanguages", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetCustomerLanguages", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -133,7 +133,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetCustomerLanguages event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetCustomerLanguages", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetCustomerLanguages", false, ref sender, ref __args);
                
                // A handler may swap in another array or null. The cast succeeds for any
                // CustomerLanguage[] or for null.
@@ -142,7 +142,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetCustomerLanguagesAsync event
-               SoEventManager.SendEvent("AfterGetCustomerLanguagesAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetCustomerLanguagesAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDeliveryTerm event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -178,7 +178,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {deliveryTermId};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeGetDeliveryTerm", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDeliveryTerm", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -191,7 +191,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDeliveryTerm event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDeliveryTerm", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryTerm", false, ref sender, ref __args);
                
                // Handlers may replace or clear the result. A null here is returned unchanged.
                __retVal = (ZenreTix.CRM.Services.DeliveryTerm)__args.ReturnValue;
@@ -200,7 +200,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDeliveryTermAsync event
-               SoEventManager.SendEvent("AfterGetDeliveryTermAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryTermAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -227,7 +227,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDeliveryTerms event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -235,7 +235,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {};
                __args.ReturnType = typeof(ZenreTix.CRM.Services.DeliveryTerm[]);
                
-               SoEventManager.SendEvent("BeforeGetDeliveryTerms", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDeliveryTerms", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -247,7 +247,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDeliveryTerms event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDeliveryTerms", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryTerms", false, ref sender, ref __args);
                
                // The reference returned by the After handlers is the one logged and returned.
                __retVal = (ZenreTix.CRM.Services.DeliveryTerm[])__args.ReturnValue;
@@ -255,7 +255,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDeliveryTermsAsync event
-               SoEventManager.SendEvent("AfterGetDeliveryTermsAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryTermsAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -281,7 +281,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDeliveryType event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -289,7 +289,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {deliveryTypeId};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeGetDeliveryType", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDeliveryType", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -301,7 +301,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDeliveryType event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDeliveryType", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryType", false, ref sender, ref __args);
                
                // A handler that leaves a non-DeliveryType object here causes an
                // InvalidCastException, which is wrapped below.
@@ -310,7 +310,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDeliveryTypeAsync event
-               SoEventManager.SendEvent("AfterGetDeliveryTypeAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryTypeAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -336,7 +336,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDeliveryTypes event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -344,7 +344,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {};
                __args.ReturnType = typeof(ZenreTix.CRM.Services.DeliveryType[]);
                
-               SoEventManager.SendEvent("BeforeGetDeliveryTypes", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDeliveryTypes", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -356,7 +356,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDeliveryTypes event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDeliveryTypes", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryTypes", false, ref sender, ref __args);
                
                // The value is read back so that synchronous After handlers can filter or replace
                // the array.
@@ -365,7 +365,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDeliveryTypesAsync event
-               SoEventManager.SendEvent("AfterGetDeliveryTypesAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDeliveryTypesAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -391,7 +391,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDepartment event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -399,7 +399,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {departmentId};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeGetDepartment", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDepartment", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -411,7 +411,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDepartment event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDepartment", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDepartment", false, ref sender, ref __args);
                
                // This is the plug-in adjusted result, which is then logged and returned.
                __retVal = (ZenreTix.CRM.Services.Department)__args.ReturnValue;
@@ -419,7 +419,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDepartmentAsync event
-               SoEventManager.SendEvent("AfterGetDepartmentAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDepartmentAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -445,7 +445,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDepartmentList event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -453,7 +453,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {departmentIds};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeGetDepartmentList", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDepartmentList", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -465,7 +465,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDepartmentList event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDepartmentList", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDepartmentList", false, ref sender, ref __args);
                
                // The array may be replaced or set to null by After handlers.
                __retVal = (ZenreTix.CRM.Services.Department[])__args.ReturnValue;
@@ -473,7 +473,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDepartmentListAsync event
-               SoEventManager.SendEvent("AfterGetDepartmentListAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDepartmentListAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -500,7 +500,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDepartments event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -508,7 +508,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {};
                __args.ReturnType = typeof(ZenreTix.CRM.Services.Department[]);
                
-               SoEventManager.SendEvent("BeforeGetDepartments", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDepartments", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -519,7 +519,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDepartments event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDepartments", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDepartments", false, ref sender, ref __args);
                
                // This is the result after synchronous After handlers have run.
                __retVal = (ZenreTix.CRM.Services.Department[])__args.ReturnValue;
@@ -527,7 +527,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDepartmentsAsync event
-               SoEventManager.SendEvent("AfterGetDepartmentsAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDepartmentsAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -553,7 +553,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDocumentTemplate event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -561,7 +561,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeGetDocumentTemplate", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDocumentTemplate", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -572,7 +572,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDocumentTemplate event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDocumentTemplate", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplate", false, ref sender, ref __args);
                
                // A handler can replace the template that is returned.
                __retVal = (ZenreTix.CRM.Services.DocumentTemplate)__args.ReturnValue;
@@ -580,7 +580,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDocumentTemplateAsync event
-               SoEventManager.SendEvent("AfterGetDocumentTemplateAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -608,7 +608,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDocumentTemplateEntity event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -616,7 +616,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateEntityId};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeGetDocumentTemplateEntity", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDocumentTemplateEntity", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -627,7 +627,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDocumentTemplateEntity event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDocumentTemplateEntity", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateEntity", false, ref sender, ref __args);
                
                // The result is re-read after handlers run and must still be a
                // DocumentTemplateEntity or null.
@@ -636,7 +636,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDocumentTemplateEntityAsync event
-               SoEventManager.SendEvent("AfterGetDocumentTemplateEntityAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateEntityAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -674,7 +674,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeSetDocumentTemplateStream event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -688,7 +688,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // Handlers may replace any of the four arguments, including the stream, before the
                // content is stored.
-               SoEventManager.SendEvent("BeforeSetDocumentTemplateStream", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeSetDocumentTemplateStream", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -700,7 +700,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterSetDocumentTemplateStream event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterSetDocumentTemplateStream", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterSetDocumentTemplateStream", false, ref sender, ref __args);
                
                // The entity returned to the caller is whatever the After handlers leave in
                // ReturnValue.
@@ -710,7 +710,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterSetDocumentTemplateStreamAsync event
-               SoEventManager.SendEvent("AfterSetDocumentTemplateStreamAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterSetDocumentTemplateStreamAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -741,7 +741,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDocumentTemplateUsedInSalesStage event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -749,7 +749,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId};
                __args.ReturnType = typeof(string[]);
                
-               SoEventManager.SendEvent("BeforeGetDocumentTemplateUsedInSalesStage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDocumentTemplateUsedInSalesStage", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -760,7 +760,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDocumentTemplateUsedInSalesStage event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInSalesStage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInSalesStage", false, ref sender, ref __args);
                
                // Handlers may replace the array, including with null.
                __retVal = (string[])__args.ReturnValue;
@@ -768,7 +768,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDocumentTemplateUsedInSalesStageAsync event
-               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInSalesStageAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInSalesStageAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -797,7 +797,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDocumentTemplateUsedInProjectStage event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -805,7 +805,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId};
                __args.ReturnType = typeof(string[]);
                
-               SoEventManager.SendEvent("BeforeGetDocumentTemplateUsedInProjectStage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDocumentTemplateUsedInProjectStage", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -816,7 +816,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDocumentTemplateUsedInProjectStage event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInProjectStage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInProjectStage", false, ref sender, ref __args);
                
                // This is the post-handler array that is logged and returned.
                __retVal = (string[])__args.ReturnValue;
@@ -824,7 +824,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDocumentTemplateUsedInProjectStageAsync event
-               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInProjectStageAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateUsedInProjectStageAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -857,7 +857,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDocumentTemplateUrl event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -867,7 +867,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId, writableUrl, languageCode};
                __args.ReturnType = typeof(string);
                
-               SoEventManager.SendEvent("BeforeGetDocumentTemplateUrl", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDocumentTemplateUrl", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -879,7 +879,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDocumentTemplateUrl event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDocumentTemplateUrl", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateUrl", false, ref sender, ref __args);
                
                // Handlers can rewrite the URL before it is logged and returned.
                __retVal = (string)__args.ReturnValue;
@@ -887,7 +887,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDocumentTemplateUrlAsync event
-               SoEventManager.SendEvent("AfterGetDocumentTemplateUrlAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateUrlAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -917,7 +917,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDocumentTemplateProperties event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -927,7 +927,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId, requestedProperties};
                __args.ReturnType = typeof(ZenreTix.CRM.Services.StringDictionary);
                
-               SoEventManager.SendEvent("BeforeGetDocumentTemplateProperties", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDocumentTemplateProperties", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -939,7 +939,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDocumentTemplateProperties event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDocumentTemplateProperties", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateProperties", false, ref sender, ref __args);
                
                // Handlers may add, remove or replace entries in the result, or substitute a whole
                // new dictionary.
@@ -948,7 +948,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDocumentTemplatePropertiesAsync event
-               SoEventManager.SendEvent("AfterGetDocumentTemplatePropertiesAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplatePropertiesAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -976,7 +976,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeGetDocumentTemplateLanguages event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -984,7 +984,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId};
                __args.ReturnType = typeof(string[]);
                
-               SoEventManager.SendEvent("BeforeGetDocumentTemplateLanguages", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeGetDocumentTemplateLanguages", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -995,7 +995,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // send AfterGetDocumentTemplateLanguages event
                __args.ReturnValue = __retVal;
                
-               SoEventManager.SendEvent("AfterGetDocumentTemplateLanguages", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateLanguages", false, ref sender, ref __args);
                
                // This is the post-handler array that is logged and returned.
                __retVal = (string[])__args.ReturnValue;
@@ -1003,7 +1003,7 @@ namespace ZenreTix.CRM.Services.Implementation
                context.SetReturnValue(__retVal);
                
                // async call of AfterGetDocumentTemplateLanguagesAsync event
-               SoEventManager.SendEvent("AfterGetDocumentTemplateLanguagesAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterGetDocumentTemplateLanguagesAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -1034,7 +1034,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeCreateDefaultDocumentTemplateLanguage event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -1044,7 +1044,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId, languageCode};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeCreateDefaultDocumentTemplateLanguage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeCreateDefaultDocumentTemplateLanguage", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -1054,10 +1054,10 @@ namespace ZenreTix.CRM.Services.Implementation
                
                #pragma warning disable 219
                // send AfterCreateDefaultDocumentTemplateLanguage event
-               SoEventManager.SendEvent("AfterCreateDefaultDocumentTemplateLanguage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterCreateDefaultDocumentTemplateLanguage", false, ref sender, ref __args);
                
                // async call of AfterCreateDefaultDocumentTemplateLanguageAsync event
-               SoEventManager.SendEvent("AfterCreateDefaultDocumentTemplateLanguageAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterCreateDefaultDocumentTemplateLanguageAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
             }
@@ -1089,7 +1089,7 @@ namespace ZenreTix.CRM.Services.Implementation
             try
             {
                #pragma warning disable 219
-               object __plugin = null;
+               object sender = null;
                
                // send BeforeDeleteDocumentTemplateLanguage event
                ZenreTix.Events.SendEventArguments __args = new ZenreTix.Events.SendEventArguments();
@@ -1099,7 +1099,7 @@ namespace ZenreTix.CRM.Services.Implementation
                __args.Arguments = new object[] {documentTemplateId, languageCode};
                __args.ReturnType = typeof(void);
                
-               SoEventManager.SendEvent("BeforeDeleteDocumentTemplateLanguage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("BeforeDeleteDocumentTemplateLanguage", false, ref sender, ref __args);
                
                #pragma warning restore 219
                
@@ -1108,10 +1108,10 @@ namespace ZenreTix.CRM.Services.Implementation
                
                #pragma warning disable 219
                // send AfterDeleteDocumentTemplateLanguage event
-               SoEventManager.SendEvent("AfterDeleteDocumentTemplateLanguage", false, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterDeleteDocumentTemplateLanguage", false, ref sender, ref __args);
                
                // async call of AfterDeleteDocumentTemplateLanguageAsync event
-               SoEventManager.SendEvent("AfterDeleteDocumentTemplateLanguageAsync", true, ref __plugin, ref __args);
+               SoEventManager.SendEvent("AfterDeleteDocumentTemplateLanguageAsync", true, ref sender, ref __args);
                
                #pragma warning restore 219
             }

@@ -20,18 +20,18 @@ namespace ZenreTix.CRM.Services.Implementation {
         public ZenreTix.CRM.Services.MailMergeSettings CreateDefaultMailMergeSettings() {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "CreateDefault")) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.MailMergeSettings);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateDefaultMailMergeSettings", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateDefaultMailMergeSettings", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.MailMergeSettings returnValue = global::ZenreTix.CRM.Services.Implementation.MailMergeSettingsImplementation.CreateDefault();
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeSettings", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeSettings", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.MailMergeSettings)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeSettingsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeSettingsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -43,18 +43,18 @@ namespace ZenreTix.CRM.Services.Implementation {
         public ZenreTix.CRM.Services.MailMergeTask CreateDefaultMailMergeTask() {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "CreateDefault")) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.MailMergeTask);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateDefaultMailMergeTask", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateDefaultMailMergeTask", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.MailMergeTask returnValue = global::ZenreTix.CRM.Services.Implementation.BL.MailMergeTaskImplementation.CreateDefault();
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeTask", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeTask", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.MailMergeTask)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeTaskAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultMailMergeTaskAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -66,18 +66,18 @@ namespace ZenreTix.CRM.Services.Implementation {
         public ZenreTix.CRM.Services.SelectionEntity CreateDefaultSelectionEntity() {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "CreateDefault")) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateDefaultSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateDefaultSelectionEntity", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateDefault();
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultSelectionEntity", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultSelectionEntityAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateDefaultSelectionEntityAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -89,22 +89,22 @@ namespace ZenreTix.CRM.Services.Implementation {
         public ZenreTix.CRM.Services.SelectionEntity SaveSelectionEntity(ZenreTix.CRM.Services.SelectionEntity selectionEntity) {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "SaveSelectionEntity", "SelectionEntity", selectionEntity)) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(global::ZenreTix.CRM.Services.SelectionEntity)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionEntity};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveSelectionEntity", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.Save(((ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveSelectionEntity", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveSelectionEntityAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveSelectionEntityAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -116,19 +116,19 @@ namespace ZenreTix.CRM.Services.Implementation {
         public void DeleteSelectionEntity(int selectionEntityId) {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "Delete", "selectionEntityId", selectionEntityId)) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionEntityId};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteSelectionEntity", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.Delete(((int)(__eventSendArguments.Arguments[0])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteSelectionEntityAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteSelectionEntity", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteSelectionEntityAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.DeleteSelectionEntity failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -139,22 +139,22 @@ namespace ZenreTix.CRM.Services.Implementation {
         public ZenreTix.CRM.Services.SelectionEntity GetSelectionEntity(int selectionEntityId) {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "GetSelectionEntity", "selectionEntityId", selectionEntityId)) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionEntityId};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionEntity", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.GetFromId(((int)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionEntity", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionEntityAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionEntityAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -168,22 +168,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "targetTableName"}, new object[] {
                         targetTableName})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(string)};
                     __eventSendArguments.Arguments = new object[] {
                             targetTableName};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateSelectionEntity", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateSelectionEntity(((string)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionEntity", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionEntity", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionEntityAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionEntityAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -203,9 +203,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         targetSelectionType,
                         copyMembers})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -218,13 +218,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             targetSelectionType,
                             copyMembers};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateContactSelectionFromSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateContactSelectionFromSelection", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateContactSelectionFromSelection(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])), ((ZenreTix.Data.SelectionType)(__eventSendArguments.Arguments[2])), ((bool)(__eventSendArguments.Arguments[3])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromSelection", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromSelectionAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromSelectionAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -238,22 +238,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "contactPersonIds"}, new object[] {
                         contactPersonIds})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(ZenreTix.CRM.Services.ContactPersonId[])};
                     __eventSendArguments.Arguments = new object[] {
                             contactPersonIds};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelectionFromContactPersonIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelectionFromContactPersonIds", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateTemporaryContactSelectionFromContactPersonIds(((ZenreTix.CRM.Services.ContactPersonId[])(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromContactPersonIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromContactPersonIds", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromContactPersonIdsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromContactPersonIdsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -267,22 +267,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "projectId"}, new object[] {
                         projectId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             projectId};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelectionFromProjectMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelectionFromProjectMembers", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateTemporaryContactSelectionFromProjectMembers(((int)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromProjectMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromProjectMembers", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromProjectMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromProjectMembersAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -298,9 +298,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         fromSelectionId,
                         toSelectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -309,10 +309,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             fromSelectionId,
                             toSelectionId};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCopyContactSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCopyContactSelectionMembers", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.CopyContactSelectionMembers(((int)(__eventSendArguments.Arguments[0])), ((int)(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopyContactSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopyContactSelectionMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopyContactSelectionMembers", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopyContactSelectionMembersAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.CopyContactSelectionMembers failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -325,22 +325,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "selectionId"}, new object[] {
                         selectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionId};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.RecipientStatistics);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetRecipientStatistics", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetRecipientStatistics", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.RecipientStatistics returnValue = this._selectionEntityImplementation.GetRecipientStatistics(((int)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatistics", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatistics", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.RecipientStatistics)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -354,22 +354,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "projectId"}, new object[] {
                         projectId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             projectId};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.RecipientStatistics);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetRecipientStatisticsFromProjectMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetRecipientStatisticsFromProjectMembers", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.RecipientStatistics returnValue = this._selectionEntityImplementation.GetRecipientStatisticsFromProjectMembers(((int)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromProjectMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromProjectMembers", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.RecipientStatistics)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromProjectMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromProjectMembersAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -383,22 +383,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "contactPersonIds"}, new object[] {
                         contactPersonIds})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(ZenreTix.CRM.Services.ContactPersonId[])};
                     __eventSendArguments.Arguments = new object[] {
                             contactPersonIds};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.RecipientStatistics);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetRecipientStatisticsFromContactPersonIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetRecipientStatisticsFromContactPersonIds", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.RecipientStatistics returnValue = this._selectionEntityImplementation.GetRecipientStatisticsFromContactPersonIds(((ZenreTix.CRM.Services.ContactPersonId[])(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromContactPersonIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromContactPersonIds", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.RecipientStatistics)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromContactPersonIdsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetRecipientStatisticsFromContactPersonIdsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -414,9 +414,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         contactPersonIds})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -425,10 +425,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             contactPersonIds};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddContactSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddContactSelectionMembers", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.AddContactSelectionMembers(((int)(__eventSendArguments.Arguments[0])), ((ZenreTix.CRM.Services.ContactPersonId[])(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembers", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembersAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.AddContactSelectionMembers failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -443,9 +443,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         contactPersonIds})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -454,10 +454,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             contactPersonIds};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveContactSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveContactSelectionMembers", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.RemoveContactSelectionMembers(((int)(__eventSendArguments.Arguments[0])), ((ZenreTix.CRM.Services.ContactPersonId[])(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembers", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.RemoveContactSelectionMembers failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -472,9 +472,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         selectionMembersIds})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -483,10 +483,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             selectionMembersIds};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveContactSelectionMembersFromIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveContactSelectionMembersFromIds", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.RemoveContactSelectionMembersFromIds(((int)(__eventSendArguments.Arguments[0])), ((int[])(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromIds", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromIdsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromIds", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromIdsAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.RemoveContactSelectionMembersFromIds failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -501,9 +501,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         storageKey})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -512,13 +512,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             storageKey};
                     __eventSendArguments.ReturnType = typeof(int);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddContactSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddContactSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     int returnValue = this._selectionEntityImplementation.AddContactSelectionMembersFromSearch(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     returnValue = ((int)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembersFromSearchAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddContactSelectionMembersFromSearchAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -534,9 +534,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         storageKey})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -545,13 +545,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             storageKey};
                     __eventSendArguments.ReturnType = typeof(int);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveContactSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveContactSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     int returnValue = this._selectionEntityImplementation.RemoveContactSelectionMembersFromSearch(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     returnValue = ((int)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromSearchAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveContactSelectionMembersFromSearchAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -563,20 +563,20 @@ namespace ZenreTix.CRM.Services.Implementation {
         public ZenreTix.CRM.Services.SelectionEntity CreateTemporaryContactSelection() {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "CreateTemporaryContactSelection", new string[0], new object[0])) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[0];
                     __eventSendArguments.Arguments = new object[0];
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelection", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateTemporaryContactSelection();
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelection", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -592,9 +592,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         selectionMemberIds})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -603,13 +603,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             selectionMemberIds};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelectionFromSelectionMemberIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporaryContactSelectionFromSelectionMemberIds", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateTemporaryContactSelectionFromSelectionMemberIds(((int)(__eventSendArguments.Arguments[0])), ((int[])(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromSelectionMemberIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromSelectionMemberIds", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromSelectionMemberIdsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporaryContactSelectionFromSelectionMemberIdsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -631,9 +631,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         addContactInterests,
                         removeContactInterests})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -648,10 +648,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             addContactInterests,
                             removeContactInterests};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddRemoveContactSelectionMemberInterests", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddRemoveContactSelectionMemberInterests", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.AddRemoveContactSelectionMemberInterests(((int)(__eventSendArguments.Arguments[0])), ((int[])(__eventSendArguments.Arguments[1])), ((int[])(__eventSendArguments.Arguments[2])), ((int[])(__eventSendArguments.Arguments[3])), ((int[])(__eventSendArguments.Arguments[4])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddRemoveContactSelectionMemberInterests", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddRemoveContactSelectionMemberInterestsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddRemoveContactSelectionMemberInterests", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddRemoveContactSelectionMemberInterestsAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.AddRemoveContactSelectionMemberInterests failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -666,9 +666,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         selectionMemberEditValues})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -677,10 +677,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             selectionMemberEditValues};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeEditContactSelectionMemberDetails", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeEditContactSelectionMemberDetails", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.EditContactSelectionMemberDetails(((int)(__eventSendArguments.Arguments[0])), ((ZenreTix.CRM.Services.SelectionMemberEditValues)(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterEditContactSelectionMemberDetails", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterEditContactSelectionMemberDetailsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterEditContactSelectionMemberDetails", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterEditContactSelectionMemberDetailsAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.EditContactSelectionMemberDetails failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -701,9 +701,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         saveOnContactOwner,
                         uniqueContact})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -718,10 +718,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             saveOnContactOwner,
                             uniqueContact};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGenerateFollowUps", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGenerateFollowUps", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.GenerateFollowUps(((int)(__eventSendArguments.Arguments[0])), ((ZenreTix.CRM.Services.AppointmentEntity)(__eventSendArguments.Arguments[1])), ((int)(__eventSendArguments.Arguments[2])), ((bool)(__eventSendArguments.Arguments[3])), ((bool)(__eventSendArguments.Arguments[4])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGenerateFollowUps", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGenerateFollowUpsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGenerateFollowUps", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGenerateFollowUpsAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.GenerateFollowUps failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -738,9 +738,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         templateName,
                         useContacts})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -751,13 +751,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             templateName,
                             useContacts};
                     __eventSendArguments.ReturnType = typeof(byte[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeExportSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeExportSelectionMembers", false, ref sender, ref __eventSendArguments);
                     byte[] returnValue = this._selectionEntityImplementation.ExportSelectionMembers(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])), ((bool)(__eventSendArguments.Arguments[2])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembers", false, ref sender, ref __eventSendArguments);
                     returnValue = ((byte[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembersAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -777,9 +777,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         useContacts,
                         orderBy})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -792,13 +792,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             useContacts,
                             orderBy};
                     __eventSendArguments.ReturnType = typeof(byte[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeExportSelectionMembersWithOrderBy", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeExportSelectionMembersWithOrderBy", false, ref sender, ref __eventSendArguments);
                     byte[] returnValue = this._selectionEntityImplementation.ExportSelectionMembersWithOrderBy(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])), ((bool)(__eventSendArguments.Arguments[2])), ((string)(__eventSendArguments.Arguments[3])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembersWithOrderBy", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembersWithOrderBy", false, ref sender, ref __eventSendArguments);
                     returnValue = ((byte[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembersWithOrderByAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterExportSelectionMembersWithOrderByAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -812,19 +812,19 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "settings"}, new object[] {
                         settings})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(ZenreTix.CRM.Services.MailMergeSettings)};
                     __eventSendArguments.Arguments = new object[] {
                             settings};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeStartMailMerge", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeStartMailMerge", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.StartMailMerge(((ZenreTix.CRM.Services.MailMergeSettings)(__eventSendArguments.Arguments[0])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterStartMailMerge", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterStartMailMergeAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterStartMailMerge", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterStartMailMergeAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.StartMailMerge failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -837,19 +837,19 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "rules"}, new object[] {
                         rules})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(ZenreTix.CRM.Services.DuplicateRule[])};
                     __eventSendArguments.Arguments = new object[] {
                             rules};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDuplicateRulesStatus", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDuplicateRulesStatus", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.SetDuplicateRulesStatus(((ZenreTix.CRM.Services.DuplicateRule[])(__eventSendArguments.Arguments[0])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDuplicateRulesStatus", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDuplicateRulesStatusAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDuplicateRulesStatus", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDuplicateRulesStatusAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.SetDuplicateRulesStatus failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -862,22 +862,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "name"}, new object[] {
                         name})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(string)};
                     __eventSendArguments.Arguments = new object[] {
                             name};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.DuplicateEntry[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDuplicates", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDuplicates", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.DuplicateEntry[] returnValue = this._selectionEntityImplementation.GetDuplicates(((string)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicates", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicates", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.DuplicateEntry[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicatesAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicatesAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -889,20 +889,20 @@ namespace ZenreTix.CRM.Services.Implementation {
         public ZenreTix.CRM.Services.DuplicateRule[] GetDuplicateRules() {
             using (ServiceLogContext __serviceLogContext = ServiceLogger.DeferredLogCall("Selection", "GetDuplicateRules", new string[0], new object[0])) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[0];
                     __eventSendArguments.Arguments = new object[0];
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.DuplicateRule[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDuplicateRules", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDuplicateRules", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.DuplicateRule[] returnValue = this._selectionEntityImplementation.GetDuplicateRules();
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicateRules", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicateRules", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.DuplicateRule[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicateRulesAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDuplicateRulesAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -916,22 +916,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "duplicate"}, new object[] {
                         duplicate})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(ZenreTix.CRM.Services.DuplicateEntry)};
                     __eventSendArguments.Arguments = new object[] {
                             duplicate};
                     __eventSendArguments.ReturnType = typeof(int);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateNewEntry", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateNewEntry", false, ref sender, ref __eventSendArguments);
                     int returnValue = this._selectionEntityImplementation.CreateNewEntry(((ZenreTix.CRM.Services.DuplicateEntry)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateNewEntry", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateNewEntry", false, ref sender, ref __eventSendArguments);
                     returnValue = ((int)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateNewEntryAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateNewEntryAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -945,19 +945,19 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "selectionId"}, new object[] {
                         selectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionId};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteContacts", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteContacts", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.DeleteContacts(((int)(__eventSendArguments.Arguments[0])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteContacts", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteContactsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteContacts", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteContactsAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.DeleteContacts failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -972,9 +972,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         ids})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -983,13 +983,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             ids};
                     __eventSendArguments.ReturnType = typeof(int);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddSelectionMembers", false, ref sender, ref __eventSendArguments);
                     int returnValue = this._selectionEntityImplementation.AddSelectionMembers(((int)(__eventSendArguments.Arguments[0])), ((int[])(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembers", false, ref sender, ref __eventSendArguments);
                     returnValue = ((int)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembersAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1005,9 +1005,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         selectionMemberIds})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1016,10 +1016,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             selectionMemberIds};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveSelectionMembers", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.RemoveSelectionMembers(((int)(__eventSendArguments.Arguments[0])), ((int[])(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembers", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.RemoveSelectionMembers failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -1034,9 +1034,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         ids})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1045,10 +1045,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             ids};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveSelectionMembersById", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveSelectionMembersById", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.RemoveSelectionMembersById(((int)(__eventSendArguments.Arguments[0])), ((int[])(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersById", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersByIdAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersById", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersByIdAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.RemoveSelectionMembersById failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -1063,9 +1063,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         storageKey})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1074,13 +1074,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             storageKey};
                     __eventSendArguments.ReturnType = typeof(int);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeAddSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     int returnValue = this._selectionEntityImplementation.AddSelectionMembersFromSearch(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     returnValue = ((int)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembersFromSearchAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterAddSelectionMembersFromSearchAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1096,9 +1096,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         storageKey})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1107,13 +1107,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             storageKey};
                     __eventSendArguments.ReturnType = typeof(int);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeRemoveSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     int returnValue = this._selectionEntityImplementation.RemoveSelectionMembersFromSearch(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersFromSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersFromSearch", false, ref sender, ref __eventSendArguments);
                     returnValue = ((int)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersFromSearchAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterRemoveSelectionMembersFromSearchAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1129,9 +1129,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         fromSelectionId,
                         toSelectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1140,10 +1140,10 @@ namespace ZenreTix.CRM.Services.Implementation {
                             fromSelectionId,
                             toSelectionId};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCopySelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCopySelectionMembers", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.CopySelectionMembers(((int)(__eventSendArguments.Arguments[0])), ((int)(__eventSendArguments.Arguments[1])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopySelectionMembers", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopySelectionMembersAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopySelectionMembers", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCopySelectionMembersAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.CopySelectionMembers failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -1158,9 +1158,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         ids,
                         targetTableNumber})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int[]),
@@ -1169,13 +1169,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             ids,
                             targetTableNumber};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporarySelectionFromIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateTemporarySelectionFromIds", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateTemporarySelectionFromIds(((int[])(__eventSendArguments.Arguments[0])), ((int)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporarySelectionFromIds", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporarySelectionFromIds", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporarySelectionFromIdsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateTemporarySelectionFromIdsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1195,9 +1195,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         targetSelectionType,
                         copyMembers})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1210,13 +1210,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             targetSelectionType,
                             copyMembers};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateSelectionFromSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateSelectionFromSelection", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateSelectionFromSelection(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])), ((ZenreTix.Data.SelectionType)(__eventSendArguments.Arguments[2])), ((bool)(__eventSendArguments.Arguments[3])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionFromSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionFromSelection", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionFromSelectionAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateSelectionFromSelectionAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1232,9 +1232,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         name})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1243,13 +1243,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             name};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionEntity);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateContactSelectionFromShadowSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeCreateContactSelectionFromShadowSelection", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionEntity returnValue = this._selectionEntityImplementation.CreateContactSelectionFromShadowSelection(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromShadowSelection", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromShadowSelection", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionEntity)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromShadowSelectionAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterCreateContactSelectionFromShadowSelectionAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1263,19 +1263,19 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "selectionId"}, new object[] {
                         selectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionId};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteEntities", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeleteEntities", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.DeleteEntities(((int)(__eventSendArguments.Arguments[0])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteEntities", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteEntitiesAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteEntities", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteEntitiesAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.DeleteEntities failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -1288,22 +1288,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "selectionId"}, new object[] {
                         selectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionId};
                     __eventSendArguments.ReturnType = typeof(int[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetParentCombinedSelections", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetParentCombinedSelections", false, ref sender, ref __eventSendArguments);
                     int[] returnValue = this._selectionEntityImplementation.GetParentCombinedSelections(((int)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetParentCombinedSelections", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetParentCombinedSelections", false, ref sender, ref __eventSendArguments);
                     returnValue = ((int[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetParentCombinedSelectionsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetParentCombinedSelectionsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1319,9 +1319,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         select})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1330,13 +1330,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             select};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.ArchiveListItem[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionMembersArchiveRows", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionMembersArchiveRows", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.ArchiveListItem[] returnValue = this._selectionEntityImplementation.GetSelectionMembersArchiveRows(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionMembersArchiveRows", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionMembersArchiveRows", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.ArchiveListItem[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionMembersArchiveRowsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionMembersArchiveRowsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1352,9 +1352,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         select})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1363,13 +1363,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             select};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.ArchiveListItem[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionShadowMembersArchiveRows", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionShadowMembersArchiveRows", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.ArchiveListItem[] returnValue = this._selectionEntityImplementation.GetSelectionShadowMembersArchiveRows(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionShadowMembersArchiveRows", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionShadowMembersArchiveRows", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.ArchiveListItem[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionShadowMembersArchiveRowsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionShadowMembersArchiveRowsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1383,22 +1383,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "selectionId"}, new object[] {
                         selectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionId};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDynamicSelectionCriteria", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDynamicSelectionCriteria", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] returnValue = this._selectionEntityImplementation.GetDynamicSelectionCriteria(((int)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteria", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteria", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteriaAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteriaAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1414,9 +1414,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         criteria})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1425,13 +1425,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             criteria};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteria", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteria", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] returnValue = this._selectionEntityImplementation.SetDynamicSelectionCriteria(((int)(__eventSendArguments.Arguments[0])), ((ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[])(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteriaAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteriaAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1447,9 +1447,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         filter})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1458,13 +1458,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             filter};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteria2", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteria2", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] returnValue = this._selectionEntityImplementation.SetDynamicSelectionCriteria2(((int)(__eventSendArguments.Arguments[0])), ((string)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria2", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria2", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria2Async", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria2Async", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1482,9 +1482,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         criteria,
                         filter})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1495,13 +1495,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             criteria,
                             filter};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteria3", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteria3", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[] returnValue = this._selectionEntityImplementation.SetDynamicSelectionCriteria3(((int)(__eventSendArguments.Arguments[0])), ((ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[])(__eventSendArguments.Arguments[1])), ((string)(__eventSendArguments.Arguments[2])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria3", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria3", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria3Async", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteria3Async", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1515,19 +1515,19 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "selectionId"}, new object[] {
                         selectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionId};
                     __eventSendArguments.ReturnType = typeof(void);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeletePersons", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeDeletePersons", false, ref sender, ref __eventSendArguments);
                     this._selectionEntityImplementation.DeletePersons(((int)(__eventSendArguments.Arguments[0])));
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeletePersons", false, ref __eventArguments, ref __eventSendArguments);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeletePersonsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeletePersons", false, ref sender, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterDeletePersonsAsync", true, ref sender, ref __eventSendArguments);
                 }
                 catch (System.Exception ex) {
                     throw new ZenreTix.Exceptions.SoException(("Service call Selection.DeletePersons failed with exception" + (global::System.Environment.NewLine + __serviceLogContext.GetCrashInformation())), ex);
@@ -1540,22 +1540,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "selectionId"}, new object[] {
                         selectionId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int)};
                     __eventSendArguments.Arguments = new object[] {
                             selectionId};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDynamicSelectionCriteriaGroups", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDynamicSelectionCriteriaGroups", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup[] returnValue = this._selectionEntityImplementation.GetDynamicSelectionCriteriaGroups(((int)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteriaGroups", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteriaGroups", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteriaGroupsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetDynamicSelectionCriteriaGroupsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1571,9 +1571,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         selectionId,
                         criteria})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(int),
@@ -1582,13 +1582,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             selectionId,
                             criteria};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup[]);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteriaGroups", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSetDynamicSelectionCriteriaGroups", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup[] returnValue = this._selectionEntityImplementation.SetDynamicSelectionCriteriaGroups(((int)(__eventSendArguments.Arguments[0])), ((ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup[])(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteriaGroups", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteriaGroups", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.ArchiveLists.ArchiveRestrictionGroup[])(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteriaGroupsAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterSetDynamicSelectionCriteriaGroupsAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1604,9 +1604,9 @@ namespace ZenreTix.CRM.Services.Implementation {
                         entityName,
                         typicalSearchId})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(string),
@@ -1615,13 +1615,13 @@ namespace ZenreTix.CRM.Services.Implementation {
                             entityName,
                             typicalSearchId};
                     __eventSendArguments.ReturnType = typeof(global::ZenreTix.CRM.Services.SelectionForFind);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionForFind", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionForFind", false, ref sender, ref __eventSendArguments);
                     global::ZenreTix.CRM.Services.SelectionForFind returnValue = global::ZenreTix.CRM.Services.Implementation.BL.SelectionForFindImplementation.GetSelectionForFind(((string)(__eventSendArguments.Arguments[0])), ((int)(__eventSendArguments.Arguments[1])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionForFind", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionForFind", false, ref sender, ref __eventSendArguments);
                     returnValue = ((global::ZenreTix.CRM.Services.SelectionForFind)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionForFindAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionForFindAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
@@ -1635,22 +1635,22 @@ namespace ZenreTix.CRM.Services.Implementation {
                         "searches"}, new object[] {
                         searches})) {
                 try {
-                    global::System.Object __eventArguments;
+                    global::System.Object sender;
                     global::ZenreTix.Events.SendEventArguments __eventSendArguments;
-                    __eventArguments = null;
+                    sender = null;
                     __eventSendArguments = new global::ZenreTix.Events.SendEventArguments();
                     __eventSendArguments.ArgumentTypes = new global::System.Type[] {
                             typeof(ZenreTix.CRM.Services.TypicalSearches)};
                     __eventSendArguments.Arguments = new object[] {
                             searches};
                     __eventSendArguments.ReturnType = typeof(string);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeUpdateTypicalSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("BeforeUpdateTypicalSearch", false, ref sender, ref __eventSendArguments);
                     string returnValue = global::ZenreTix.CRM.Services.Implementation.BL.TypicalSearchesImplementation.UpdateTypicalSearch(((ZenreTix.CRM.Services.TypicalSearches)(__eventSendArguments.Arguments[0])));
                     __eventSendArguments.ReturnValue = returnValue;
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTypicalSearch", false, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTypicalSearch", false, ref sender, ref __eventSendArguments);
                     returnValue = ((string)(__eventSendArguments.ReturnValue));
                     __serviceLogContext.SetReturnValue(returnValue);
-                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTypicalSearchAsync", true, ref __eventArguments, ref __eventSendArguments);
+                    global::ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateTypicalSearchAsync", true, ref sender, ref __eventSendArguments);
                     return returnValue;
                 }
                 catch (System.Exception ex) {
