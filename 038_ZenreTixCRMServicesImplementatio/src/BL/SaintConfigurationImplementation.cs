@@ -24,8 +24,8 @@ public class SaintConfigurationImplementation
 	{
 		CheckPermissions();
 		// Each period must be between 0 and 3650 days, ten years counted as 365 days each.
-		int num = 10 * 365;
-		if (saintConfiguration.Period1 < 0 || saintConfiguration.Period1 > num || saintConfiguration.Period2 < 0 || saintConfiguration.Period2 > num || saintConfiguration.Period3 < 0 || saintConfiguration.Period3 > num)
+		int maxPeriodDays = 10 * 365;
+		if (saintConfiguration.Period1 < 0 || saintConfiguration.Period1 > maxPeriodDays || saintConfiguration.Period2 < 0 || saintConfiguration.Period2 > maxPeriodDays || saintConfiguration.Period3 < 0 || saintConfiguration.Period3 > maxPeriodDays)
 		{
 			throw new SoException("Saint period not in valid range", null, "[SR_NUMBER_NOTINRANGE_UNSPECIFIED]", null);
 		}

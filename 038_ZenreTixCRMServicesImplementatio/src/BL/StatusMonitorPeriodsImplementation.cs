@@ -91,8 +91,8 @@ public class StatusMonitorPeriodsImplementation
 		{
 			return 0;
 		}
-		int num = 10 * 365;
-		if (!int.TryParse(period.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int result) || result < 0 || result > num)
+		int maxPeriodDays = 10 * 365;
+		if (!int.TryParse(period.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out int result) || result < 0 || result > maxPeriodDays)
 		{
 			throw new SoException("Saint period not in valid range", null, "[SR_NUMBER_NOTINRANGE_UNSPECIFIED]", null);
 		}

@@ -39,8 +39,8 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             FunctionRightCache functionRightCache = FunctionRightCache.GetCurrent();
             // Saving needs either the status-definition admin right or the all-admin right.
             // Without one of them, nothing is written.
-            bool flag = functionRightCache.HasFunctionRight("admin-saint-definition") || functionRightCache.HasFunctionRight("admin-all");
-            if (!flag)
+            bool hasAdminRight = functionRightCache.HasFunctionRight("admin-saint-definition") || functionRightCache.HasFunctionRight("admin-all");
+            if (!hasAdminRight)
             {
                 throw new SoIllegalOperationException("[SR_USER_NOT_ALLOWED_TO_PERFORM_OPERATION]", "[SR_USER_NOT_ALLOWED_TO_PERFORM_OPERATION]");
             }
@@ -355,30 +355,30 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             StatusDefRows.CustomSearch customSearch = new StatusDefRows.CustomSearch();
             customSearch.Restriction = customSearch.TableInfo.Deleted.Equal(S.Parameter(0));
             StatusDefRows fromCustomSearch = StatusDefRows.GetFromCustomSearch(customSearch);
-            int num = 0;
+            int doneCount = 0;
             StatusValueTableInfo statusValueTableInfo = TablesInfo.GetStatusValueTableInfo();
-            DateTime d;
+            DateTime unixEpoch;
             foreach (StatusDefRow item in (NestedCollectionPersist)fromCustomSearch)
             {
                 int statusDefId = item.StatusDefId;
                 if (QuadaDor.GetCurrent().Dictionary.GetFromTableNumber((int)item.OwnerTable).GetTableInfo().IsSameTable(TablesInfo.GetContactTableInfo()))
                 {
-                    // Each monitor gets an equal share of the progress, and num is how many
+                    // Each monitor gets an equal share of the progress, and doneCount is how many
                     // monitors have already been done. For example, the third of 4 monitors has
                     // fraction 0.25 and previous 0.5.
-                    RegenerateOneStatusMonitor(statusDefId, "Contact", statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)num / (float)((NestedCollectionPersist)fromCustomSearch).Count);
+                    RegenerateOneStatusMonitor(statusDefId, "Contact", statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)doneCount / (float)((NestedCollectionPersist)fromCustomSearch).Count);
                 }
                 else if (QuadaDor.GetCurrent().Dictionary.GetFromTableNumber((int)item.OwnerTable).GetTableInfo().IsSameTable(TablesInfo.GetProjectTableInfo()))
                 {
-                    RegenerateOneStatusMonitor(statusDefId, "Project", statusValueTableInfo.ProjectId, statusValueTableInfo.ContactId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)num / (float)((NestedCollectionPersist)fromCustomSearch).Count);
+                    RegenerateOneStatusMonitor(statusDefId, "Project", statusValueTableInfo.ProjectId, statusValueTableInfo.ContactId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)doneCount / (float)((NestedCollectionPersist)fromCustomSearch).Count);
                 }
                 else if (QuadaDor.GetCurrent().Dictionary.GetFromTableNumber((int)item.OwnerTable).GetTableInfo().IsSameTable(TablesInfo.GetPersonTableInfo()))
                 {
-                    RegenerateOneStatusMonitor(statusDefId, "Person", statusValueTableInfo.PersonId, statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)num / (float)((NestedCollectionPersist)fromCustomSearch).Count);
+                    RegenerateOneStatusMonitor(statusDefId, "Person", statusValueTableInfo.PersonId, statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)doneCount / (float)((NestedCollectionPersist)fromCustomSearch).Count);
                 }
-                // num is incremented even for monitors whose owner table is not recognised, so the
+                // doneCount is incremented even for monitors whose owner table is not recognised, so the
                 // progress shares still add up to 100.
-                num++;
+                doneCount++;
             }
             if (progressCallback != null)
             {
@@ -386,10 +386,10 @@ namespace ZenreTix.CRM.Services.Implementation.Util
             }
             // Stores the time of the last full generation as whole seconds since 1970-01-01. The
             // time is taken from local DateTime.Now, not UTC.
-            d = new DateTime(1970, 1, 1, 0, 0, 0, 0);
-            TimeSpan timeSpan = DateTime.Now - d;
-            uint value = (uint)timeSpan.TotalSeconds;
-            SoPreference.SetPreference("System", "ROULastCounterGeneration", value.ToString(CultureInfo.InvariantCulture));
+            unixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, 0);
+            TimeSpan timeSpan = DateTime.Now - unixEpoch;
+            uint secondsSinceEpoch = (uint)timeSpan.TotalSeconds;
+            SoPreference.SetPreference("System", "ROULastCounterGeneration", secondsSinceEpoch.ToString(CultureInfo.InvariantCulture));
             SystemEventTableInfo systemEventTableInfo = TablesInfo.GetSystemEventTableInfo();
             SystemEventRow.CustomSearch customSearch2 = new SystemEventRow.CustomSearch();
             // After a full rebuild, the rebuild event is matched by key alone, for any owner.
@@ -414,7 +414,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
         {
             try
             {
-                DateTime value = DateTime.Now;
+                DateTime generationStart = DateTime.Now;
                 // Builds the archive column name, for example "Project" becomes "projectId". It is
                 // used for ordering, for selecting the column and for reading values.
                 string field = table.ToLowerInvariant() + "Id";
@@ -442,21 +442,21 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 // same column the merge below compares against.
                 customSearch.OrderBy.Add((!(table == "Contact")) ? ((!(table == "Project")) ? customSearch.TableInfo.PersonId : customSearch.TableInfo.ProjectId) : customSearch.TableInfo.ContactId);
                 StatusValueRows fromCustomSearch = StatusValueRows.GetFromCustomSearch(customSearch);
-                List<int> list = new List<int>();
-                List<int> list2 = new List<int>();
-                List<int> list3 = new List<int>();
+                List<int> newOwnerIds = new List<int>();
+                List<int> staleStatusValueIds = new List<int>();
+                List<int> needsUpdateStatusValueIds = new List<int>();
                 IEnumerator<ArchiveRow> enumerator = rows.GetEnumerator();
-                int num = 0;
+                int storedIndex = 0;
                 int count = ((NestedCollectionPersist)fromCustomSearch).Count;
-                int num3 = 0;
-                int num4 = 0;
-                uint num5 = 0u;
-                bool flag = enumerator.MoveNext();
+                int archiveOwnerId = 0;
+                int storedOwnerId = 0;
+                uint archiveRowCount = 0u;
+                bool hasArchiveRow = enumerator.MoveNext();
                 ArchiveResultInformation resultInformation = archiveProvider.GetResultInformation();
 
                 // When the archive returns nothing, diagnostics are logged only when an assembly
                 // whose name contains "filesetservice" is loaded.
-                if (!flag)
+                if (!hasArchiveRow)
                 {
                     try
                     {
@@ -482,92 +482,92 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 // kept, a smaller archive id means a new match, and a larger one means the stored
                 // value no longer matches. The merge is only correct if both sides are sorted on
                 // the same column.
-                while (num < count & flag)
+                while (storedIndex < count & hasArchiveRow)
                 {
                     // Reports every 100 consumed archive rows, and only when a callback exists,
                     // the row count is known and positive, and this call has a nonzero share of
                     // the total.
-                    if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && num5 % 100 == 0)
+                    if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && archiveRowCount % 100 == 0)
                     {
                         // Progress for one monitor is split into bands of its fraction: 0–70% for
                         // the merge walk, 70–80% for updates, 80–90% for the NeedsUpdate reset,
                         // and 90–100% for inserts or deletes. For example, with 4 monitors, the
                         // second one (previous 0.25, fraction 0.25) reports between 25 and 50.
-                        progressCallback((short)(progressPrevious * 100f + (float)(num5 * 70) * progressFraction / resultInformation.RowCount));
+                        progressCallback((short)(progressPrevious * 100f + (float)(archiveRowCount * 70) * progressFraction / resultInformation.RowCount));
                     }
-                    num3 = (int)enumerator.Current.ColumnData[field].RawValue;
+                    archiveOwnerId = (int)enumerator.Current.ColumnData[field].RawValue;
                     // Chooses the stored owner id from the column that matches the table name. Any
                     // name other than "Contact" or "Project" falls through to PersonId.
-                    num4 = ((!(table == "Contact")) ? ((!(table == "Project")) ? fromCustomSearch[num].PersonId : fromCustomSearch[num].ProjectId) : fromCustomSearch[num].ContactId);
-                    if (num3 == num4)
+                    storedOwnerId = ((!(table == "Contact")) ? ((!(table == "Project")) ? fromCustomSearch[storedIndex].PersonId : fromCustomSearch[storedIndex].ProjectId) : fromCustomSearch[storedIndex].ContactId);
+                    if (archiveOwnerId == storedOwnerId)
                     {
-                        if (fromCustomSearch[num].NeedsUpdate != 0)
+                        if (fromCustomSearch[storedIndex].NeedsUpdate != 0)
                         {
-                            list3.Add(fromCustomSearch[num].StatusValueId);
+                            needsUpdateStatusValueIds.Add(fromCustomSearch[storedIndex].StatusValueId);
                         }
-                        num++;
-                        flag = enumerator.MoveNext();
-                        num5++;
+                        storedIndex++;
+                        hasArchiveRow = enumerator.MoveNext();
+                        archiveRowCount++;
                         continue;
                     }
-                    if (num3 < num4)
+                    if (archiveOwnerId < storedOwnerId)
                     {
-                        list.Add(num3);
-                        flag = enumerator.MoveNext();
-                        num5++;
+                        newOwnerIds.Add(archiveOwnerId);
+                        hasArchiveRow = enumerator.MoveNext();
+                        archiveRowCount++;
                         continue;
                     }
                     // The stored value has no archive match at or below this id. It becomes a
                     // candidate for reuse or deletion, and the archive row stays current so it can
                     // be compared with the next stored value.
-                    list2.Add(fromCustomSearch[num].StatusValueId);
-                    num++;
+                    staleStatusValueIds.Add(fromCustomSearch[storedIndex].StatusValueId);
+                    storedIndex++;
                 }
                 // Any archive rows left after the stored values run out are all new matches.
-                while (flag)
+                while (hasArchiveRow)
                 {
-                    list.Add((int)enumerator.Current.ColumnData[field].RawValue);
-                    flag = enumerator.MoveNext();
-                    num5++;
+                    newOwnerIds.Add((int)enumerator.Current.ColumnData[field].RawValue);
+                    hasArchiveRow = enumerator.MoveNext();
+                    archiveRowCount++;
                 }
                 // Any stored values left after the archive runs out no longer match.
-                for (; num < count; num++)
+                for (; storedIndex < count; storedIndex++)
                 {
-                    list2.Add(fromCustomSearch[num].StatusValueId);
+                    staleStatusValueIds.Add(fromCustomSearch[storedIndex].StatusValueId);
                 }
-                int num6 = 1000;
+                int batchLimit = 1000;
                 int associateId = SoContext.CurrentIdentity.AssociateId;
                 DateTime dateTime = DateTime.Now;
                 BatchSave batchSave = new BatchSave();
-                int num7 = 0;
-                int num8 = 0;
+                int batchCount = 0;
+                int reusedCount = 0;
                 // Stale rows are reused for new matches before anything is inserted or deleted.
                 // For example, 5 new ids and 3 stale rows give 3 updates, then 2 inserts. With 2
                 // new ids and 6 stale rows, the result is 2 updates and 4 deletes.
-                int num9 = Math.Min(list.Count, list2.Count);
-                while (num8 < num9)
+                int reusableCount = Math.Min(newOwnerIds.Count, staleStatusValueIds.Count);
+                while (reusedCount < reusableCount)
                 {
-                    if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && num8 % 100 == 0)
+                    if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && reusedCount % 100 == 0)
                     {
-                        progressCallback((short)(progressPrevious * 100f + 70f * progressFraction + num8 * 10 * progressFraction / num9));
+                        progressCallback((short)(progressPrevious * 100f + 70f * progressFraction + reusedCount * 10 * progressFraction / reusableCount));
                     }
                     ZenreTix.Data.SQL.Update update = S.NewUpdate();
                     // Re-points a stale status value at a newly matched owner. Only the owner
                     // field is rewritten; the other two owner columns keep their old values.
-                    update.FieldValuePairs.Add(updateField, S.Parameter(list[num8]));
+                    update.FieldValuePairs.Add(updateField, S.Parameter(newOwnerIds[reusedCount]));
                     update.FieldValuePairs.Add(statusValueTableInfo.Updated, S.Parameter(dateTime));
                     update.FieldValuePairs.Add(statusValueTableInfo.UpdatedAssociateId, S.Parameter(associateId));
                     update.FieldValuePairs.Add(statusValueTableInfo.NeedsUpdate, S.Parameter(0));
                     update.SetPrimaryKey(statusValueTableInfo.StatusValueId);
-                    update.SetPrimaryKeyValue(S.Parameter(list2[num8]));
+                    update.SetPrimaryKeyValue(S.Parameter(staleStatusValueIds[reusedCount]));
                     batchSave.Add(update);
-                    num8++;
-                    num7++;
+                    reusedCount++;
+                    batchCount++;
                     // A batch is executed once the counter passes 1000, so each batch holds 1001
                     // statements. The counter resets after each flush.
-                    if (num7 > num6)
+                    if (batchCount > batchLimit)
                     {
-                        num7 = 0;
+                        batchCount = 0;
                         BatchSaveProcessor.ExecuteBatchSave(batchSave);
                         batchSave = new BatchSave();
                     }
@@ -575,16 +575,16 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 // Flushes whatever is left of the update batch, which may be empty.
                 BatchSaveProcessor.ExecuteBatchSave(batchSave);
                 batchSave = new BatchSave();
-                num7 = 0;
-                int num10 = 0;
-                foreach (int item in list3)
+                batchCount = 0;
+                int resetCount = 0;
+                foreach (int item in needsUpdateStatusValueIds)
                 {
-                    num10++;
-                    // This check tests num8, which does not change inside this loop, so progress
+                    resetCount++;
+                    // This check tests reusedCount, which does not change inside this loop, so progress
                     // here is either reported on every item or never.
-                    if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && num8 % 100 == 0)
+                    if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && reusedCount % 100 == 0)
                     {
-                        progressCallback((short)(progressPrevious * 100f + 80f * progressFraction + num10 * 10 * progressFraction / list3.Count));
+                        progressCallback((short)(progressPrevious * 100f + 80f * progressFraction + resetCount * 10 * progressFraction / needsUpdateStatusValueIds.Count));
                     }
                     ZenreTix.Data.SQL.Update update2 = S.NewUpdate();
                     update2.FieldValuePairs.Add(statusValueTableInfo.Updated, S.Parameter(dateTime));
@@ -593,37 +593,37 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     update2.SetPrimaryKey(statusValueTableInfo.StatusValueId);
                     update2.SetPrimaryKeyValue(S.Parameter(item));
                     batchSave.Add(update2);
-                    num7++;
-                    if (num7 > num6)
+                    batchCount++;
+                    if (batchCount > batchLimit)
                     {
-                        num7 = 0;
+                        batchCount = 0;
                         BatchSaveProcessor.ExecuteBatchSave(batchSave);
                         batchSave = new BatchSave();
                     }
                 }
                 BatchSaveProcessor.ExecuteBatchSave(batchSave);
-                // Only one of the insert and delete branches can run, because num8 equals the
+                // Only one of the insert and delete branches can run, because reusedCount equals the
                 // smaller of the two list counts.
-                if (list.Count > num8)
+                if (newOwnerIds.Count > reusedCount)
                 {
-                    num7 = 0;
+                    batchCount = 0;
                     BatchSave batchSave2 = new BatchSave();
                     // Reserves a block of ids, one per insert still needed. They are then assigned
-                    // in sequence from num11.
-                    int num11 = Sequence.GetNext(statusValueTableInfo, list.Count - num8);
-                    for (int i = num8; i < list.Count; i++)
+                    // in sequence from nextStatusValueId.
+                    int nextStatusValueId = Sequence.GetNext(statusValueTableInfo, newOwnerIds.Count - reusedCount);
+                    for (int i = reusedCount; i < newOwnerIds.Count; i++)
                     {
-                        if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && num8 % 100 == 0)
+                        if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && reusedCount % 100 == 0)
                         {
-                            progressCallback((short)(progressPrevious * 100f + 90f * progressFraction + (i - num8) * 10 * progressFraction / list.Count));
+                            progressCallback((short)(progressPrevious * 100f + 90f * progressFraction + (i - reusedCount) * 10 * progressFraction / newOwnerIds.Count));
                         }
                         Insert insert = S.NewInsert();
-                        insert.FieldValuePairs.Add(updateField, S.Parameter(list[i]));
+                        insert.FieldValuePairs.Add(updateField, S.Parameter(newOwnerIds[i]));
                         // The two owner columns that do not belong to this table are set to 0 on
                         // new rows.
                         insert.FieldValuePairs.Add(leaveAloneField1, S.Parameter(0));
                         insert.FieldValuePairs.Add(leaveAloneField2, S.Parameter(0));
-                        insert.FieldValuePairs.Add(statusValueTableInfo.StatusValueId, S.Parameter(num11));
+                        insert.FieldValuePairs.Add(statusValueTableInfo.StatusValueId, S.Parameter(nextStatusValueId));
                         insert.FieldValuePairs.Add(statusValueTableInfo.StatusDefId, S.Parameter(statusdefId));
                         insert.FieldValuePairs.Add(statusValueTableInfo.Extra1Id, S.Parameter(0));
                         insert.FieldValuePairs.Add(statusValueTableInfo.Extra2Id, S.Parameter(0));
@@ -635,35 +635,35 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                         insert.FieldValuePairs.Add(statusValueTableInfo.RegisteredAssociateId, S.Parameter(associateId));
                         insert.FieldValuePairs.Add(statusValueTableInfo.UpdatedCount, S.Parameter(0));
                         batchSave2.Add(insert);
-                        num11++;
-                        num7++;
-                        if (num7 > num6)
+                        nextStatusValueId++;
+                        batchCount++;
+                        if (batchCount > batchLimit)
                         {
-                            num7 = 0;
+                            batchCount = 0;
                             BatchSaveProcessor.ExecuteBatchSave(batchSave2);
                             batchSave2 = new BatchSave();
                         }
                     }
                     BatchSaveProcessor.ExecuteBatchSave(batchSave2);
                 }
-                else if (list2.Count > num8)
+                else if (staleStatusValueIds.Count > reusedCount)
                 {
                     BatchSave batchSave3 = new BatchSave();
-                    num7 = 0;
-                    for (int j = num8; j < list2.Count; j++)
+                    batchCount = 0;
+                    for (int j = reusedCount; j < staleStatusValueIds.Count; j++)
                     {
-                        if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && num8 % 100 == 0)
+                        if (progressCallback != null && resultInformation != null && resultInformation.RowCount > 0 && progressFraction > 0f && reusedCount % 100 == 0)
                         {
-                            progressCallback((short)(progressPrevious * 100f + 90f * progressFraction + (j - num8) * 10 * progressFraction / list2.Count));
+                            progressCallback((short)(progressPrevious * 100f + 90f * progressFraction + (j - reusedCount) * 10 * progressFraction / staleStatusValueIds.Count));
                         }
                         Delete delete = S.NewDelete();
                         delete.SetPrimaryKey(statusValueTableInfo.StatusValueId);
-                        delete.SetPrimaryKeyValue(S.Parameter(list2[j]));
+                        delete.SetPrimaryKeyValue(S.Parameter(staleStatusValueIds[j]));
                         batchSave3.Add(delete);
-                        num7++;
-                        if (num7 > num6)
+                        batchCount++;
+                        if (batchCount > batchLimit)
                         {
-                            num7 = 0;
+                            batchCount = 0;
                             BatchSaveProcessor.ExecuteBatchSave(batchSave3);
                             batchSave3 = new BatchSave();
                         }
@@ -673,14 +673,14 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 StatusDefTableInfo statusDefTableInfo = TablesInfo.GetStatusDefTableInfo();
                 ZenreTix.Data.SQL.Update update3 = S.NewUpdate("statusDefRegenerateUpdate");
                 update3.FieldValuePairs.Add(statusDefTableInfo.NeedsUpdate, S.Parameter(0));
-                // num5 counts every archive row consumed, so it is the total number of records
+                // archiveRowCount counts every archive row consumed, so it is the total number of records
                 // this monitor matches.
-                update3.FieldValuePairs.Add(statusDefTableInfo.NumMatches, S.Parameter(num5));
+                update3.FieldValuePairs.Add(statusDefTableInfo.NumMatches, S.Parameter(archiveRowCount));
                 update3.FieldValuePairs.Add(statusDefTableInfo.NumNeedUpdate, S.Parameter(0));
                 update3.FieldValuePairs.Add(statusDefTableInfo.LastGenerated, S.Parameter(DateTime.Now));
                 // GenerationStart records the time taken at the start of this run, before the
                 // archive query ran, rather than the finish time.
-                update3.FieldValuePairs.Add(statusDefTableInfo.GenerationStart, S.Parameter(value));
+                update3.FieldValuePairs.Add(statusDefTableInfo.GenerationStart, S.Parameter(generationStart));
                 update3.SetPrimaryKey(statusDefTableInfo.StatusDefId);
                 update3.SetPrimaryKeyValue(S.Parameter(statusdefId));
                 QueryExecutionHelper.ExecuteNonQuery(update3);
