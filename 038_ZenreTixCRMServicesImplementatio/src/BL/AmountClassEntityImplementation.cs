@@ -65,8 +65,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		{
 			if (CurrencyConversionHelper.IsCurrencyEnabled && CurrencyConversionHelper.BaseCurrencyId > 0)
 			{
-				double num = CurrencyConversionHelper.ConvertAmountToBase(ac.AmountFrom, ac.CurrencyId);
-				double num1 = CurrencyConversionHelper.ConvertAmountToBase(ac.AmountTo, ac.CurrencyId);
+				double fromInBase = CurrencyConversionHelper.ConvertAmountToBase(ac.AmountFrom, ac.CurrencyId);
+				double toInBase = CurrencyConversionHelper.ConvertAmountToBase(ac.AmountTo, ac.CurrencyId);
 				AmountClassRows.CustomSearch customSearch = new AmountClassRows.CustomSearch();
 				customSearch.Restriction = customSearch.TableInfo.Deleted.Equal(S.Parameter(0)) as ZenreTix.Data.SQL.Restriction;
 				customSearch.Restriction = customSearch.Restriction.And(customSearch.TableInfo.CurrencyId.GreaterThan(S.Parameter(0))) as ZenreTix.Data.SQL.Restriction;
@@ -74,9 +74,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				AmountClassRows fromCustomSearch = AmountClassRows.GetFromCustomSearch(customSearch);
 				foreach (AmountClassRow amountClassRow in fromCustomSearch)
 				{
-					double num2 = CurrencyConversionHelper.ConvertAmountToBase(amountClassRow.AmountFrom, amountClassRow.CurrencyId);
-					double num3 = CurrencyConversionHelper.ConvertAmountToBase(amountClassRow.AmountTo, amountClassRow.CurrencyId);
-					if (num <= num3 && num1 >= num2)
+					double otherFromInBase = CurrencyConversionHelper.ConvertAmountToBase(amountClassRow.AmountFrom, amountClassRow.CurrencyId);
+					double otherToInBase = CurrencyConversionHelper.ConvertAmountToBase(amountClassRow.AmountTo, amountClassRow.CurrencyId);
+					if (fromInBase <= otherToInBase && toInBase >= otherFromInBase)
 					{
 						return amountClassRow;
 					}
@@ -88,36 +88,36 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		public static AmountClassEntity Save(AmountClassEntity ac)
 		{
 			AmountClassEntityImplementation.CheckPermissions();
-			AmountClassRow amountClassRow = AmountClassEntityImplementation.OverlappingRow(ac);
-			if (amountClassRow != null)
+			AmountClassRow overlappingRow = AmountClassEntityImplementation.OverlappingRow(ac);
+			if (overlappingRow != null)
 			{
-				throw new SoException(string.Format("[SR_AMOUNT_OVERLAP] {0}", amountClassRow.Name), null, string.Format("[SR_AMOUNT_OVERLAP] {0}", amountClassRow.Name), null);
+				throw new SoException(string.Format("[SR_AMOUNT_OVERLAP] {0}", overlappingRow.Name), null, string.Format("[SR_AMOUNT_OVERLAP] {0}", overlappingRow.Name), null);
 			}
 			// Loading by id gives a new row when no row with that id exists, and IsNew tells the
 			// two cases apart.
-			AmountClassRow amountClassRow1 = new AmountClassRow.IdxAmountClassId(ac.AmountClassId).ToAmountClassRow();
-			bool isNew = amountClassRow1.IsNew;
+			AmountClassRow amountClassRow = new AmountClassRow.IdxAmountClassId(ac.AmountClassId).ToAmountClassRow();
+			bool isNew = amountClassRow.IsNew;
 			// The entry's own id is excluded so saving it again does not count as a duplicate of
 			// itself.
-			if (SoDuplicateChecker.CheckIfFieldHasValue(amountClassRow1.TableInfo.FindField("name"), ac.Name, new int[] { ac.AmountClassId }))
+			if (SoDuplicateChecker.CheckIfFieldHasValue(amountClassRow.TableInfo.FindField("name"), ac.Name, new int[] { ac.AmountClassId }))
 			{
 				throw new SoDuplicateException("[SR_LIST_ITEM_DUPLICATE_ERR]", new Exception(), "[SR_LIST_ITEM_DUPLICATE_ERR]");
 			}
-			amountClassRow1.Deleted = Convert.ToInt16(ac.Deleted);
-			amountClassRow1.Name = ac.Name;
+			amountClassRow.Deleted = Convert.ToInt16(ac.Deleted);
+			amountClassRow.Name = ac.Name;
 			// New rows get a temporary high rank, and RefreshListRank then renumbers the list. The
 			// resulting rank is copied back to the entity.
-			amountClassRow1.Rank = (short)(isNew ? 32766 : ac.Rank);
-			amountClassRow1.AmountFrom = ac.AmountFrom;
-			amountClassRow1.AmountTo = ac.AmountTo;
-			amountClassRow1.Tooltip = ac.Tooltip;
-			amountClassRow1.CurrencyId = ac.CurrencyId;
-			amountClassRow1.Save();
-			ac.AmountClassId = amountClassRow1.AmountClassId;
+			amountClassRow.Rank = (short)(isNew ? 32766 : ac.Rank);
+			amountClassRow.AmountFrom = ac.AmountFrom;
+			amountClassRow.AmountTo = ac.AmountTo;
+			amountClassRow.Tooltip = ac.Tooltip;
+			amountClassRow.CurrencyId = ac.CurrencyId;
+			amountClassRow.Save();
+			ac.AmountClassId = amountClassRow.AmountClassId;
 			if (isNew)
 			{
-				ListsHelper.RefreshListRank(amountClassRow1.TableInfo.DbName);
-				ac.Rank = amountClassRow1.Rank;
+				ListsHelper.RefreshListRank(amountClassRow.TableInfo.DbName);
+				ac.Rank = amountClassRow.Rank;
 			}
 			return ac;
 		}
