@@ -751,8 +751,8 @@ namespace LorvoNo.DataDirector.Core.SO
                 {
                     // A null foreign key turns into 0 through Convert.ToInt32, which ends in an
                     // empty value.
-                    var router = Convert.ToInt32(GetCRITValueIgnitionCache(table.tablename, _TablePth.Peek().relforeignkeyname, table.relprimarykeyname, RecordId));
-                    result = GetCRITValues(router, ref _FieldDef, ref _TablePth);
+                    var foreignRecordId = Convert.ToInt32(GetCRITValueIgnitionCache(table.tablename, _TablePth.Peek().relforeignkeyname, table.relprimarykeyname, RecordId));
+                    result = GetCRITValues(foreignRecordId, ref _FieldDef, ref _TablePth);
                 }
             }
             else

@@ -247,10 +247,10 @@ public class ReplyTemplateBodyRows : TableRowsBase
     #region CustomSearch
     /// <summary> Design a custom search (restriction and order by) </summary>
     /// <example><code>
-    /// var crecia = new ReplyTemplateBodyRows.CustomSearch();
-    /// crecia.Restriction = TableInfo.SomeColumn.Equal("someData");
-    /// crecia.RestrictionAnd(TableInfo.SomeColumn2.Like("some"+param.WildCard));
-    /// crecia.OrderBy.Add( TableInfo.SomeColumn3.Desc);
+    /// var query = new ReplyTemplateBodyRows.CustomSearch();
+    /// query.Restriction = TableInfo.SomeColumn.Equal("someData");
+    /// query.RestrictionAnd(TableInfo.SomeColumn2.Like("some"+param.WildCard));
+    /// query.OrderBy.Add( TableInfo.SomeColumn3.Desc);
     /// </code></example>
     [ExcludeFromCodeCoverage]
     public sealed class CustomSearch : ReplyTemplateBodyRowsIdx

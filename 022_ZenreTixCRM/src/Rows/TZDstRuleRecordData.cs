@@ -177,10 +177,10 @@ namespace ZenreTix.CRM.Rows
             // The records sequence is enumerated twice, once to count and once in the loop below.
             // A source that changes between the two passes could receive more zero ids than were
             // reserved.
-            int incubation = records.Count(r => r.TZDstRuleId == 0);
+            int missingIdCount = records.Count(r => r.TZDstRuleId == 0);
             // When no record needs an id, the sequence is not called at all, and next stays at
             // zero without being used.
-            int next = incubation > 0 ? await Sequence.GetNextAsync(ti, count: incubation, cancellationToken) : 0;
+            int next = missingIdCount > 0 ? await Sequence.GetNextAsync(ti, count: missingIdCount, cancellationToken) : 0;
 
 			foreach (TZDstRuleRecordData record in records)
 			{

@@ -335,12 +335,12 @@ namespace ZenreTix.ErpSync
                 // record.
                 if (act.OwnerConnectionID != Guid.Empty && act.OwnerConnectionID != this.ConnectionId && act.ErpInternalKeyId > 0)
                 {
-                    ErpConnectionHandlerFacade oher = ErpConnectionHandlerFacade.OpenConnection(act.OwnerConnectionID);
-                    if (oher != null)
+                    ErpConnectionHandlerFacade ownerConnection = ErpConnectionHandlerFacade.OpenConnection(act.OwnerConnectionID);
+                    if (ownerConnection != null)
                     {
                         // Only fields with a CRM field key can be matched and removed. Mappings
                         // without one are ignored here.
-                        foreach (string fld in oher.GetFieldsByInternalKeyId(act.ErpInternalKeyId).Cast<ErpSyncActorField>().Where(f => !f.SyncToCrm && !string.IsNullOrWhiteSpace(f.CrmFieldKey)).Select(f => f.CrmFieldKey))
+                        foreach (string fld in ownerConnection.GetFieldsByInternalKeyId(act.ErpInternalKeyId).Cast<ErpSyncActorField>().Where(f => !f.SyncToCrm && !string.IsNullOrWhiteSpace(f.CrmFieldKey)).Select(f => f.CrmFieldKey))
                         {
                             ErpSyncActorField thisField = act.FieldValues.GetByCrmFieldKey(fld);
                             if (thisField != null) { act.FieldValues.Remove(thisField); }
