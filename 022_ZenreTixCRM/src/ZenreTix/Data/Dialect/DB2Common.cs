@@ -10,7 +10,7 @@ namespace ZenreTix.Data.Dialect {
 	using ZenreTix.Text;
 	using ZenreTix.Data.SQL;
 	using ZenreTix.Exceptions;
-	using S = ZenreTix.Data.SQL;
+	using SQL = ZenreTix.Data.SQL;
 
 	/// <summary>
 	/// The base class for the DB2 dialect.
@@ -91,14 +91,14 @@ namespace ZenreTix.Data.Dialect {
 		/// </summary>
 		/// <param name="arg">Upper-argument to convert</param>
 		/// <returns>SQL sentence</returns>
-		protected override string ToSql(S.Upper arg) {
+		protected override string ToSql(SQL.Upper arg) {
 			if (arg == null) {
 				throw new SoException("The in-parameter cannot be null! Source: " + this.GetType().FullName, true);
 			}
             // A bare parameter marker has no type for DB2 to infer inside UPPER, so it is cast to
             // a 255-character varchar first. Longer parameter values are cut to 255 characters by
             // the cast.
-            if (arg.ArgumentObject is S.Parameter) {
+            if (arg.ArgumentObject is SQL.Parameter) {
 				return "UPPER( CAST( " + InvokeToSql(arg.ArgumentObject) + " AS " + VarcharType + "(255) ) )";
             }
             else {
@@ -111,11 +111,11 @@ namespace ZenreTix.Data.Dialect {
 		/// </summary>
 		/// <param name="arg">Lower-argument to convert</param>
 		/// <returns>SQL sentence</returns>
-		protected override string ToSql(S.Lower arg) {
+		protected override string ToSql(SQL.Lower arg) {
 			if (arg == null) {
 				throw new SoException("The in-parameter cannot be null! Source: " + this.GetType().FullName, true);
 			}
-            if (arg.ArgumentObject is S.Parameter) {
+            if (arg.ArgumentObject is SQL.Parameter) {
 				return "LOWER( CAST( " + InvokeToSql(arg.ArgumentObject) + " AS " + VarcharType + "(255) ) )";
             }
             else {
@@ -128,12 +128,12 @@ namespace ZenreTix.Data.Dialect {
 		/// </summary>
 		/// <param name="arg">Trim-argument to convert</param>
 		/// <returns>SQL sentence</returns>
-		protected override string ToSql(S.Trim arg) {
+		protected override string ToSql(SQL.Trim arg) {
 			if (arg == null) {
 				throw new SoException("The in-parameter cannot be null! Source: " + this.GetType().FullName, true);
 			}
 
-			if (arg.ArgumentObject is S.Parameter) {
+			if (arg.ArgumentObject is SQL.Parameter) {
 				return "TRIM(BOTH FROM CAST( " + InvokeToSql(arg.ArgumentObject) + " AS " + VarcharType + "(255) ))";
 			} else {
 				return "TRIM(BOTH FROM " + InvokeToSql(arg.ArgumentObject) + ")";
@@ -149,7 +149,7 @@ namespace ZenreTix.Data.Dialect {
 		/// This exception can be thrown due to the ConvertToDbType function being 
 		/// called.
 		/// </exception>
-		protected override string ToSql(S.Parameter arg) {
+		protected override string ToSql(SQL.Parameter arg) {
 			if (arg == null) {
 				throw new SoIllegalOperationException("The Parameter cannot be null! Source: " + this.GetType().FullName + ".ToSql( Parameter arg ).");
 			}
@@ -185,7 +185,7 @@ namespace ZenreTix.Data.Dialect {
         /// <returns>The SQL in a string</returns>
         /// <exception cref="ZenreTix.Exceptions.SoException">This exception can be thrown if the 
         /// argument doesn't contain information.</exception>
-        protected override string ToSql(S.In arg) {
+        protected override string ToSql(SQL.In arg) {
             if (arg == null) {
                 throw new SoException("The in-parameter cannot be null! Source: " + this.GetType().FullName + ".ToSql( In arg ).", true);
             }
