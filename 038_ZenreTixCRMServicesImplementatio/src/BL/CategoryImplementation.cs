@@ -3,11 +3,11 @@ using ZenreTix.CRM.Services;
 
 namespace ZenreTix.CRM.Services.Implementation.BL
 {
-    using Response = ZenreTix.CRM.Services.Category; // here, since ZenreTix.CRM.Services.Response is a namespace too
+    using Category = ZenreTix.CRM.Services.Category;
 
     internal class CategoryImplementation
     {
-        public static Response GetCategory(int categoryId)
+        public static Category GetCategory(int categoryId)
         {
             // The row is looked up by primary key. A null row gives a null result instead of an
             // exception.
@@ -15,14 +15,14 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             return PopulateFromHDB(row);
         }
 
-        internal static Response PopulateFromHDB(CategoryRow row)
+        internal static Category PopulateFromHDB(CategoryRow row)
         {
             if (row == null)
             {
                 return null;
             }
 
-            return new Response
+            return new Category
             {
                 Id = row.CategoryId,
                 Value = row.Name,
@@ -34,9 +34,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         /// The array is sized from rows.Count and filled in enumeration order, so the search order
         /// is kept.
         /// </summary>
-        internal static Response[] PopulateFromHDB(CategoryRows rows)
+        internal static Category[] PopulateFromHDB(CategoryRows rows)
         {
-            var categoryArray = new Response[rows.Count];
+            var categoryArray = new Category[rows.Count];
             int i = 0;
             foreach (CategoryRow row in rows)
             {
