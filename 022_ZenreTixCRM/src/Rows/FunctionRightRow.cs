@@ -1,4 +1,3 @@
-using EFieldRight = ZenreTix.CRM.Security.EFieldRight;
 using System;
 using System.IO;
 using System.Threading.Tasks;
