@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// Arguments changes what is actually added. Each entry is cast back to the
 					// declared parameter type. A handler that stores a value of another type makes
 					// the cast throw, and the catch below wraps that failure like any other.
-					var result = BL.HierarchyEntityImplementation.AddHierarchyToPath((Domain)((object[])Event_Args.Arguments)[0], (string)((object[])Event_Args.Arguments)[1], (string)((object[])Event_Args.Arguments)[2]);
+					var result = BL.HierarchyEntityImplementation.AddHierarchyToPath((Domain)Event_Args.Arguments[0], (string)Event_Args.Arguments[1], (string)Event_Args.Arguments[2]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterAddHierarchyToPath", false, ref Event_Context, ref Event_Args);
@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The path and entity passed on are the ones left in Event_Args, which a
 					// Before handler may have replaced. Index 2 must hold a HierarchyEntity or
 					// null, or the cast throws.
-					var result = BL.HierarchyEntityImplementation.UpdateHierarchyFromPath((Domain)((object[])Event_Args.Arguments)[0], (string)((object[])Event_Args.Arguments)[1], (HierarchyEntity)((object[])Event_Args.Arguments)[2]);
+					var result = BL.HierarchyEntityImplementation.UpdateHierarchyFromPath((Domain)Event_Args.Arguments[0], (string)Event_Args.Arguments[1], (HierarchyEntity)Event_Args.Arguments[2]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterUpdateHierarchyFromPath", false, ref Event_Context, ref Event_Args);
@@ -126,7 +126,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// There is no return value, so ReturnValue is never set. The After events
 					// receive the same arguments the business layer saw, including any a Before
 					// handler changed.
-					BL.HierarchyEntityImplementation.DeleteHierarchyFromPath((Domain)((object[])Event_Args.Arguments)[0], (string)((object[])Event_Args.Arguments)[1]);
+					BL.HierarchyEntityImplementation.DeleteHierarchyFromPath((Domain)Event_Args.Arguments[0], (string)Event_Args.Arguments[1]);
 
 					ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteHierarchyFromPath", false, ref Event_Context, ref Event_Args);
 					// The Async event follows the synchronous After event, and both are sent only
@@ -158,7 +158,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// The id is unboxed from the event arguments, so a Before handler must leave a
 					// boxed int at index 0. Any other type makes the unboxing cast throw.
-					var result = LanguageInfoImplementation.GetLanguageInfo((int)((object[])Event_Args.Arguments)[0]);
+					var result = LanguageInfoImplementation.GetLanguageInfo((int)Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetLanguageInfo", false, ref Event_Context, ref Event_Args);
@@ -191,7 +191,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// A null or empty id array is passed through unchanged, and its handling is
 					// left to the list implementation. A Before handler may replace the array
 					// before this point.
-					var result = LanguageInfoListImplementation.GetLanguageInfoList((int[])((object[])Event_Args.Arguments)[0]);
+					var result = LanguageInfoListImplementation.GetLanguageInfoList((int[])Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetLanguageInfoList", false, ref Event_Context, ref Event_Args);
@@ -255,7 +255,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					Event_Args.ReturnType = typeof(void);
 					ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLegalBase", false, ref Event_Context, ref Event_Args);
 
-					var result = BL.LegalBaseImplementation.GetLegalBase((int)((object[])Event_Args.Arguments)[0]);
+					var result = BL.LegalBaseImplementation.GetLegalBase((int)Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetLegalBase", false, ref Event_Context, ref Event_Args);
@@ -287,7 +287,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// The saved entity is whatever sits at index 0 after the Before event, so a
 					// handler can change or replace the LegalBase before it is stored.
-					var result = BL.LegalBaseImplementation.SaveLegalBase((LegalBase)((object[])Event_Args.Arguments)[0]);
+					var result = BL.LegalBaseImplementation.SaveLegalBase((LegalBase)Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterSaveLegalBase", false, ref Event_Context, ref Event_Args);
@@ -351,7 +351,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					Event_Args.ReturnType = typeof(void);
 					ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLegalBaseList", false, ref Event_Context, ref Event_Args);
 
-					var result = BL.LegalBaseListImplementation.GetLegalBaseList((int[])((object[])Event_Args.Arguments)[0]);
+					var result = BL.LegalBaseListImplementation.GetLegalBaseList((int[])Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetLegalBaseList", false, ref Event_Context, ref Event_Args);
@@ -411,7 +411,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					Event_Args.ReturnType = typeof(void);
 					ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLink", false, ref Event_Context, ref Event_Args);
 
-					var result = BL.LinkImplementation.GetLink((int)((object[])Event_Args.Arguments)[0]);
+					var result = BL.LinkImplementation.GetLink((int)Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetLink", false, ref Event_Context, ref Event_Args);
@@ -441,7 +441,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					Event_Args.ReturnType = typeof(void);
 					ZenreTix.Events.SoEventManager.SendEvent("BeforeGetLinkList", false, ref Event_Context, ref Event_Args);
 
-					var result = BL.LinkListImplementation.GetLinkList((int[])((object[])Event_Args.Arguments)[0]);
+					var result = BL.LinkListImplementation.GetLinkList((int[])Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetLinkList", false, ref Event_Context, ref Event_Args);
@@ -473,7 +473,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// The second argument is a fixed true that callers of this service cannot
 					// change. Only the id at index 0 can be altered by a Before handler.
-					var result = BL.ListEntityImplementation.GetFromId((int)((object[])Event_Args.Arguments)[0], true);
+					var result = BL.ListEntityImplementation.GetFromId((int)Event_Args.Arguments[0], true);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetListEntity", false, ref Event_Context, ref Event_Args);
@@ -505,7 +505,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// includeDeleted is unboxed from the event arguments, so a handler can flip it
 					// before the definitions are read. Index 0 must stay a boxed bool.
-					var result = BL.ListEntityImplementation.GetListDefinitions((bool)((object[])Event_Args.Arguments)[0]);
+					var result = BL.ListEntityImplementation.GetListDefinitions((bool)Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetListDefinitions", false, ref Event_Context, ref Event_Args);
@@ -535,7 +535,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					Event_Args.ReturnType = typeof(ListEntity);
 					ZenreTix.Events.SoEventManager.SendEvent("BeforeGetListEntityByName", false, ref Event_Context, ref Event_Args);
 
-					var result = BL.ListEntityImplementation.GetListEntityByName((string)((object[])Event_Args.Arguments)[0]);
+					var result = BL.ListEntityImplementation.GetListEntityByName((string)Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetListEntityByName", false, ref Event_Context, ref Event_Args);
@@ -568,7 +568,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// Both the name and the entity are read back from the event arguments in
 					// signature order, index 0 then index 1. Swapping them in a handler makes the
 					// casts throw.
-					var result = BL.ListEntityImplementation.SaveListEntityByName((string)((object[])Event_Args.Arguments)[0], (ListEntity)((object[])Event_Args.Arguments)[1]);
+					var result = BL.ListEntityImplementation.SaveListEntityByName((string)Event_Args.Arguments[0], (ListEntity)Event_Args.Arguments[1]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterSaveListEntityByName", false, ref Event_Context, ref Event_Args);
@@ -600,7 +600,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// The delete runs with the name left at index 0 after the Before event, which
 					// may differ from the name that was logged.
-					BL.ListEntityImplementation.DeleteListEntityByName((string)((object[])Event_Args.Arguments)[0]);
+					BL.ListEntityImplementation.DeleteListEntityByName((string)Event_Args.Arguments[0]);
 
 					ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteListEntityByName", false, ref Event_Context, ref Event_Args);
 					ZenreTix.Events.SoEventManager.SendEvent("AfterDeleteListEntityByNameAsync", true, ref Event_Context, ref Event_Args);
@@ -628,7 +628,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// A Before handler can replace the item before it is saved. The returned item
 					// may again be replaced by the After handler.
-					var result = BL.ListItemEntityImplementation.SaveListItemEntity((ListItemEntity)((object[])Event_Args.Arguments)[0]);
+					var result = BL.ListItemEntityImplementation.SaveListItemEntity((ListItemEntity)Event_Args.Arguments[0]);
 
 					Event_Args.ReturnValue = result;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterSaveListItemEntity", false, ref Event_Context, ref Event_Args);
@@ -660,7 +660,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// Both the definition id and the culture name come from the event arguments. A
 					// null culture name is passed on unchanged to the sort implementation.
-					BL.ListItemEntityImplementation.SortListItems((int)((object[])Event_Args.Arguments)[0], (string)((object[])Event_Args.Arguments)[1]);
+					BL.ListItemEntityImplementation.SortListItems((int)Event_Args.Arguments[0], (string)Event_Args.Arguments[1]);
 
 					ZenreTix.Events.SoEventManager.SendEvent("AfterSortListItems", false, ref Event_Context, ref Event_Args);
 					// The After and Async events run only once the sort has completed without an

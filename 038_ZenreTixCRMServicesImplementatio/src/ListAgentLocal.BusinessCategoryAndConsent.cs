@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // listener's replacement wins. If a listener stores something other than a
                     // boxed int at index 0, the cast throws and the call fails with the wrapped
                     // exception.
-                    global::ZenreTix.CRM.Services.AmountClassEntity result = Implementation.BL.AmountClassEntityImplementation.GetFromId((int)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.AmountClassEntity result = Implementation.BL.AmountClassEntityImplementation.GetFromId((int)eventArgs.Arguments[0]);
 
                     // ReturnValue must be filled before the After event, because listeners read it
                     // there and may replace it.
@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // A listener on this event can replace the business id before the lookup runs.
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetBusiness", false, ref sender, ref eventArgs);
                     // The id comes from eventArgs, not from the businessId parameter.
-                    global::ZenreTix.CRM.Services.Business result = Implementation.BL.BusinessImplementation.GetBusiness((int)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.Business result = Implementation.BL.BusinessImplementation.GetBusiness((int)eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Business)result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetBusiness", false, ref sender, ref eventArgs);
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetBusinessList", false, ref sender, ref eventArgs);
                     // A null array placed by a listener is passed through to the business layer
                     // unchanged. Any failure there is wrapped by the catch.
-                    global::ZenreTix.CRM.Services.Business[] result = Implementation.BL.BusinessListImplementation.GetBusinessList((int[])((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.Business[] result = Implementation.BL.BusinessListImplementation.GetBusinessList((int[])eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Business[])result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetBusinessList", false, ref sender, ref eventArgs);
@@ -191,7 +191,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCategory", false, ref sender, ref eventArgs);
                     // The category id is taken from eventArgs after the Before event, so a
                     // listener's replacement is what gets looked up.
-                    global::ZenreTix.CRM.Services.Category result = Implementation.BL.CategoryImplementation.GetCategory((int)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.Category result = Implementation.BL.CategoryImplementation.GetCategory((int)eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Category)result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCategory", false, ref sender, ref eventArgs);
@@ -223,7 +223,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCategoryList", false, ref sender, ref eventArgs);
                     // The id array at index 0 may have been replaced or edited by a
                     // BeforeGetCategoryList listener.
-                    global::ZenreTix.CRM.Services.Category[] result = Implementation.BL.CategoryListImplementation.GetCategoryList((int[])((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.Category[] result = Implementation.BL.CategoryListImplementation.GetCategoryList((int[])eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Category[])result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCategoryList", false, ref sender, ref eventArgs);
@@ -285,7 +285,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCompetitor", false, ref sender, ref eventArgs);
                     // The competitor id is read back from eventArgs, so it may differ from the
                     // competitorId parameter.
-                    global::ZenreTix.CRM.Services.Competitor result = Implementation.BL.CompetitorImplementation.GetCompetitor((int)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.Competitor result = Implementation.BL.CompetitorImplementation.GetCompetitor((int)eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Competitor)result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCompetitor", false, ref sender, ref eventArgs);
@@ -316,7 +316,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCompetitorList", false, ref sender, ref eventArgs);
                     // The competitor ids come from eventArgs.Arguments after the Before event, not
                     // from the parameter.
-                    global::ZenreTix.CRM.Services.Competitor[] result = Implementation.BL.CompetitorListImplementation.GetCompetitorList((int[])((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.Competitor[] result = Implementation.BL.CompetitorListImplementation.GetCompetitorList((int[])eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Competitor[])result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCompetitorList", false, ref sender, ref eventArgs);
@@ -377,7 +377,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetConsentPurpose", false, ref sender, ref eventArgs);
                     // The consent purpose id is read back after the Before event and must still be
                     // a boxed int at index 0.
-                    global::ZenreTix.CRM.Services.ConsentPurpose result = Implementation.BL.ConsentPurposeImplementation.GetConsentPurpose((int)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.ConsentPurpose result = Implementation.BL.ConsentPurposeImplementation.GetConsentPurpose((int)eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentPurpose)result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentPurpose", false, ref sender, ref eventArgs);
@@ -413,7 +413,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The object saved is whatever sits at index 0 after BeforeSaveConsentPurpose.
                     // If a listener stores a different type there, the cast fails and nothing is
                     // saved.
-                    global::ZenreTix.CRM.Services.ConsentPurpose result = Implementation.BL.ConsentPurposeImplementation.SaveConsentPurpose((global::ZenreTix.CRM.Services.ConsentPurpose)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.ConsentPurpose result = Implementation.BL.ConsentPurposeImplementation.SaveConsentPurpose((global::ZenreTix.CRM.Services.ConsentPurpose)eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentPurpose)result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveConsentPurpose", false, ref sender, ref eventArgs);
@@ -450,7 +450,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The flag applied is the one in eventArgs after
                     // BeforeSetEmarketingStrictMode, so a listener can change it or block the
                     // change by throwing.
-                    Implementation.BL.ConsentPurposeImplementation.SetEmarketingStrictMode((bool)((object[])eventArgs.Arguments)[0]);
+                    Implementation.BL.ConsentPurposeImplementation.SetEmarketingStrictMode((bool)eventArgs.Arguments[0]);
                     // This method produces no return value, so ReturnValue is not assigned before
                     // the After events. Listeners here can only observe that the call happened or
                     // throw.
@@ -516,7 +516,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetConsentPurposeList", false, ref sender, ref eventArgs);
                     // The ids passed here are the ones at index 0 after
                     // BeforeGetConsentPurposeList.
-                    global::ZenreTix.CRM.Services.ConsentPurpose[] result = Implementation.BL.ConsentPurposeListImplementation.GetConsentPurposeList((int[])((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.ConsentPurpose[] result = Implementation.BL.ConsentPurposeListImplementation.GetConsentPurposeList((int[])eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentPurpose[])result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentPurposeList", false, ref sender, ref eventArgs);
@@ -578,7 +578,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetConsentSource", false, ref sender, ref eventArgs);
                     // The consent source id is read from eventArgs after the Before event, so it
                     // may differ from consentSourceId.
-                    global::ZenreTix.CRM.Services.ConsentSource result = Implementation.BL.ConsentSourceImplementation.GetConsentSource((int)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.ConsentSource result = Implementation.BL.ConsentSourceImplementation.GetConsentSource((int)eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentSource)result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentSource", false, ref sender, ref eventArgs);
@@ -611,7 +611,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveConsentSource", false, ref sender, ref eventArgs);
                     // The ConsentSource saved is taken from index 0 after the Before event and
                     // must still be that type.
-                    global::ZenreTix.CRM.Services.ConsentSource result = Implementation.BL.ConsentSourceImplementation.SaveConsentSource((global::ZenreTix.CRM.Services.ConsentSource)((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.ConsentSource result = Implementation.BL.ConsentSourceImplementation.SaveConsentSource((global::ZenreTix.CRM.Services.ConsentSource)eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentSource)result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveConsentSource", false, ref sender, ref eventArgs);
@@ -679,7 +679,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     global::ZenreTix.Events.SoEventManager.SendEvent("BeforeGetConsentSourceList", false, ref sender, ref eventArgs);
                     // The ids come from eventArgs after the Before event, so a replaced or null
                     // array reaches the business layer as it stands.
-                    global::ZenreTix.CRM.Services.ConsentSource[] result = Implementation.BL.ConsentSourceListImplementation.GetConsentSourceList((int[])((object[])eventArgs.Arguments)[0]);
+                    global::ZenreTix.CRM.Services.ConsentSource[] result = Implementation.BL.ConsentSourceListImplementation.GetConsentSourceList((int[])eventArgs.Arguments[0]);
 
                     eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentSource[])result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentSourceList", false, ref sender, ref eventArgs);

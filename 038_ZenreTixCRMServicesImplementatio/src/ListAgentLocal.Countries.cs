@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             toCurrency};
                     args.ReturnType = typeof(double);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeChangeCurrency", false, ref @this, ref args);
-                    double result = ZenreTix.CRM.Services.Implementation.BL.CurrencyImplementation.ChangeCurrency(((double)(((object[])args.Arguments)[0])), ((string)(((object[])args.Arguments)[1])), ((string)(((object[])args.Arguments)[2])));
+                    double result = ZenreTix.CRM.Services.Implementation.BL.CurrencyImplementation.ChangeCurrency(((double)(args.Arguments[0])), ((string)(args.Arguments[1])), ((string)(args.Arguments[2])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterChangeCurrency", false, ref @this, ref args);
                     result = ((double)(args.ReturnValue));
@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             includeDeleted};
                     args.ReturnType = typeof(Country[]);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetAllCountries", false, ref @this, ref args);
-                    Country[] result = ZenreTix.CRM.Services.Implementation.BL.CountryListImplementation.GetAllCountries(((bool)(((object[])args.Arguments)[0])));
+                    Country[] result = ZenreTix.CRM.Services.Implementation.BL.CountryListImplementation.GetAllCountries(((bool)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetAllCountries", false, ref @this, ref args);
                     result = ((Country[])(args.ReturnValue));
@@ -125,7 +125,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             includeDeleted};
                     args.ReturnType = typeof(CurrencyEntity[]);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetAllCurrencies", false, ref @this, ref args);
-                    CurrencyEntity[] result = ZenreTix.CRM.Services.Implementation.BL.CurrencyListImplementation.GetAllCurrencies(((bool)(((object[])args.Arguments)[0])));
+                    CurrencyEntity[] result = ZenreTix.CRM.Services.Implementation.BL.CurrencyListImplementation.GetAllCurrencies(((bool)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetAllCurrencies", false, ref @this, ref args);
                     result = ((CurrencyEntity[])(args.ReturnValue));
@@ -241,7 +241,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             countryId};
                     args.ReturnType = typeof(Country);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCountry", false, ref @this, ref args);
-                    Country result = ZenreTix.CRM.Services.Implementation.BL.CountryImplementation.GetCountry(((int)(((object[])args.Arguments)[0])));
+                    Country result = ZenreTix.CRM.Services.Implementation.BL.CountryImplementation.GetCountry(((int)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCountry", false, ref @this, ref args);
                     result = ((Country)(args.ReturnValue));
@@ -273,7 +273,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             countryIds};
                     args.ReturnType = typeof(Country[]);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCountryList", false, ref @this, ref args);
-                    Country[] result = ZenreTix.CRM.Services.Implementation.BL.CountryListImplementation.GetCountryList(((int[])(((object[])args.Arguments)[0])));
+                    Country[] result = ZenreTix.CRM.Services.Implementation.BL.CountryListImplementation.GetCountryList(((int[])(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCountryList", false, ref @this, ref args);
                     result = ((Country[])(args.ReturnValue));
@@ -305,7 +305,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             creditedId};
                     args.ReturnType = typeof(Credited);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCredited", false, ref @this, ref args);
-                    Credited result = ZenreTix.CRM.Services.Implementation.BL.CreditedImplementation.GetCredited(((int)(((object[])args.Arguments)[0])));
+                    Credited result = ZenreTix.CRM.Services.Implementation.BL.CreditedImplementation.GetCredited(((int)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCredited", false, ref @this, ref args);
                     result = ((Credited)(args.ReturnValue));
@@ -337,7 +337,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             creditedIds};
                     args.ReturnType = typeof(Credited[]);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCreditedList", false, ref @this, ref args);
-                    Credited[] result = ZenreTix.CRM.Services.Implementation.BL.CreditedListImplementation.GetCreditedList(((int[])(((object[])args.Arguments)[0])));
+                    Credited[] result = ZenreTix.CRM.Services.Implementation.BL.CreditedListImplementation.GetCreditedList(((int[])(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCreditedList", false, ref @this, ref args);
                     result = ((Credited[])(args.ReturnValue));
@@ -425,7 +425,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             currencyId};
                     args.ReturnType = typeof(Currency);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCurrency", false, ref @this, ref args);
-                    Currency result = ZenreTix.CRM.Services.Implementation.BL.CurrencyImplementation.GetCurrency(((int)(((object[])args.Arguments)[0])));
+                    Currency result = ZenreTix.CRM.Services.Implementation.BL.CurrencyImplementation.GetCurrency(((int)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCurrency", false, ref @this, ref args);
                     result = ((Currency)(args.ReturnValue));
@@ -457,7 +457,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             currencyEntityId};
                     args.ReturnType = typeof(CurrencyEntity);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCurrencyEntity", false, ref @this, ref args);
-                    CurrencyEntity result = ZenreTix.CRM.Services.Implementation.BL.CurrencyEntityImplementation.GetFromId(((int)(((object[])args.Arguments)[0])));
+                    CurrencyEntity result = ZenreTix.CRM.Services.Implementation.BL.CurrencyEntityImplementation.GetFromId(((int)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCurrencyEntity", false, ref @this, ref args);
                     result = ((CurrencyEntity)(args.ReturnValue));
@@ -489,7 +489,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             currencyIds};
                     args.ReturnType = typeof(Currency[]);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCurrencyList", false, ref @this, ref args);
-                    Currency[] result = ZenreTix.CRM.Services.Implementation.BL.CurrencyListImplementation.GetCurrencyList(((int[])(((object[])args.Arguments)[0])));
+                    Currency[] result = ZenreTix.CRM.Services.Implementation.BL.CurrencyListImplementation.GetCurrencyList(((int[])(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCurrencyList", false, ref @this, ref args);
                     result = ((Currency[])(args.ReturnValue));
@@ -521,7 +521,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             customerLanguageId};
                     args.ReturnType = typeof(CustomerLanguage);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetCustomerLanguage", false, ref @this, ref args);
-                    CustomerLanguage result = ZenreTix.CRM.Services.Implementation.BL.CustomerLanguageImplementation.GetCustomerLanguage(((int)(((object[])args.Arguments)[0])));
+                    CustomerLanguage result = ZenreTix.CRM.Services.Implementation.BL.CustomerLanguageImplementation.GetCustomerLanguage(((int)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetCustomerLanguage", false, ref @this, ref args);
                     result = ((CustomerLanguage)(args.ReturnValue));
@@ -609,7 +609,7 @@ namespace ZenreTix.CRM.Services.Implementation
                             country};
                     args.ReturnType = typeof(Country);
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveCountry", false, ref @this, ref args);
-                    Country result = ZenreTix.CRM.Services.Implementation.BL.CountryImplementation.SaveCountry(((Country)(((object[])args.Arguments)[0])));
+                    Country result = ZenreTix.CRM.Services.Implementation.BL.CountryImplementation.SaveCountry(((Country)(args.Arguments[0])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSaveCountry", false, ref @this, ref args);
                     result = ((Country)(args.ReturnValue));

@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // The argument is taken from __args rather than from the parameter so that a Before
                // handler's substitution takes effect. If a handler puts a value of another type in
                // slot 0, the cast throws InvalidCastException, and the catch below wraps it.
-               ZenreTix.CRM.Services.CustomerLanguage[] __retVal = ZenreTix.CRM.Services.Implementation.BL.CustomerLanguageListImplementation.GetCustomerLanguageList((int[])((object[]) __args.Arguments)[0]);
+               ZenreTix.CRM.Services.CustomerLanguage[] __retVal = ZenreTix.CRM.Services.Implementation.BL.CustomerLanguageListImplementation.GetCustomerLanguageList((int[])__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetCustomerLanguageList event
@@ -185,7 +185,7 @@ namespace ZenreTix.CRM.Services.Implementation
                // Unboxing to int throws NullReferenceException if a Before handler sets slot 0 to
                // null, and InvalidCastException if it stores any other boxed type, including long.
                // Either exception is wrapped by the catch below.
-               ZenreTix.CRM.Services.DeliveryTerm __retVal = ZenreTix.CRM.Services.Implementation.BL.DeliveryTermImplementation.GetDeliveryTerm((int)((object[]) __args.Arguments)[0]);
+               ZenreTix.CRM.Services.DeliveryTerm __retVal = ZenreTix.CRM.Services.Implementation.BL.DeliveryTermImplementation.GetDeliveryTerm((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDeliveryTerm event
@@ -295,7 +295,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // The id comes from __args, so a Before handler can redirect the lookup to another
                // id. The slot must still hold a boxed int.
-               ZenreTix.CRM.Services.DeliveryType __retVal = ZenreTix.CRM.Services.Implementation.BL.DeliveryTypeImplementation.GetDeliveryType((int)((object[]) __args.Arguments)[0]);
+               ZenreTix.CRM.Services.DeliveryType __retVal = ZenreTix.CRM.Services.Implementation.BL.DeliveryTypeImplementation.GetDeliveryType((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDeliveryType event
@@ -405,7 +405,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // The id is unboxed from __args, so a Before handler's replacement id is honoured.
                // A null or non-int value fails here.
-               ZenreTix.CRM.Services.Department __retVal = ZenreTix.CRM.Services.Implementation.BL.DepartmentImplementation.GetDepartment((int)((object[]) __args.Arguments)[0]);
+               ZenreTix.CRM.Services.Department __retVal = ZenreTix.CRM.Services.Implementation.BL.DepartmentImplementation.GetDepartment((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDepartment event
@@ -459,7 +459,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // The array is read back from slot 0. A Before handler can substitute another int[]
                // or null, and the implementation then receives that.
-               ZenreTix.CRM.Services.Department[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DepartmentListImplementation.GetDepartmentList((int[])((object[]) __args.Arguments)[0]);
+               ZenreTix.CRM.Services.Department[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DepartmentListImplementation.GetDepartmentList((int[])__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDepartmentList event
@@ -566,7 +566,7 @@ namespace ZenreTix.CRM.Services.Implementation
                #pragma warning restore 219
                
                // A Before handler can change the template id. The slot must hold a boxed int.
-               ZenreTix.CRM.Services.DocumentTemplate __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateImplementation.GetDocumentTemplate((int)((object[]) __args.Arguments)[0]);
+               ZenreTix.CRM.Services.DocumentTemplate __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateImplementation.GetDocumentTemplate((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDocumentTemplate event
@@ -621,7 +621,7 @@ namespace ZenreTix.CRM.Services.Implementation
                #pragma warning restore 219
                
                // The id is taken from __args, so a Before handler's substitution applies.
-               ZenreTix.CRM.Services.DocumentTemplateEntity __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetFromId((int)((object[]) __args.Arguments)[0]);
+               ZenreTix.CRM.Services.DocumentTemplateEntity __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetFromId((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDocumentTemplateEntity event
@@ -694,7 +694,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // Each argument is cast back from its slot. A handler that changes a slot's type,
                // or sets slot 3 to null, causes an exception that the catch below wraps.
-               ZenreTix.CRM.Services.DocumentTemplateEntity __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.SetDocumentTemplateStream((ZenreTix.CRM.Services.DocumentTemplateEntity)((object[]) __args.Arguments)[0], (System.IO.Stream)((object[]) __args.Arguments)[1], (string)((object[]) __args.Arguments)[2], (int)((object[]) __args.Arguments)[3]);
+               ZenreTix.CRM.Services.DocumentTemplateEntity __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.SetDocumentTemplateStream((ZenreTix.CRM.Services.DocumentTemplateEntity)__args.Arguments[0], (System.IO.Stream)__args.Arguments[1], (string)__args.Arguments[2], (int)__args.Arguments[3]);
                
                #pragma warning disable 219
                // send AfterSetDocumentTemplateStream event
@@ -754,7 +754,7 @@ namespace ZenreTix.CRM.Services.Implementation
                #pragma warning restore 219
                
                // The template id is read from __args after Before handlers have run.
-               string[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateUsedInSalesStage((int)((object[]) __args.Arguments)[0]);
+               string[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateUsedInSalesStage((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDocumentTemplateUsedInSalesStage event
@@ -810,7 +810,7 @@ namespace ZenreTix.CRM.Services.Implementation
                #pragma warning restore 219
                
                // The id comes from __args, so a Before handler substitution applies.
-               string[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateUsedInProjectStage((int)((object[]) __args.Arguments)[0]);
+               string[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateUsedInProjectStage((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDocumentTemplateUsedInProjectStage event
@@ -873,7 +873,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // The bool slot is unboxed, so a null or non-bool value from a handler throws. A
                // null string in slot 2 is passed through unchanged.
-               string __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateUrl((int)((object[]) __args.Arguments)[0], (bool)((object[]) __args.Arguments)[1], (string)((object[]) __args.Arguments)[2]);
+               string __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateUrl((int)__args.Arguments[0], (bool)__args.Arguments[1], (string)__args.Arguments[2]);
                
                #pragma warning disable 219
                // send AfterGetDocumentTemplateUrl event
@@ -933,7 +933,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // Both arguments are read back from __args, so a Before handler's changes to the id
                // or to the names take effect.
-               ZenreTix.CRM.Services.StringDictionary __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateProperties((int)((object[]) __args.Arguments)[0], (string[])((object[]) __args.Arguments)[1]);
+               ZenreTix.CRM.Services.StringDictionary __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateProperties((int)__args.Arguments[0], (string[])__args.Arguments[1]);
                
                #pragma warning disable 219
                // send AfterGetDocumentTemplateProperties event
@@ -989,7 +989,7 @@ namespace ZenreTix.CRM.Services.Implementation
                #pragma warning restore 219
                
                // The id is taken from __args after Before handlers run.
-               string[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateLanguages((int)((object[]) __args.Arguments)[0]);
+               string[] __retVal = ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.GetDocumentTemplateLanguages((int)__args.Arguments[0]);
                
                #pragma warning disable 219
                // send AfterGetDocumentTemplateLanguages event
@@ -1050,7 +1050,7 @@ namespace ZenreTix.CRM.Services.Implementation
                
                // Both arguments are read back from __args, so a Before handler can redirect the
                // template or the language. This is the only point where the work is performed.
-               ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.CreateDefaultDocumentTemplateLanguage((int)((object[]) __args.Arguments)[0], (string)((object[]) __args.Arguments)[1]);
+               ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.CreateDefaultDocumentTemplateLanguage((int)__args.Arguments[0], (string)__args.Arguments[1]);
                
                #pragma warning disable 219
                // send AfterCreateDefaultDocumentTemplateLanguage event
@@ -1104,7 +1104,7 @@ namespace ZenreTix.CRM.Services.Implementation
                #pragma warning restore 219
                
                // The deletion uses the possibly substituted arguments from __args.
-               ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.DeleteDocumentTemplateLanguage((int)((object[]) __args.Arguments)[0], (string)((object[]) __args.Arguments)[1]);
+               ZenreTix.CRM.Services.Implementation.BL.DocumentTemplateEntityImplementation.DeleteDocumentTemplateLanguage((int)__args.Arguments[0], (string)__args.Arguments[1]);
                
                #pragma warning disable 219
                // send AfterDeleteDocumentTemplateLanguage event

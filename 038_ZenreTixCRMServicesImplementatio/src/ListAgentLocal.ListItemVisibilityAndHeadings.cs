@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // because args goes to the Before event by ref. A handler may swap in new
                     // values, and this call then uses them. If a handler leaves the wrong type or
                     // too few entries, the cast or index throws here and the catch below wraps it.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.MoveListItem(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((int)(((object[])args.Arguments)[2])));
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.MoveListItem(((int)(args.Arguments[0])), ((int)(args.Arguments[1])), ((int)(args.Arguments[2])));
                     ZenreTix.Events.SoEventManager.SendEvent("AfterMoveListItem", false, ref @this, ref args);
                     // The second argument is true only for this last event; the earlier events
                     // pass false. This event runs after the synchronous After handlers.
@@ -102,7 +102,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The arguments are read back from args, so values changed by a
                     // BeforeGetVisibleForUserGroups handler take effect. A value of the wrong type
                     // in either slot makes the cast throw before the business call runs.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetVisibleForUserGroups(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetVisibleForUserGroups(((int)(args.Arguments[0])), ((int)(args.Arguments[1])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetVisibleForUserGroups", false, ref @this, ref args);
                     // The result is read back from args.ReturnValue, so an
@@ -163,7 +163,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The list is named by its user defined name. A null name passes through to
                     // the business layer unchanged, and the cast from args allows null for a
                     // string.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetVisibleForUserGroupsFromListName(((string)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetVisibleForUserGroupsFromListName(((string)(args.Arguments[0])), ((int)(args.Arguments[1])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetVisibleForUserGroupsFromListName", false, ref @this, ref args);
                     // An AfterGetVisibleForUserGroupsFromListName handler may replace the array.
@@ -235,7 +235,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // BeforeSetVisibleForUserGroups handler can therefore change the list, the
                     // item or the group array that gets written. The log context above still holds
                     // the original values.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetVisibleForUserGroups(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((SelectableMDOListItem[])(((object[])args.Arguments)[2])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetVisibleForUserGroups(((int)(args.Arguments[0])), ((int)(args.Arguments[1])), ((SelectableMDOListItem[])(args.Arguments[2])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSetVisibleForUserGroups", false, ref @this, ref args);
                     // An AfterSetVisibleForUserGroups handler can replace the returned array. It
@@ -307,7 +307,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The group array read from args may differ from the userGroups parameter if a
                     // Before handler replaced it. A null array passes the cast and reaches the
                     // business layer as null.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetVisibleForUserGroupsFromListName(((string)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((SelectableMDOListItem[])(((object[])args.Arguments)[2])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetVisibleForUserGroupsFromListName(((string)(args.Arguments[0])), ((int)(args.Arguments[1])), ((SelectableMDOListItem[])(args.Arguments[2])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSetVisibleForUserGroupsFromListName", false, ref @this, ref args);
                     // The returned array is the one left after the After handlers, and it is the
@@ -385,7 +385,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The enable flag is unboxed from args. A handler that stores null or a
                     // non-bool value in that slot makes this unboxing throw before anything is
                     // written.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetVisibleForUserGroup(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((int[])(((object[])args.Arguments)[2])), ((bool)(((object[])args.Arguments)[3])));
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetVisibleForUserGroup(((int)(args.Arguments[0])), ((int)(args.Arguments[1])), ((int[])(args.Arguments[2])), ((bool)(args.Arguments[3])));
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSetVisibleForUserGroup", false, ref @this, ref args);
                     // This event runs after the visibility change has been applied. If it throws,
                     // the change stays in place, but the caller receives an SoException.
@@ -426,7 +426,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetListItemsForUserGroup", false, ref @this, ref args);
                     // A group id of 0 is passed on unchanged. The summary above gives 0 the
                     // meaning of items visible for all users.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForUserGroup(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForUserGroup(((int)(args.Arguments[0])), ((int)(args.Arguments[1])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListItemsForUserGroup", false, ref @this, ref args);
                     // An AfterGetListItemsForUserGroup handler may filter or replace the items.
@@ -470,7 +470,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetListItemsForUserGroupFromListName", false, ref @this, ref args);
                     // The name and the group id come from args after the Before event has run. A
                     // group id of 0 is passed on as is.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForUserGroupFromListName(((string)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForUserGroupFromListName(((string)(args.Arguments[0])), ((int)(args.Arguments[1])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListItemsForUserGroupFromListName", false, ref @this, ref args);
                     // The result is read back after the After event, so handler changes reach the
@@ -546,7 +546,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The usergroupId of 0 is passed through unchanged. The summary above gives it
                     // the meaning of every group. The enable flag is unboxed from args, so a
                     // non-bool value there throws.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForUserGroup(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((int[])(((object[])args.Arguments)[2])), ((bool)(((object[])args.Arguments)[3])));
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForUserGroup(((int)(args.Arguments[0])), ((int)(args.Arguments[1])), ((int[])(args.Arguments[2])), ((bool)(args.Arguments[3])));
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSetListItemsForUserGroup", false, ref @this, ref args);
                     // This event runs after the write. If it fails, the caller sees an error,
                     // although the visibility has already changed.
@@ -619,7 +619,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The item id array is taken from args, so a Before handler may change which
                     // items are affected. The log context above keeps the array as passed. A null
                     // array passes the cast unchanged.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForUserGroupFromListName(((string)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((int[])(((object[])args.Arguments)[2])), ((bool)(((object[])args.Arguments)[3])));
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForUserGroupFromListName(((string)(args.Arguments[0])), ((int)(args.Arguments[1])), ((int[])(args.Arguments[2])), ((bool)(args.Arguments[3])));
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSetListItemsForUserGroupFromListName", false, ref @this, ref args);
                     // The write has already happened when this event runs. An exception from it
                     // still surfaces as an SoException.
@@ -664,7 +664,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetHeadings", false, ref @this, ref args);
                     // The showDeleted flag is unboxed from args after the Before event. A handler
                     // that leaves null or a non-bool value in that slot makes this unboxing throw.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadings(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((bool)(((object[])args.Arguments)[2])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadings(((int)(args.Arguments[0])), ((int)(args.Arguments[1])), ((bool)(args.Arguments[2])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadings", false, ref @this, ref args);
                     // An AfterGetHeadings handler may replace the heading array. The value
@@ -713,7 +713,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetHeadingsForListItemFromListName", false, ref @this, ref args);
                     // The list is found by its user defined name. Whatever string args holds after
                     // the Before event is used, including null.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadingsForListItemFromListName(((string)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((bool)(((object[])args.Arguments)[2])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetHeadingsForListItemFromListName(((string)(args.Arguments[0])), ((int)(args.Arguments[1])), ((bool)(args.Arguments[2])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetHeadingsForListItemFromListName", false, ref @this, ref args);
                     // The result is read back from args, so After handlers can change the headings
@@ -761,7 +761,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingsForListItemFromListDefinition", false, ref @this, ref args);
                     // The heading array may be replaced by a Before handler before it is saved.
                     // The log context keeps the array as the caller passed it.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsForListItemFromListDefinition(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((SelectableMDOListItem[])(((object[])args.Arguments)[2])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsForListItemFromListDefinition(((int)(args.Arguments[0])), ((int)(args.Arguments[1])), ((SelectableMDOListItem[])(args.Arguments[2])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsForListItemFromListDefinition", false, ref @this, ref args);
                     // The array returned after the save can be replaced by an After handler. The
@@ -815,7 +815,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeSaveHeadingsForListItemFromListName", false, ref @this, ref args);
                     // The headings saved are the ones in args after the Before event has run, not
                     // necessarily the headings parameter.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsForListItemFromListName(((string)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])), ((SelectableMDOListItem[])(((object[])args.Arguments)[2])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveHeadingsForListItemFromListName(((string)(args.Arguments[0])), ((int)(args.Arguments[1])), ((SelectableMDOListItem[])(args.Arguments[2])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterSaveHeadingsForListItemFromListName", false, ref @this, ref args);
                     // The value logged and returned is whatever the After handlers leave in
@@ -874,7 +874,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetListItemsForHeading", false, ref @this, ref args);
                     // The headingId is read from args, so a Before handler can redirect the lookup
                     // to another heading.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForHeading(((int)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForHeading(((int)(args.Arguments[0])), ((int)(args.Arguments[1])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListItemsForHeading", false, ref @this, ref args);
                     // After handlers can replace the list of items for the heading before it is
@@ -933,7 +933,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetListItemsForHeadingFromListName", false, ref @this, ref args);
                     // Both the list name and the headingId come from args after the Before event,
                     // so handler changes apply to the lookup.
-                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForHeadingFromListName(((string)(((object[])args.Arguments)[0])), ((int)(((object[])args.Arguments)[1])));
+                    SelectableMDOListItem[] result = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetListItemsForHeadingFromListName(((string)(args.Arguments[0])), ((int)(args.Arguments[1])));
                     args.ReturnValue = result;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetListItemsForHeadingFromListName", false, ref @this, ref args);
                     // The result is taken back from ReturnValue. A value of any type other than a

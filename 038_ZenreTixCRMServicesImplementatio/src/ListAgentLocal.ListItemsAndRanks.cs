@@ -56,7 +56,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         // reaches the business layer. Each slot is cast to its declared type. A
                         // handler that puts a value of another type there, or null in an Int32 or
                         // Boolean slot, makes the cast throw, and the call fails as SoException.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForHeading((Int32)(((System.Object[])(e.Arguments))[0]), (Int32)(((System.Object[])(e.Arguments))[1]), (Int32[])(((System.Object[])(e.Arguments))[2]), (Boolean)(((System.Object[])(e.Arguments))[3]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForHeading((Int32)(e.Arguments[0]), (Int32)(e.Arguments[1]), (Int32[])(e.Arguments[2]), (Boolean)(e.Arguments[3]));
                         // This runs only when the business call returned without throwing. A
                         // failed call raises no After event.
                         Events.SoEventManager.SendEvent("AfterSetListItemsForHeading", false, ref eventReturnValue, ref e);
@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         // The list is addressed by name here, so the first slot is a String. A
                         // null name is passed on unchanged, and how it is handled is left to the
                         // business layer.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForHeadingFromListName((String)(((System.Object[])(e.Arguments))[0]), (Int32)(((System.Object[])(e.Arguments))[1]), (Int32[])(((System.Object[])(e.Arguments))[2]), (Boolean)(((System.Object[])(e.Arguments))[3]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetListItemsForHeadingFromListName((String)(e.Arguments[0]), (Int32)(e.Arguments[1]), (Int32[])(e.Arguments[2]), (Boolean)(e.Arguments[3]));
                         Events.SoEventManager.SendEvent("AfterSetListItemsForHeadingFromListName", false, ref eventReturnValue, ref e);
                         
                         Events.SoEventManager.SendEvent("AfterSetListItemsForHeadingFromListNameAsync", true, ref eventReturnValue, ref e);
@@ -148,7 +148,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         // Slot order is list id, item id, heading ids, enable. It mirrors
                         // SetListItemsForHeading with the roles of items and headings swapped, so
                         // the casts must follow that order.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetHeadingsForListItem((Int32)(((System.Object[])(e.Arguments))[0]), (Int32)(((System.Object[])(e.Arguments))[1]), (Int32[])(((System.Object[])(e.Arguments))[2]), (Boolean)(((System.Object[])(e.Arguments))[3]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetHeadingsForListItem((Int32)(e.Arguments[0]), (Int32)(e.Arguments[1]), (Int32[])(e.Arguments[2]), (Boolean)(e.Arguments[3]));
                         Events.SoEventManager.SendEvent("AfterSetHeadingsForListItem", false, ref eventReturnValue, ref e);
                         
                         Events.SoEventManager.SendEvent("AfterSetHeadingsForListItemAsync", true, ref eventReturnValue, ref e);
@@ -183,7 +183,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         // The order of headingIds is passed through untouched. The rank the
                         // business layer assigns follows the order of the array as a handler last
                         // left it.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnHeadings((Int32)(((System.Object[])(e.Arguments))[0]), (Int32[])(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnHeadings((Int32)(e.Arguments[0]), (Int32[])(e.Arguments[1]));
                         Events.SoEventManager.SendEvent("AfterSetRankOnHeadings", false, ref eventReturnValue, ref e);
                         
                         Events.SoEventManager.SendEvent("AfterSetRankOnHeadingsAsync", true, ref eventReturnValue, ref e);
@@ -215,7 +215,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         // saleTypeStageLinkId and itemsIds pass through unchanged unless a Before
                         // handler replaces them in e.Arguments. The order of the array is what
                         // gets ranked.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnSaleActivity((Int32)(((System.Object[])(e.Arguments))[0]), (Int32[])(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnSaleActivity((Int32)(e.Arguments[0]), (Int32[])(e.Arguments[1]));
                         Events.SoEventManager.SendEvent("AfterSetRankOnSaleActivity", false, ref eventReturnValue, ref e);
                         
                         Events.SoEventManager.SendEvent("AfterSetRankOnSaleActivityAsync", true, ref eventReturnValue, ref e);
@@ -246,7 +246,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeSetRankOnSaleDocument", false, ref eventReturnValue, ref e);
                         // This follows the same pattern as SetRankOnSaleActivity, with separate
                         // event names so handlers can tell the two calls apart.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnSaleDocument((Int32)(((System.Object[])(e.Arguments))[0]), (Int32[])(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnSaleDocument((Int32)(e.Arguments[0]), (Int32[])(e.Arguments[1]));
                         Events.SoEventManager.SendEvent("AfterSetRankOnSaleDocument", false, ref eventReturnValue, ref e);
                         
                         Events.SoEventManager.SendEvent("AfterSetRankOnSaleDocumentAsync", true, ref eventReturnValue, ref e);
@@ -276,7 +276,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                     Events.SoEventManager.SendEvent("BeforeSetRankOnProjectActivity", false, ref eventReturnValue, ref e);
                     // This keys on projectTypeStatusLinkId rather than a list definition id. The
                     // array is forwarded as is, including when it is null or empty.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnProjectActivity((Int32)(((System.Object[])(e.Arguments))[0]), (Int32[])(((System.Object[])(e.Arguments))[1]));
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnProjectActivity((Int32)(e.Arguments[0]), (Int32[])(e.Arguments[1]));
                     Events.SoEventManager.SendEvent("AfterSetRankOnProjectActivity", false, ref eventReturnValue, ref e);
 
                     Events.SoEventManager.SendEvent("AfterSetRankOnProjectActivityAsync", true, ref eventReturnValue, ref e);
@@ -306,7 +306,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                     Events.SoEventManager.SendEvent("BeforeSetRankOnProjectDocument", false, ref eventReturnValue, ref e);
                     // This follows the same pattern as SetRankOnProjectActivity, but the events
                     // are named for documents.
-                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnProjectDocument((Int32)(((System.Object[])(e.Arguments))[0]), (Int32[])(((System.Object[])(e.Arguments))[1]));
+                    ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SetRankOnProjectDocument((Int32)(e.Arguments[0]), (Int32[])(e.Arguments[1]));
                     Events.SoEventManager.SendEvent("AfterSetRankOnProjectDocument", false, ref eventReturnValue, ref e);
 
                     Events.SoEventManager.SendEvent("AfterSetRankOnProjectDocumentAsync", true, ref eventReturnValue, ref e);
@@ -341,7 +341,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeGetAllFromListDefinition", false, ref eventReturnValue, ref e);
                         // includeDeleted is read from slot 1 after the Before event, so a handler
                         // can change whether deleted items are returned.
-                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetAllFromListDefinition((Int32)(((System.Object[])(e.Arguments))[0]), (Boolean)(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetAllFromListDefinition((Int32)(e.Arguments[0]), (Boolean)(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         // After handlers get the business result in e.ReturnValue and may replace
                         // it. The value is read back on the next line, so whatever a handler
@@ -386,7 +386,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeGetAllFromListName", false, ref eventReturnValue, ref e);
                         // The name is cast from slot 0 as a String. A handler may swap it for
                         // another list name before the lookup.
-                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetAllFromListName((String)(((System.Object[])(e.Arguments))[0]), (Boolean)(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetAllFromListName((String)(e.Arguments[0]), (Boolean)(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         Events.SoEventManager.SendEvent("AfterGetAllFromListName", false, ref eventReturnValue, ref e);
                         __soapCallResult = ((ZenreTix.CRM.Services.ListItemEntity[])(e.ReturnValue));
@@ -420,7 +420,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeSaveAllFromListDefinition", false, ref eventReturnValue, ref e);
                         // The items array passed on is the one in e.Arguments. A Before handler
                         // may replace it, or edit entities in it, before they are saved.
-                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveAllFromListDefinition((Int32)(((System.Object[])(e.Arguments))[0]), (ZenreTix.CRM.Services.ListItemEntity[])(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveAllFromListDefinition((Int32)(e.Arguments[0]), (ZenreTix.CRM.Services.ListItemEntity[])(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         Events.SoEventManager.SendEvent("AfterSaveAllFromListDefinition", false, ref eventReturnValue, ref e);
                         // The array returned to the caller is the one left in e.ReturnValue by the
@@ -456,7 +456,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeSaveAllFromListName", false, ref eventReturnValue, ref e);
                         // This works like SaveAllFromListDefinition, but the list is chosen by
                         // name.
-                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveAllFromListName((String)(((System.Object[])(e.Arguments))[0]), (ZenreTix.CRM.Services.ListItemEntity[])(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity[] __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.SaveAllFromListName((String)(e.Arguments[0]), (ZenreTix.CRM.Services.ListItemEntity[])(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         Events.SoEventManager.SendEvent("AfterSaveAllFromListName", false, ref eventReturnValue, ref e);
                         __soapCallResult = ((ZenreTix.CRM.Services.ListItemEntity[])(e.ReturnValue));
@@ -491,7 +491,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         // The entity passed on is whatever slot 1 of e.Arguments holds after the
                         // Before event. A null there passes the cast and goes on to the business
                         // layer.
-                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.AddFromListDefinition((Int32)(((System.Object[])(e.Arguments))[0]), (ZenreTix.CRM.Services.ListItemEntity)(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.AddFromListDefinition((Int32)(e.Arguments[0]), (ZenreTix.CRM.Services.ListItemEntity)(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         Events.SoEventManager.SendEvent("AfterAddFromListDefinition", false, ref eventReturnValue, ref e);
                         // An After handler may replace the added entity. The replacement, not the
@@ -526,7 +526,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         e.ReturnType = typeof(ZenreTix.CRM.Services.ListItemEntity);
                         Events.SoEventManager.SendEvent("BeforeAddFromListName", false, ref eventReturnValue, ref e);
                         // This works like AddFromListDefinition, but the list is chosen by name.
-                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.AddFromListName((String)(((System.Object[])(e.Arguments))[0]), (ZenreTix.CRM.Services.ListItemEntity)(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.AddFromListName((String)(e.Arguments[0]), (ZenreTix.CRM.Services.ListItemEntity)(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         Events.SoEventManager.SendEvent("AfterAddFromListName", false, ref eventReturnValue, ref e);
                         __soapCallResult = ((ZenreTix.CRM.Services.ListItemEntity)(e.ReturnValue));
@@ -562,7 +562,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeDeleteAllFromListDefinition", false, ref eventReturnValue, ref e);
                         // The id is taken from e.Arguments after the Before event, so the list
                         // that is cleared can differ from the one the caller named.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllFromListDefinition((Int32)(((System.Object[])(e.Arguments))[0]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllFromListDefinition((Int32)(e.Arguments[0]));
                         Events.SoEventManager.SendEvent("AfterDeleteAllFromListDefinition", false, ref eventReturnValue, ref e);
                         
                         Events.SoEventManager.SendEvent("AfterDeleteAllFromListDefinitionAsync", true, ref eventReturnValue, ref e);
@@ -589,7 +589,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeDeleteAllFromListName", false, ref eventReturnValue, ref e);
                         // This works like DeleteAllFromListDefinition, but the list is chosen by
                         // name.
-                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllFromListName((String)(((System.Object[])(e.Arguments))[0]));
+                        ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.DeleteAllFromListName((String)(e.Arguments[0]));
                         Events.SoEventManager.SendEvent("AfterDeleteAllFromListName", false, ref eventReturnValue, ref e);
                         
                         Events.SoEventManager.SendEvent("AfterDeleteAllFromListNameAsync", true, ref eventReturnValue, ref e);
@@ -622,7 +622,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeGetFromListDefinition", false, ref eventReturnValue, ref e);
                         // If the business layer returns null, null goes into e.ReturnValue, and
                         // After handlers may substitute an entity.
-                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetFromListDefinition((Int32)(((System.Object[])(e.Arguments))[0]), (Int32)(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetFromListDefinition((Int32)(e.Arguments[0]), (Int32)(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         Events.SoEventManager.SendEvent("AfterGetFromListDefinition", false, ref eventReturnValue, ref e);
                         __soapCallResult = ((ZenreTix.CRM.Services.ListItemEntity)(e.ReturnValue));
@@ -656,7 +656,7 @@ namespace ZenreTix.CRM.Services.Implementation {
                         Events.SoEventManager.SendEvent("BeforeGetFromListName", false, ref eventReturnValue, ref e);
                         // This works like GetFromListDefinition, but the list is chosen by name in
                         // slot 1.
-                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetFromListName((Int32)(((System.Object[])(e.Arguments))[0]), (String)(((System.Object[])(e.Arguments))[1]));
+                        ZenreTix.CRM.Services.ListItemEntity __soapCallResult = ZenreTix.CRM.Services.Implementation.BL.ListItemEntityImplementation.GetFromListName((Int32)(e.Arguments[0]), (String)(e.Arguments[1]));
                         e.ReturnValue = __soapCallResult;
                         Events.SoEventManager.SendEvent("AfterGetFromListName", false, ref eventReturnValue, ref e);
                         __soapCallResult = ((ZenreTix.CRM.Services.ListItemEntity)(e.ReturnValue));

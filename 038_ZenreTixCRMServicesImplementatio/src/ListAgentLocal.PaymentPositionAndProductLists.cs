@@ -40,7 +40,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// than a boxed Int32 there makes this cast throw, and that exception is
 					// wrapped in SoException like any other failure.
 					ZenreTix.CRM.Services.MrMrs retVal = ZenreTix.CRM.Services.Implementation.BL.MrMrsImplementation.GetMrMrs(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetMrMrs", false, ref source, ref args);
@@ -92,7 +92,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// the business layer unchanged. A Before handler may swap in a different
 					// array, but it must stay an Int32[] or this cast throws.
 					ZenreTix.CRM.Services.MrMrs[] retVal = ZenreTix.CRM.Services.Implementation.BL.MrMrsListImplementation.GetMrMrsList(
-						(System.Int32[])((object[])args.Arguments)[0]
+						(System.Int32[])args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetMrMrsList", false, ref source, ref args);
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// BeforeGetPaymentTerm handlers can redirect the lookup. It must remain a
 					// boxed Int32.
 					ZenreTix.CRM.Services.PaymentTerm retVal = ZenreTix.CRM.Services.Implementation.BL.PaymentTermImplementation.GetPaymentTerm(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPaymentTerm", false, ref source, ref args);
@@ -240,7 +240,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// The id comes from args.Arguments so Before handlers can change it. It must
 					// remain a boxed Int32.
 					ZenreTix.CRM.Services.PaymentType retVal = ZenreTix.CRM.Services.Implementation.BL.PaymentTypeImplementation.GetPaymentType(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPaymentType", false, ref source, ref args);
@@ -310,7 +310,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// The id comes from args.Arguments so Before handlers can change it. It must
 					// remain a boxed Int32.
 					ZenreTix.CRM.Services.Position retVal = ZenreTix.CRM.Services.Implementation.BL.PositionImplementation.GetPosition(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPosition", false, ref source, ref args);
@@ -347,7 +347,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// Null or empty id arrays are passed to the business layer unchanged. Any
 					// substitute array must be an Int32[].
 					ZenreTix.CRM.Services.Position[] retVal = ZenreTix.CRM.Services.Implementation.BL.PositionListImplementation.GetPositionList(
-						(System.Int32[])((object[])args.Arguments)[0]
+						(System.Int32[])args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPositionList", false, ref source, ref args);
@@ -419,7 +419,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// The id comes from args.Arguments so Before handlers can change it. It must
 					// remain a boxed Int32.
 					ZenreTix.CRM.Services.Priority retVal = ZenreTix.CRM.Services.Implementation.BL.PriorityImplementation.GetPriority(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPriority", false, ref source, ref args);
@@ -456,7 +456,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// Null or empty id arrays are passed to the business layer unchanged. Any
 					// substitute array must be an Int32[].
 					ZenreTix.CRM.Services.Priority[] retVal = ZenreTix.CRM.Services.Implementation.BL.PriorityListImplementation.GetPriorityList(
-						(System.Int32[])((object[])args.Arguments)[0]
+						(System.Int32[])args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetPriorityList", false, ref source, ref args);
@@ -526,7 +526,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// The id comes from args.Arguments so Before handlers can change it. It must
 					// remain a boxed Int32.
 					ZenreTix.CRM.Services.ProductCategory retVal = ZenreTix.CRM.Services.Implementation.BL.ProductCategoryImplementation.GetProductCategory(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductCategory", false, ref source, ref args);
@@ -597,7 +597,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// The id comes from args.Arguments so Before handlers can change it. It must
 					// remain a boxed Int32.
 					ZenreTix.CRM.Services.ProductFamily retVal = ZenreTix.CRM.Services.Implementation.BL.ProductFamilyImplementation.GetProductFamily(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductFamily", false, ref source, ref args);
@@ -666,7 +666,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// The id comes from args.Arguments so Before handlers can change it. It must
 					// remain a boxed Int32.
 					ZenreTix.CRM.Services.ProductType retVal = ZenreTix.CRM.Services.Implementation.BL.ProductTypeImplementation.GetProductType(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProductType", false, ref source, ref args);
@@ -735,7 +735,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// The id comes from args.Arguments so Before handlers can change it. It must
 					// remain a boxed Int32.
 					ZenreTix.CRM.Services.ProjectStatus retVal = ZenreTix.CRM.Services.Implementation.BL.ProjectStatusImplementation.GetProjectStatus(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					args.ReturnValue = retVal;
 					ZenreTix.Events.SoEventManager.SendEvent("AfterGetProjectStatus", false, ref source, ref args);
@@ -780,7 +780,7 @@ namespace ZenreTix.CRM.Services.Implementation {
 					// BeforeDeleteProjectStatus. A handler can therefore redirect the delete to
 					// another id.
 					ZenreTix.CRM.Services.Implementation.BL.ProjectStatusImplementation.DeleteProjectStatus(
-						(System.Int32)((object[])args.Arguments)[0]
+						(System.Int32)args.Arguments[0]
 	);
 					// The After events fire only if the delete returned without throwing. When it
 					// throws, neither event is raised and the caller receives SoException.

@@ -26,7 +26,7 @@ namespace ZenreTix.CRM.Services.Implementation
 				// arguments, so the ID array is read back from eeArgs rather than taken from the
 				// parameter. A replacement must still be an int[] (null passes the cast), or the
 				// cast throws and the call fails through the catch below.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectStatusListImplementation.GetProjectStatusList((int[])((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectStatusListImplementation.GetProjectStatusList((int[])eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetProjectStatusList", false, ref extension, ref eeArgs);
@@ -112,7 +112,7 @@ namespace ZenreTix.CRM.Services.Implementation
 				// The ID is boxed into the argument array, so a handler that replaces it must
 				// store a boxed int. A long or short fails the unboxing cast, even with an equal
 				// value.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectTypeImplementation.GetProjectType((int)((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectTypeImplementation.GetProjectType((int)eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetProjectType", false, ref extension, ref eeArgs);
@@ -152,7 +152,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// The ID passed on is the one in eeArgs after the Before event, which may differ
 				// from projectTypeEntityId.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectTypeEntityImplementation.GetFromId((int)((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectTypeEntityImplementation.GetFromId((int)eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetProjectTypeEntity", false, ref extension, ref eeArgs);
@@ -183,7 +183,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// A handler may replace or null the ID array before the lookup. Whatever array
 				// remains is passed through unchecked.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectTypeListImplementation.GetProjectTypeList((int[])((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ProjectTypeListImplementation.GetProjectTypeList((int[])eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetProjectTypeList", false, ref extension, ref eeArgs);
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM.Services.Implementation
 				// The array is taken from eeArgs, so the save uses whatever the Before handlers
 				// left. A value that is not a QuickReply[] makes the cast throw, and nothing is
 				// saved.
-				ZenreTix.CRM.Services.Implementation.BL.QuickReplyImplementation.SaveQuickReplies((ZenreTix.CRM.Services.QuickReply[])((object[])eeArgs.Arguments)[0]);
+				ZenreTix.CRM.Services.Implementation.BL.QuickReplyImplementation.SaveQuickReplies((ZenreTix.CRM.Services.QuickReply[])eeArgs.Arguments[0]);
 
 				// There is no return value, so After handlers only see the arguments, and nothing
 				// is read back from eeArgs.
@@ -321,7 +321,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// The rating ID comes from eeArgs after the Before event. It must still be a boxed
 				// int there.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.RatingImplementation.GetRating((int)((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.RatingImplementation.GetRating((int)eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetRating", false, ref extension, ref eeArgs);
@@ -356,7 +356,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// Whatever is left in the first slot of eeArgs.Arguments is forwarded, including
 				// null or an empty array.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.RatingListImplementation.GetRatingList((int[])((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.RatingListImplementation.GetRatingList((int[])eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetRatingList", false, ref extension, ref eeArgs);
@@ -425,7 +425,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// A handler can flip includeDeleted by storing a different boxed bool. Any other
 				// type fails the unboxing cast.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.RatingListImplementation.GetAllSaleStages((bool)((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.RatingListImplementation.GetAllSaleStages((bool)eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetAllSaleStages", false, ref extension, ref eeArgs);
@@ -459,7 +459,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// The reason ID is read back from eeArgs, so a Before handler can redirect the
 				// lookup to a different reason.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonImplementation.GetReason((int)((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonImplementation.GetReason((int)eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetReason", false, ref extension, ref eeArgs);
@@ -492,7 +492,7 @@ namespace ZenreTix.CRM.Services.Implementation
 				ZenreTix.Events.SoEventManager.SendEvent("BeforeGetReasonList", false, ref extension, ref eeArgs);
 
 				// The ID array may have been replaced by a Before handler and is passed on as is.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonListImplementation.GetReasonList((int[])((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonListImplementation.GetReasonList((int[])eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetReasonList", false, ref extension, ref eeArgs);
@@ -556,7 +556,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// The ID comes from eeArgs after the Before event and must still be a boxed int
 				// there.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonSoldImplementation.GetReasonSold((int)((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonSoldImplementation.GetReasonSold((int)eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetReasonSold", false, ref extension, ref eeArgs);
@@ -620,7 +620,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 				// Whatever array is left in eeArgs, including a null, is forwarded to the business
 				// layer.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonSoldListImplementation.GetReasonSoldList((int[])((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonSoldListImplementation.GetReasonSoldList((int[])eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetReasonSoldList", false, ref extension, ref eeArgs);
@@ -650,7 +650,7 @@ namespace ZenreTix.CRM.Services.Implementation
 				ZenreTix.Events.SoEventManager.SendEvent("BeforeGetReasonStalled", false, ref extension, ref eeArgs);
 
 				// The stalled-reason ID is taken from eeArgs after the Before handlers have run.
-				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonStalledImplementation.GetReasonStalled((int)((object[])eeArgs.Arguments)[0]);
+				var returnValue = ZenreTix.CRM.Services.Implementation.BL.ReasonStalledImplementation.GetReasonStalled((int)eeArgs.Arguments[0]);
 
 				eeArgs.ReturnValue = returnValue;
 				ZenreTix.Events.SoEventManager.SendEvent("AfterGetReasonStalled", false, ref extension, ref eeArgs);

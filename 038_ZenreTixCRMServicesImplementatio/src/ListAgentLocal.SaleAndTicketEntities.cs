@@ -41,7 +41,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The cast expects slot 0 to still hold a RelationDefinitionEntity. If a
                     // handler stores another type there, this throws InvalidCastException, which
                     // the catch block wraps like any other failure.
-                    RelationDefinitionEntity ReturnValue = RelationDefinitionEntityImplementation.Save((ZenreTix.CRM.Services.RelationDefinitionEntity)(((Object[])Arguments.Arguments)[0]));
+                    RelationDefinitionEntity ReturnValue = RelationDefinitionEntityImplementation.Save((ZenreTix.CRM.Services.RelationDefinitionEntity)(Arguments.Arguments[0]));
                     // The implementation's result is stored in Arguments so that After handlers
                     // can inspect it or replace it.
                     Arguments.ReturnValue = ReturnValue;
@@ -137,7 +137,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeSaveResourceEntity", false, ref sender, ref Arguments);
                     // The entity is read from Arguments, not from resourceEntity, so that a
                     // substitution made by a handler takes effect.
-                    ResourceEntity ReturnValue = ResourceEntityImplementation.Save((ZenreTix.CRM.Services.ResourceEntity)(((Object[])Arguments.Arguments)[0]));
+                    ResourceEntity ReturnValue = ResourceEntityImplementation.Save((ZenreTix.CRM.Services.ResourceEntity)(Arguments.Arguments[0]));
                     Arguments.ReturnValue = ReturnValue;
                     SoEventManager.SendEvent(@"AfterSaveResourceEntity", false, ref sender, ref Arguments);
                     // The result may have been replaced by an After handler. It must still be a
@@ -180,7 +180,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // Unboxing to Int32 needs slot 0 to hold a boxed int exactly. A long or a
                     // string placed there by a handler throws here, and the catch block wraps that
                     // exception.
-                    ResourceEntityImplementation.Delete((System.Int32)(((Object[])Arguments.Arguments)[0]));
+                    ResourceEntityImplementation.Delete((System.Int32)(Arguments.Arguments[0]));
                     // After handlers run only once Delete has returned without throwing.
                     SoEventManager.SendEvent(@"AfterDeleteResourceEntity", false, ref sender, ref Arguments);
                     SoEventManager.SendEvent(@"AfterDeleteResourceEntityAsync", true, ref sender, ref Arguments);
@@ -251,7 +251,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeSaveSaleStageEntity", false, ref sender, ref Arguments);
                     // Input comes from slot 0 of Arguments so that an entity replaced by a Before
                     // handler is the one saved.
-                    SaleStageEntity ReturnValue = SaleStageEntityImplementation.Save((ZenreTix.CRM.Services.SaleStageEntity)(((Object[])Arguments.Arguments)[0]));
+                    SaleStageEntity ReturnValue = SaleStageEntityImplementation.Save((ZenreTix.CRM.Services.SaleStageEntity)(Arguments.Arguments[0]));
                     Arguments.ReturnValue = ReturnValue;
                     SoEventManager.SendEvent(@"AfterSaveSaleStageEntity", false, ref sender, ref Arguments);
                     // A handler-substituted result must still be a SaleStageEntity, or the cast
@@ -325,7 +325,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeSaveSaleTypeEntity", false, ref sender, ref Arguments);
                     // Reading from Arguments lets a Before handler's substitute entity be saved
                     // instead of the parameter.
-                    SaleTypeEntity ReturnValue = SaleTypeEntityImplementation.Save((ZenreTix.CRM.Services.SaleTypeEntity)(((Object[])Arguments.Arguments)[0]));
+                    SaleTypeEntity ReturnValue = SaleTypeEntityImplementation.Save((ZenreTix.CRM.Services.SaleTypeEntity)(Arguments.Arguments[0]));
                     Arguments.ReturnValue = ReturnValue;
                     SoEventManager.SendEvent(@"AfterSaveSaleTypeEntity", false, ref sender, ref Arguments);
                     // The result is read back after After handlers run, and must still be a
@@ -398,7 +398,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeSaveTicketCategoryEntity", false, ref sender, ref Arguments);
                     // Slot 0 of Arguments, possibly replaced by a Before handler, is what gets
                     // saved.
-                    TicketCategoryEntity ReturnValue = TicketCategoryEntityImplementation.Save((ZenreTix.CRM.Services.TicketCategoryEntity)(((Object[])Arguments.Arguments)[0]));
+                    TicketCategoryEntity ReturnValue = TicketCategoryEntityImplementation.Save((ZenreTix.CRM.Services.TicketCategoryEntity)(Arguments.Arguments[0]));
                     Arguments.ReturnValue = ReturnValue;
                     SoEventManager.SendEvent(@"AfterSaveTicketCategoryEntity", false, ref sender, ref Arguments);
                     // If an After handler replaced the result, this cast enforces that it is still
@@ -435,7 +435,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeDeleteTicketCategoryEntity", false, ref sender, ref Arguments);
                     // Slot 0 must still hold a boxed int, or unboxing throws. A Before handler may
                     // have changed the id here.
-                    TicketCategoryEntityImplementation.Delete((System.Int32)(((Object[])Arguments.Arguments)[0]));
+                    TicketCategoryEntityImplementation.Delete((System.Int32)(Arguments.Arguments[0]));
                     SoEventManager.SendEvent(@"AfterDeleteTicketCategoryEntity", false, ref sender, ref Arguments);
                     // Both After events fire only after a successful delete, and each sees the
                     // same Arguments object.
@@ -503,7 +503,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     Arguments.ReturnType = typeof(TicketPriorityEntity);
                     SoEventManager.SendEvent(@"BeforeSaveTicketPriorityEntity", false, ref sender, ref Arguments);
                     // The entity saved is whatever a Before handler left in slot 0 of Arguments.
-                    TicketPriorityEntity ReturnValue = TicketPriorityEntityImplementation.Save((ZenreTix.CRM.Services.TicketPriorityEntity)(((Object[])Arguments.Arguments)[0]));
+                    TicketPriorityEntity ReturnValue = TicketPriorityEntityImplementation.Save((ZenreTix.CRM.Services.TicketPriorityEntity)(Arguments.Arguments[0]));
                     Arguments.ReturnValue = ReturnValue;
                     SoEventManager.SendEvent(@"AfterSaveTicketPriorityEntity", false, ref sender, ref Arguments);
                     // The value returned and logged is the one left by the synchronous After
@@ -540,7 +540,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeDeleteTicketPriorityEntity", false, ref sender, ref Arguments);
                     // A Before handler may redirect the delete to another id, as long as it stores
                     // a boxed int.
-                    TicketPriorityEntityImplementation.Delete((System.Int32)(((Object[])Arguments.Arguments)[0]));
+                    TicketPriorityEntityImplementation.Delete((System.Int32)(Arguments.Arguments[0]));
                     SoEventManager.SendEvent(@"AfterDeleteTicketPriorityEntity", false, ref sender, ref Arguments);
                     // The async event is sent last, and a failure to send it is still reported as
                     // a failed call.
@@ -609,7 +609,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeSaveTicketStatusEntity", false, ref sender, ref Arguments);
                     // The save uses slot 0 of Arguments so that Before handler substitutions take
                     // effect.
-                    TicketStatusEntity ReturnValue = TicketStatusEntityImplementation.Save((ZenreTix.CRM.Services.TicketStatusEntity)(((Object[])Arguments.Arguments)[0]));
+                    TicketStatusEntity ReturnValue = TicketStatusEntityImplementation.Save((ZenreTix.CRM.Services.TicketStatusEntity)(Arguments.Arguments[0]));
                     Arguments.ReturnValue = ReturnValue;
                     SoEventManager.SendEvent(@"AfterSaveTicketStatusEntity", false, ref sender, ref Arguments);
                     // After handler changes to the result are picked up here, before logging.
@@ -645,7 +645,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeDeleteTicketStatusEntity", false, ref sender, ref Arguments);
                     // The id is unboxed from Arguments, so it must still be an int after the
                     // Before handlers have run.
-                    TicketStatusEntityImplementation.Delete((System.Int32)(((Object[])Arguments.Arguments)[0]));
+                    TicketStatusEntityImplementation.Delete((System.Int32)(Arguments.Arguments[0]));
                     SoEventManager.SendEvent(@"AfterDeleteTicketStatusEntity", false, ref sender, ref Arguments);
                     SoEventManager.SendEvent(@"AfterDeleteTicketStatusEntityAsync", true, ref sender, ref Arguments);
                 }
@@ -711,7 +711,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     SoEventManager.SendEvent(@"BeforeSaveWebPanelEntity", false, ref sender, ref Arguments);
                     // The entity saved is the one in slot 0 of Arguments, which a Before handler
                     // may have replaced.
-                    WebPanelEntity ReturnValue = WebPanelEntityImplementation.Save((ZenreTix.CRM.Services.WebPanelEntity)(((Object[])Arguments.Arguments)[0]));
+                    WebPanelEntity ReturnValue = WebPanelEntityImplementation.Save((ZenreTix.CRM.Services.WebPanelEntity)(Arguments.Arguments[0]));
                     Arguments.ReturnValue = ReturnValue;
                     SoEventManager.SendEvent(@"AfterSaveWebPanelEntity", false, ref sender, ref Arguments);
                     // A replaced result must still be a WebPanelEntity, or the call fails here

@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // parameter, so a Before handler that replaces Arguments[0] changes what is
                     // looked up. If a handler stores something that is not an int array there, the
                     // cast throws InvalidCastException, and the catch below wraps it.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.ReasonStalledListImplementation.GetReasonStalledList((System.Int32[])((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.ReasonStalledListImplementation.GetReasonStalledList((System.Int32[])__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetReasonStalledList", false, ref sender, ref __SoArgs);
                     // The result is read back after the After event, so a handler may replace or
@@ -95,7 +95,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // If a Before handler replaces the boxed id with something that is not an int,
                     // including null, unboxing fails. The failure is then wrapped as a service
                     // failure.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.RelationDefinitionEntityImplementation.GetFromId((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.RelationDefinitionEntityImplementation.GetFromId((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetRelationDefinitionEntity", false, ref sender, ref __SoArgs);
                     // A handler may replace the entity in ReturnValue, and the replacement is what
@@ -138,7 +138,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.CRM.Services.ResourceEntity __SoRetval = null;
                     // The id comes from the event arguments, so a Before handler can redirect the
                     // lookup to another id.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.ResourceEntityImplementation.GetFromId((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.ResourceEntityImplementation.GetFromId((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetResourceEntity", false, ref sender, ref __SoArgs);
                     // The returned entity may be one substituted by an After handler.
@@ -179,7 +179,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.CRM.Services.SaleStageEntity __SoRetval = null;
                     // The id is unboxed from the event arguments, so a Before handler's
                     // replacement takes effect here.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleStageEntityImplementation.GetFromId((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleStageEntityImplementation.GetFromId((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSaleStageEntity", false, ref sender, ref __SoArgs);
                     // An After handler may substitute the entity, and a value of the wrong type
@@ -219,7 +219,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSaleType", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.SaleType __SoRetval = null;
                     // A Before handler can change which sale type id is fetched.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeImplementation.GetSaleType((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeImplementation.GetSaleType((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSaleType", false, ref sender, ref __SoArgs);
                     // The result the caller gets is the one left in ReturnValue after the After
@@ -259,7 +259,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSaleTypeEntity", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.SaleTypeEntity __SoRetval = null;
                     // The id comes from the event arguments, not directly from the parameter.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeEntityImplementation.GetFromId((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeEntityImplementation.GetFromId((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSaleTypeEntity", false, ref sender, ref __SoArgs);
                     // A handler may have replaced the entity before it is logged and returned.
@@ -298,7 +298,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSaleTypeList", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.SaleType[] __SoRetval = null;
                     // A Before handler may replace the id array. A null array is forwarded as is.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeListImplementation.GetSaleTypeList((System.Int32[])((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeListImplementation.GetSaleTypeList((System.Int32[])__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSaleTypeList", false, ref sender, ref __SoArgs);
                     // An After handler may replace the array, and this cast requires it to stay a
@@ -381,7 +381,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.CRM.Services.SaleTypeEntity[] __SoRetval = null;
                     // A Before handler can flip the includeDeleted flag. A non-bool value there
                     // fails the unboxing.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeListImplementation.GetAllSaleTypeEntities((System.Boolean)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SaleTypeListImplementation.GetAllSaleTypeEntities((System.Boolean)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetAllSaleTypeEntities", false, ref sender, ref __SoArgs);
                     // An After handler may filter or replace the entities returned.
@@ -420,7 +420,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSelectionCategory", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.SelectionCategory __SoRetval = null;
                     // The id comes from the event arguments, so a Before handler may redirect it.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.SelectionCategoryImplementation.GetSelectionCategory((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.SelectionCategoryImplementation.GetSelectionCategory((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionCategory", false, ref sender, ref __SoArgs);
                     // The category returned may be one substituted by a handler.
@@ -499,7 +499,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.CRM.Services.SelectionCategory[] __SoRetval = null;
                     // A Before handler may replace the id array, and null passes through
                     // unchecked.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.SelectionCategoryListImplementation.GetSelectionCategoryList((System.Int32[])((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.SelectionCategoryListImplementation.GetSelectionCategoryList((System.Int32[])__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSelectionCategoryList", false, ref sender, ref __SoArgs);
                     // An After handler can alter the result before it is logged.
@@ -538,7 +538,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSource", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.Source __SoRetval = null;
                     // The id is taken from the event arguments after the Before event.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SourceImplementation.GetSource((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SourceImplementation.GetSource((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSource", false, ref sender, ref __SoArgs);
                     // The source returned may be one substituted by an After handler.
@@ -577,7 +577,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetSourceList", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.Source[] __SoRetval = null;
                     // The ids come from the event arguments, so a handler may change them.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SourceListImplementation.GetSourceList((System.Int32[])((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.SourceListImplementation.GetSourceList((System.Int32[])__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetSourceList", false, ref sender, ref __SoArgs);
                     // The cast requires the replacement to stay a Source array.
@@ -654,7 +654,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetTask", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.Task __SoRetval = null;
                     // A Before handler may redirect the lookup to another task id.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.TaskImplementation.GetTask((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.TaskImplementation.GetTask((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetTask", false, ref sender, ref __SoArgs);
                     // The task returned may be one substituted by an After handler.
@@ -695,7 +695,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetDocumentTemplateTask", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.Task __SoRetval = null;
                     // The template id is unboxed from the event arguments after the Before event.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.TaskImplementation.GetDocumentTemplateTask((System.Int32)((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.TaskImplementation.GetDocumentTemplateTask((System.Int32)__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetDocumentTemplateTask", false, ref sender, ref __SoArgs);
                     // An After handler may substitute the task.
@@ -734,7 +734,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     ZenreTix.Events.SoEventManager.SendEvent("BeforeGetTaskList", false, ref sender, ref __SoArgs);
                     ZenreTix.CRM.Services.Task[] __SoRetval = null;
                     // A Before handler may replace the id array, and null is forwarded as is.
-                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.TaskListImplementation.GetTaskList((System.Int32[])((object[])__SoArgs.Arguments)[0]);
+                    __SoRetval = ZenreTix.CRM.Services.Implementation.BL.TaskListImplementation.GetTaskList((System.Int32[])__SoArgs.Arguments[0]);
                     __SoArgs.ReturnValue = __SoRetval;
                     ZenreTix.Events.SoEventManager.SendEvent("AfterGetTaskList", false, ref sender, ref __SoArgs);
                     // The cast requires the handler's value to remain a Task array.

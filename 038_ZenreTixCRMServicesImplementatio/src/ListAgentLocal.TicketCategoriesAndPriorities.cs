@@ -49,7 +49,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// still be a bool at index 0, or the cast throws and the call fails as a
 					// wrapped SoException.
 					ZenreTix.CRM.Services.TaskListItem[]  result = ZenreTix.CRM.Services.Implementation.BL.TaskListImplementation.GetAllTasks(
-						(bool)((Object[])eventArgs.Arguments)[0]
+						(bool)eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -107,7 +107,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// redirect the lookup to another category. A replacement must remain a boxed
 					// int.
 					ZenreTix.CRM.Services.TicketCategory  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryImplementation.GetTicketCategory(
-						(int)((Object[])eventArgs.Arguments)[0]
+						(int)eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -152,7 +152,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The entity ID is read from the event arguments. A replacement must stay an
 					// int.
 					ZenreTix.CRM.Services.TicketCategoryEntity  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryEntityImplementation.GetFromId(
-						(int)((Object[])eventArgs.Arguments)[0]
+						(int)eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -196,7 +196,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// source or the target category before any ticket is moved. Index 0 is the
 					// source and index 1 is the target.
 					ZenreTix.CRM.Services.Implementation.BL.TicketCategoryEntityImplementation.MoveAllTickets(
-						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
+						(int)eventArgs.Arguments[0], (int)eventArgs.Arguments[1]
 					);
 					
 					// No ReturnValue is set for a void call, so After handlers receive whatever
@@ -282,7 +282,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// A Before handler may replace the ID array, including with null. Null and
 					// empty arrays are passed to the business layer unchanged.
 					ZenreTix.CRM.Services.TicketCategoryEntity[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategoryList(
-						(int[])((Object[])eventArgs.Arguments)[0]
+						(int[])eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -370,7 +370,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The user group IDs come from the event arguments and may be replaced by a
 					// Before handler. The result is an MDOListItem array, not an entity array.
 					ZenreTix.CRM.Services.MDOListItem[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.GetTicketCategoriesForUserGroups(
-						(int[])((Object[])eventArgs.Arguments)[0]
+						(int[])eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -413,7 +413,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The group ID is at index 0 and the category ID array is at index 1. Swapping
 					// their order in the Arguments array breaks both casts.
 					ZenreTix.CRM.Services.Implementation.BL.TicketCategoryListImplementation.SetTicketCategoriesForUserGroup(
-						(int)((Object[])eventArgs.Arguments)[0], (int[])((Object[])eventArgs.Arguments)[1]
+						(int)eventArgs.Arguments[0], (int[])eventArgs.Arguments[1]
 					);
 					
 					// The category set has already been written when the After handlers run. They
@@ -457,7 +457,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// replacement must keep its element type. Null arrays are passed through
 					// unchanged.
 					ZenreTix.CRM.Services.Implementation.BL.TicketCategoryMembershipEntityImplementation.UpdateCategoryMemberships(
-						(int)((Object[])eventArgs.Arguments)[0], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])eventArgs.Arguments)[1], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])eventArgs.Arguments)[2], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])((Object[])eventArgs.Arguments)[3]
+						(int)eventArgs.Arguments[0], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])eventArgs.Arguments[1], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])eventArgs.Arguments[2], (ZenreTix.CRM.Services.TicketCategoryMembershipEntity[])eventArgs.Arguments[3]
 					);
 					
 					SoEventManager.SendEvent("AfterUpdateCategoryMemberships", false, ref sender, ref eventArgs);
@@ -493,7 +493,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					SoEventManager.SendEvent("BeforeGetTicketPriority", false, ref sender, ref eventArgs);
 
 					ZenreTix.CRM.Services.TicketPriority  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityImplementation.GetTicketPriority(
-						(int)((Object[])eventArgs.Arguments)[0]
+						(int)eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -538,7 +538,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The priority entity ID is taken from the event arguments as modified by the
 					// Before handlers.
 					ZenreTix.CRM.Services.TicketPriorityEntity  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityEntityImplementation.GetFromId(
-						(int)((Object[])eventArgs.Arguments)[0]
+						(int)eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -581,7 +581,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// A handler can change the priority ID or the target sort position before the
 					// move. Both must remain boxed ints.
 					ZenreTix.CRM.Services.Implementation.BL.TicketPriorityEntityImplementation.SetTicketPrioritySortOrder(
-						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
+						(int)eventArgs.Arguments[0], (int)eventArgs.Arguments[1]
 					);
 					
 					SoEventManager.SendEvent("AfterSetTicketPrioritySortOrder", false, ref sender, ref eventArgs);
@@ -619,7 +619,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The ID array is re-read after the Before event and may be null if a handler
 					// sets it so.
 					ZenreTix.CRM.Services.TicketPriority[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetTicketPriorityList(
-						(int[])((Object[])eventArgs.Arguments)[0]
+						(int[])eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -705,7 +705,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// includeDeleted is re-read from the event arguments, so a Before handler can
 					// force deleted priorities in or out.
 					ZenreTix.CRM.Services.TicketPriorityEntity[]  result = ZenreTix.CRM.Services.Implementation.BL.TicketPriorityListImplementation.GetAllTicketPriorities(
-						(bool)((Object[])eventArgs.Arguments)[0]
+						(bool)eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -748,7 +748,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The status ID is re-read after the Before event. A handler may point the
 					// lookup at another status.
 					ZenreTix.CRM.Services.TicketStatusEntity  result = ZenreTix.CRM.Services.Implementation.BL.TicketStatusEntityImplementation.GetFromId(
-						(int)((Object[])eventArgs.Arguments)[0]
+						(int)eventArgs.Arguments[0]
 					);
 					
 					eventArgs.ReturnValue = result;
@@ -794,7 +794,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// receive. A Before handler can alter either one, or throw to stop the global
 					// change.
 					ZenreTix.CRM.Services.Implementation.BL.TicketStatusEntityImplementation.GlobalChangeTicketStatus(
-						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
+						(int)eventArgs.Arguments[0], (int)eventArgs.Arguments[1]
 					);
 					
 					// The status change is done before this event, so handlers see a completed
@@ -834,7 +834,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					// The status ID and the new sort position are taken from the event arguments
 					// after the Before handlers have run.
 					ZenreTix.CRM.Services.Implementation.BL.TicketStatusEntityImplementation.SetTicketStatusSortOrder(
-						(int)((Object[])eventArgs.Arguments)[0], (int)((Object[])eventArgs.Arguments)[1]
+						(int)eventArgs.Arguments[0], (int)eventArgs.Arguments[1]
 					);
 					
 					SoEventManager.SendEvent("AfterSetTicketStatusSortOrder", false, ref sender, ref eventArgs);

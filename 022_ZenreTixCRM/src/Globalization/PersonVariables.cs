@@ -59,7 +59,7 @@ namespace ZenreTix.CRM.Globalization
                 {
                     // The lookup scope is the existing Data entries with the person id appended as
                     // the last element.
-                    var dataScope = CollectionOps.AddToArray<object>((object[])Data, _personId);
+                    var dataScope = CollectionOps.AddToArray<object>(Data, _personId);
                     _person = (IPersonInfo4)ClassFactory.Create(typeof(IPersonInfo4), dataScope);
                     if (_person == null) { throw new SoNotSupportedException("It is not possible to obtain person data in the given context."); }
 
@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.Globalization
                     // contact id is used.
                     if (_contactId == 0 && _person != null)
                         _contactId = _person.ContactId;
-                    var dataScope = CollectionOps.AddToArray<object>((object[])Data, _contactId);
+                    var dataScope = CollectionOps.AddToArray<object>(Data, _contactId);
                     _contact = (IContactInfo2)ClassFactory.Create(typeof(IContactInfo2), dataScope);
                     if (_contact == null) { throw new SoNotSupportedException("It is not possible to obtain contact data in the given context."); }
                 }

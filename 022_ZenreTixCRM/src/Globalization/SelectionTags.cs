@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.Globalization
                 // context data so the factory receives both.
                 if (_selection == null)
                 {
-                    object[] data = CollectionOps.AddToArray<object>((object[]) Data, _selectionId);
+                    object[] data = CollectionOps.AddToArray<object>(Data, _selectionId);
                     _selection = (ISelectionInfo) ClassFactory.Create(typeof(ISelectionInfo), data);
 
                     // The factory may return null when no implementation fits the current context;
