@@ -75,7 +75,7 @@ namespace ZenreTix.CRM.Services
 				// The inner agent is created on first access and reused afterwards. The
 				// check-then-assign is not synchronized.
 				if (_innerAgent == null)
-					_innerAgent = (TAgent)(object)ClassFactory.Create(typeof(TAgent));
+					_innerAgent = (TAgent)ClassFactory.Create(typeof(TAgent));
 
 				return _innerAgent;
 			}

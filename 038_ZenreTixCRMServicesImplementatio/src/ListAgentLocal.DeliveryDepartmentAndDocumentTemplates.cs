@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.Services.Implementation
          // The context is disposed by the using block on both the normal and the exception path.
          // It is still open inside the catch, so GetCrashInformation can read what was recorded
          // for this call.
-         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetCustomerLanguageList", "customerLanguageIds", (object)customerLanguageIds))
+         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetCustomerLanguageList", "customerLanguageIds", customerLanguageIds))
          {
             
             try
@@ -164,7 +164,7 @@ namespace ZenreTix.CRM.Services.Implementation
       public ZenreTix.CRM.Services.DeliveryTerm GetDeliveryTerm(int deliveryTermId)
       {
          #pragma warning restore 1998
-         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDeliveryTerm", "deliveryTermId", (object)deliveryTermId))
+         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDeliveryTerm", "deliveryTermId", deliveryTermId))
          {
             
             try
@@ -275,7 +275,7 @@ namespace ZenreTix.CRM.Services.Implementation
       public ZenreTix.CRM.Services.DeliveryType GetDeliveryType(int deliveryTypeId)
       {
          #pragma warning restore 1998
-         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDeliveryType", "deliveryTypeId", (object)deliveryTypeId))
+         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDeliveryType", "deliveryTypeId", deliveryTypeId))
          {
             
             try
@@ -385,7 +385,7 @@ namespace ZenreTix.CRM.Services.Implementation
       public ZenreTix.CRM.Services.Department GetDepartment(int departmentId)
       {
          #pragma warning restore 1998
-         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDepartment", "departmentId", (object)departmentId))
+         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDepartment", "departmentId", departmentId))
          {
             
             try
@@ -439,7 +439,7 @@ namespace ZenreTix.CRM.Services.Implementation
       public ZenreTix.CRM.Services.Department[] GetDepartmentList(int[] departmentIds)
       {
          #pragma warning restore 1998
-         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDepartmentList", "departmentIds", (object)departmentIds))
+         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDepartmentList", "departmentIds", departmentIds))
          {
             
             try
@@ -547,7 +547,7 @@ namespace ZenreTix.CRM.Services.Implementation
       public ZenreTix.CRM.Services.DocumentTemplate GetDocumentTemplate(int documentTemplateId)
       {
          #pragma warning restore 1998
-         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDocumentTemplate", "documentTemplateId", (object)documentTemplateId))
+         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDocumentTemplate", "documentTemplateId", documentTemplateId))
          {
             
             try
@@ -602,7 +602,7 @@ namespace ZenreTix.CRM.Services.Implementation
       public ZenreTix.CRM.Services.DocumentTemplateEntity GetDocumentTemplateEntity(int documentTemplateEntityId)
       {
          #pragma warning restore 1998
-         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDocumentTemplateEntity", "documentTemplateEntityId", (object)documentTemplateEntityId))
+         using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetDocumentTemplateEntity", "documentTemplateEntityId", documentTemplateEntityId))
          {
             
             try

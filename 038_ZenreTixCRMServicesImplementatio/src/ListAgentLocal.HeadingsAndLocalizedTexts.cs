@@ -427,7 +427,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // This uses the single-argument overload of DeferredLogCall, with the name and the
             // boxed value given directly instead of as arrays.
-            using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetLocalizedText", "localizedTextId", (object)localizedTextId))
+            using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetLocalizedText", "localizedTextId", localizedTextId))
             {
                 try
                 {
@@ -497,7 +497,7 @@ namespace ZenreTix.CRM.Services.Implementation
         {
             // The int array is passed as a single boxed object to the single-argument logging
             // overload.
-            using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetLocalizedTextList", "localizedTextIds", (object)localizedTextIds))
+            using (ServiceLogContext context = ServiceLogger.DeferredLogCall("List", "GetLocalizedTextList", "localizedTextIds", localizedTextIds))
             {
                 try
                 {

@@ -87,7 +87,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <summary>Gets the ticket category that corresponds to the specified ID.</summary>
 		public TicketCategory GetTicketCategory(int ticketCategoryId)
 		{
-			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketCategory", "ticketCategoryId", (object)ticketCategoryId ) )
+			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketCategory", "ticketCategoryId", ticketCategoryId ) )
 			{
 				try
 				{
@@ -135,7 +135,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <summary>Returns the ticket category entity for the specified ID.</summary>
 		public TicketCategoryEntity GetTicketCategoryEntity(int ticketCategoryEntityId)
 		{
-			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketCategoryEntity", "ticketCategoryEntityId", (object)ticketCategoryEntityId ) )
+			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketCategoryEntity", "ticketCategoryEntityId", ticketCategoryEntityId ) )
 			{
 				try
 				{
@@ -265,7 +265,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		{
 			// A single name and value overload is used here. The array itself is logged as one
 			// value.
-			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketCategoryList", "ticketCategoryEntityIds", (object)ticketCategoryEntityIds ) )
+			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketCategoryList", "ticketCategoryEntityIds", ticketCategoryEntityIds ) )
 			{
 				try
 				{
@@ -478,7 +478,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <summary>Gets the ticket priority that corresponds to the specified ID.</summary>
 		public TicketPriority GetTicketPriority(int ticketPriorityId)
 		{
-			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketPriority", "ticketPriorityId", (object)ticketPriorityId ) )
+			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketPriority", "ticketPriorityId", ticketPriorityId ) )
 			{
 				try
 				{
@@ -521,7 +521,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <summary>Returns the ticket priority entity for the specified ID.</summary>
 		public TicketPriorityEntity GetTicketPriorityEntity(int ticketPriorityEntityId)
 		{
-			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketPriorityEntity", "ticketPriorityEntityId", (object)ticketPriorityEntityId ) )
+			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketPriorityEntity", "ticketPriorityEntityId", ticketPriorityEntityId ) )
 			{
 				try
 				{
@@ -602,7 +602,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <summary>Returns the ticket priorities, including those with the given IDs.</summary>
 		public TicketPriority[] GetTicketPriorityList(int[] ticketPriorityIds)
 		{
-			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketPriorityList", "ticketPriorityIds", (object)ticketPriorityIds ) )
+			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketPriorityList", "ticketPriorityIds", ticketPriorityIds ) )
 			{
 				try
 				{
@@ -731,7 +731,7 @@ namespace ZenreTix.CRM.Services.Implementation
 		/// <summary>Returns the ticket status entity for the specified ID.</summary>
 		public TicketStatusEntity GetTicketStatusEntity(int ticketStatusEntityId)
 		{
-			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketStatusEntity", "ticketStatusEntityId", (object)ticketStatusEntityId ) )
+			using( ServiceLogContext servicecall = ServiceLogger.DeferredLogCall( "List", "GetTicketStatusEntity", "ticketStatusEntityId", ticketStatusEntityId ) )
 			{
 				try
 				{

@@ -60,7 +60,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
 					// The return value is recorded before the async event runs, so anything that
 					// event does is not reflected in the log.
-					_logContext.SetReturnValue((object) result);
+					_logContext.SetReturnValue(result);
 					// Event: AfterGetTicketStatusListAsync
 					SoEventManager.SendEvent("AfterGetTicketStatusListAsync", true, ref _sender, ref _eventArguments);
 
@@ -108,7 +108,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					result = (TicketStatusEntity[])_eventArguments.ReturnValue;
 
 
-					_logContext.SetReturnValue((object) result);
+					_logContext.SetReturnValue(result);
 					// Event: AfterGetTicketStatusesAsync
 					SoEventManager.SendEvent("AfterGetTicketStatusesAsync", true, ref _sender, ref _eventArguments);
 
@@ -152,7 +152,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					SoEventManager.SendEvent("AfterGetWebPanelEntity", false, ref _sender, ref _eventArguments);
 					result = (WebPanelEntity)_eventArguments.ReturnValue;
 
-					_logContext.SetReturnValue((object) result);
+					_logContext.SetReturnValue(result);
 					// Event: AfterGetWebPanelEntityAsync
 					SoEventManager.SendEvent("AfterGetWebPanelEntityAsync", true, ref _sender, ref _eventArguments);
 
@@ -197,7 +197,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					SoEventManager.SendEvent("AfterGenerateNavigationUrl", false, ref _sender, ref _eventArguments);
 					result = (String)_eventArguments.ReturnValue;
 
-					_logContext.SetReturnValue((object) result);
+					_logContext.SetReturnValue(result);
 					// Event: AfterGenerateNavigationUrlAsync
 					SoEventManager.SendEvent("AfterGenerateNavigationUrlAsync", true, ref _sender, ref _eventArguments);
 
@@ -239,7 +239,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					result = (WebPanelEntity[])_eventArguments.ReturnValue;
 
 
-					_logContext.SetReturnValue((object) result);
+					_logContext.SetReturnValue(result);
 					// Event: AfterGetWebPanelListAsync
 					SoEventManager.SendEvent("AfterGetWebPanelListAsync", true, ref _sender, ref _eventArguments);
 
@@ -322,7 +322,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					result = (WebPanelEntity[])_eventArguments.ReturnValue;
 
 
-					_logContext.SetReturnValue((object) result);
+					_logContext.SetReturnValue(result);
 					// Event: AfterGetAppWebPanelsAsync
 					SoEventManager.SendEvent("AfterGetAppWebPanelsAsync", true, ref _sender, ref _eventArguments);
 
@@ -400,7 +400,7 @@ namespace ZenreTix.CRM.Services.Implementation
 					SoEventManager.SendEvent("AfterGetWebPanelByProgId", false, ref _sender, ref _eventArguments);
 					result = (WebPanelEntity)_eventArguments.ReturnValue;
 
-					_logContext.SetReturnValue((object) result);
+					_logContext.SetReturnValue(result);
 					// Event: AfterGetWebPanelByProgIdAsync
 					SoEventManager.SendEvent("AfterGetWebPanelByProgIdAsync", true, ref _sender, ref _eventArguments);
 

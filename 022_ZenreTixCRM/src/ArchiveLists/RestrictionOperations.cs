@@ -2866,7 +2866,7 @@ public static class RestrictionOperations
 
                 if (CultureDataFormatter.TryParse(value, out int[] intListIds))
                 {
-                    return S.Parameter((object)intListIds);
+                    return S.Parameter(intListIds);
                 }
 
                 throw new SoIllegalOperationException($"Argument {value} is unacceptable for type {field.ConceptualType}; only encoded representations of int and int[] can be used");

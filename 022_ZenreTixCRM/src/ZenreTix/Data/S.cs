@@ -87,7 +87,7 @@ namespace ZenreTix.Data
 			// the exception below.
 			int[] intArray = parameter as int[]; // "as" instead of "is" because is seems to be differently handled for "as" and "is"
 			if (intArray != null)
-				return new SQL.Parameter((object)intArray, useSqlParameter);
+				return new SQL.Parameter(intArray, useSqlParameter);
 
 			// Any other type, including long, decimal, float and byte, ends here; the message
 			// includes the runtime type name and the value.

@@ -34,7 +34,7 @@ namespace ZenreTix.Data.SQL
         /// </summary>
         public static Parameter Parameter(this Enum value)
         {
-            return S.Parameter((object)value);
+            return S.Parameter(value);
         }
     }
 }
