@@ -83,7 +83,7 @@ namespace ZenreTix.Services88.Converters
 			// The carrier data is copied after all the fields are set. It is applied to the target
 			// through the base Carrier type.
 			CustomConverters.ToServices88((ZenreTix.CRM.Services.Carrier)source, (Carrier)target);
-			return (AppointmentEntity)target;
+			return target;
 		}
 
 		/// <summary>
@@ -150,7 +150,7 @@ namespace ZenreTix.Services88.Converters
 			target.IsPublished = source.IsPublished;
 			target.VisibleFor = VisibleForConverter.FromServices88(source.VisibleFor);
 			CustomConverters.FromServices88((Carrier)source, (ZenreTix.CRM.Services.Carrier)target);
-			return (ZenreTix.CRM.Services.AppointmentEntity)target;
+			return target;
 		}
 
 		/// <summary>

@@ -47,7 +47,7 @@ namespace ZenreTix.Services88.Converters
 			target.StartDate = DateTime.SpecifyKind(source.StartDate, DateTimeKind.Unspecified);
 			target.TaskName = source.TaskName;
 			CustomConverters.ToServices88((ZenreTix.CRM.Services.Carrier)source, (Carrier)target);
-			return (AppointmentSyncData)target;
+			return target;
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace ZenreTix.Services88.Converters
 			target.StartDate = source.StartDate;
 			target.TaskName = source.TaskName;
 			CustomConverters.FromServices88((Carrier)source, (ZenreTix.CRM.Services.Carrier)target);
-			return (ZenreTix.CRM.Services.AppointmentSyncData)target;
+			return target;
 		}
 
 		/// <summary>

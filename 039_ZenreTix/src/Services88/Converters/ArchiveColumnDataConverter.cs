@@ -19,7 +19,7 @@ namespace ZenreTix.Services88.Converters
 			target.DisplayValue = source.DisplayValue;
 			target.TooltipHint = source.TooltipHint;
 			target.LinkHint = source.LinkHint;
-			return (ArchiveColumnData)target;
+			return target;
 		}
 
 		public static ZenreTix.CRM.ArchiveLists.ArchiveColumnData FromServices88(this ArchiveColumnData source)
@@ -29,7 +29,7 @@ namespace ZenreTix.Services88.Converters
 			target.DisplayValue = source.DisplayValue;
 			target.TooltipHint = source.TooltipHint;
 			target.LinkHint = source.LinkHint;
-			return (ZenreTix.CRM.ArchiveLists.ArchiveColumnData)target;
+			return target;
 		}
 
 		/// <summary>

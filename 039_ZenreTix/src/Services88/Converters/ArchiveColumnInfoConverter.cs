@@ -30,7 +30,7 @@ namespace ZenreTix.Services88.Converters
 			target.IconHint = source.IconHint;
 			target.HeadingIconHint = source.HeadingIconHint;
 			target.ExtraInfo = source.ExtraInfo;
-			return (ArchiveColumnInfo)target;
+			return target;
 		}
 
 		public static ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo FromServices88(this ArchiveColumnInfo source)
@@ -50,7 +50,7 @@ namespace ZenreTix.Services88.Converters
 			target.IconHint = source.IconHint;
 			target.HeadingIconHint = source.HeadingIconHint;
 			target.ExtraInfo = source.ExtraInfo;
-			return (ZenreTix.CRM.ArchiveLists.ArchiveColumnInfo)target;
+			return target;
 		}
 
 		/// <summary>

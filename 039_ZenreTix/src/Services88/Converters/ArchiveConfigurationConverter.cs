@@ -21,7 +21,7 @@ namespace ZenreTix.Services88.Converters
 			target.ArchiveOrderByInfo = ArchiveOrderByInfoConverter.ToServices88(source.ArchiveOrderByInfo);
 			target.OwnerKeys = source.OwnerKeys;
 			CustomConverters.ToServices88((ZenreTix.CRM.Services.Carrier)source, (Carrier)target);
-			return (ArchiveConfiguration)target;
+			return target;
 		}
 
 		/// <summary>
@@ -37,7 +37,7 @@ namespace ZenreTix.Services88.Converters
 			target.ArchiveOrderByInfo = ArchiveOrderByInfoConverter.FromServices88(source.ArchiveOrderByInfo);
 			target.OwnerKeys = source.OwnerKeys;
 			CustomConverters.FromServices88((Carrier)source, (ZenreTix.CRM.Services.Carrier)target);
-			return (ZenreTix.CRM.Services.ArchiveConfiguration)target;
+			return target;
 		}
 
 		/// <summary>

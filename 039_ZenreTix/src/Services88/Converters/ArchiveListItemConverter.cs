@@ -21,7 +21,7 @@ namespace ZenreTix.Services88.Converters
 			target.LinkHint = source.LinkHint;
 			target.StyleHint = source.StyleHint;
 			CustomConverters.ToServices88((ZenreTix.CRM.Services.Carrier)source, (Carrier)target);
-			return (ArchiveListItem)target;
+			return target;
 		}
 
 		public static ZenreTix.CRM.Services.ArchiveListItem FromServices88(this ArchiveListItem source)
@@ -34,7 +34,7 @@ namespace ZenreTix.Services88.Converters
 			target.LinkHint = source.LinkHint;
 			target.StyleHint = source.StyleHint;
 			CustomConverters.FromServices88((Carrier)source, (ZenreTix.CRM.Services.Carrier)target);
-			return (ZenreTix.CRM.Services.ArchiveListItem)target;
+			return target;
 		}
 
 		/// <summary>

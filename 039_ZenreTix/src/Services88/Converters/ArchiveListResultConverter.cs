@@ -19,7 +19,7 @@ namespace ZenreTix.Services88.Converters
 			target.RowCount = source.RowCount;
 			target.Rows = ArchiveListItemConverter.ToServices88(source.Rows);
 			CustomConverters.ToServices88((ZenreTix.CRM.Services.Carrier)source, (Carrier)target);
-			return (ArchiveListResult)target;
+			return target;
 		}
 
 		public static ZenreTix.CRM.Services.ArchiveListResult FromServices88(this ArchiveListResult source)
@@ -29,7 +29,7 @@ namespace ZenreTix.Services88.Converters
 			target.RowCount = source.RowCount;
 			target.Rows = ArchiveListItemConverter.FromServices88(source.Rows);
 			CustomConverters.FromServices88((Carrier)source, (ZenreTix.CRM.Services.Carrier)target);
-			return (ZenreTix.CRM.Services.ArchiveListResult)target;
+			return target;
 		}
 
 		public static ArchiveListResult[] ToServices88(this ZenreTix.CRM.Services.ArchiveListResult[] source)

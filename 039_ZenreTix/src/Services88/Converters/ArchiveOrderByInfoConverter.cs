@@ -17,7 +17,7 @@ namespace ZenreTix.Services88.Converters
 			ArchiveOrderByInfo target = new ArchiveOrderByInfo();
 			target.Name = source.Name;
 			target.Direction = OrderBySortTypeConverter.ToServices88(source.Direction);
-			return (ArchiveOrderByInfo)target;
+			return target;
 		}
 
 		public static ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo FromServices88(this ArchiveOrderByInfo source)
@@ -26,7 +26,7 @@ namespace ZenreTix.Services88.Converters
 			ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo target = new ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo();
 			target.Name = source.Name;
 			target.Direction = OrderBySortTypeConverter.FromServices88(source.Direction);
-			return (ZenreTix.CRM.ArchiveLists.ArchiveOrderByInfo)target;
+			return target;
 		}
 
 		/// <summary>

@@ -28,7 +28,7 @@ namespace ZenreTix.Services88.Converters
 			target.InterParenthesis = source.InterParenthesis;
 			target.InterOperator = InterRestrictionOperatorConverter.ToServices88(source.InterOperator);
 			target.UniqueHash = source.UniqueHash;
-			return (ArchiveRestrictionInfo)target;
+			return target;
 		}
 
 		public static ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo FromServices88(this ArchiveRestrictionInfo source)
@@ -45,7 +45,7 @@ namespace ZenreTix.Services88.Converters
 			target.InterParenthesis = source.InterParenthesis;
 			target.InterOperator = InterRestrictionOperatorConverter.FromServices88(source.InterOperator);
 			target.UniqueHash = source.UniqueHash;
-			return (ZenreTix.CRM.ArchiveLists.ArchiveRestrictionInfo)target;
+			return target;
 		}
 
 		/// <summary>

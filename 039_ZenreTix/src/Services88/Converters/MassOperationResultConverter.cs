@@ -23,7 +23,7 @@ namespace ZenreTix.Services88.Converters
 			target.Deletes = source.Deletes;
 			target.RowStatus = UpsertRowStatusConverter.ToServices88(source.RowStatus);
 			CustomConverters.ToServices88((ZenreTix.CRM.Services.Carrier)source, (Carrier)target);
-			return (MassOperationResult)target;
+			return target;
 		}
 
 		public static ZenreTix.CRM.Services.MassOperationResult FromServices88(this MassOperationResult source)
@@ -37,7 +37,7 @@ namespace ZenreTix.Services88.Converters
 			target.Deletes = source.Deletes;
 			target.RowStatus = UpsertRowStatusConverter.FromServices88(source.RowStatus);
 			CustomConverters.FromServices88((Carrier)source, (ZenreTix.CRM.Services.Carrier)target);
-			return (ZenreTix.CRM.Services.MassOperationResult)target;
+			return target;
 		}
 
 		/// <summary>

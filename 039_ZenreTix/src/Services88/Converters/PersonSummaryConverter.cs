@@ -19,7 +19,7 @@ namespace ZenreTix.Services88.Converters
 			{
 				// A null entity maps to a null contract rather than an empty one, so callers can
 				// tell absence from an empty summary.
-				return ((PersonSummary)(null));
+				return null;
 			}
 
 			// Every member is built by its own converter, so each nested item or list keeps that
@@ -44,7 +44,7 @@ namespace ZenreTix.Services88.Converters
 			// Reference comparison for the same reason as in the outbound direction.
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.PersonSummary)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping; a member added to one direction must be added to the
@@ -70,7 +70,7 @@ namespace ZenreTix.Services88.Converters
 			// zero.
 			if (source == null)
 			{
-				return ((PersonSummary[])(null));
+				return null;
 			}
 
 			// The target has the same length and order as the source, so index i in the result
@@ -94,7 +94,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.PersonSummary[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.PersonSummary[source.Length];

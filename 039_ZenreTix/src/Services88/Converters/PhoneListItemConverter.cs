@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((PhoneListItem)(null));
+				return null;
 			}
 
 			// Each property is copied unchanged; strings and identifiers are assigned as they
@@ -51,7 +51,7 @@ namespace ZenreTix.Services88.Converters
 			// as null.
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.PhoneListItem)(null));
+				return null;
 			}
 
 			var result = new ZenreTix.CRM.Services.PhoneListItem
@@ -83,7 +83,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((PhoneListItem[])(null));
+				return null;
 			}
 
 			// Length and order match the input, and null entries pass through as null.
@@ -104,7 +104,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.PhoneListItem[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.PhoneListItem[source.Length];

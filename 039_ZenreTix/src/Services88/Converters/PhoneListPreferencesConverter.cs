@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((PhoneListPreferences)(null));
+				return null;
 			}
 
 			// Search text is copied as is, while each search mode goes through the enum converter,
@@ -48,7 +48,7 @@ namespace ZenreTix.Services88.Converters
 			// Reference comparison avoids any overloaded equality operator on the contract type.
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.PhoneListPreferences)(null));
+				return null;
 			}
 
 			// Mirrors the outbound mapping; the four search fields and four modes must stay paired
@@ -79,7 +79,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((PhoneListPreferences[])(null));
+				return null;
 			}
 
 			// The result keeps the input's length and order; null elements stay null.
@@ -100,7 +100,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.PhoneListPreferences[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.PhoneListPreferences[source.Length];

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((Position)(null));
+				return null;
 			}
 
 			// Only Id, Value and Tooltip are carried over; any other member of either type is left
@@ -42,7 +42,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.Position)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping with the same three members.
@@ -67,7 +67,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((Position[])(null));
+				return null;
 			}
 
 			// Same length and order as the input; null entries map to null.
@@ -88,7 +88,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.Position[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.Position[source.Length];

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((Preference)(null));
+				return null;
 			}
 
 			// Enum-like members and the nested specification go through their own converters;
@@ -49,7 +49,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.Preference)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping; a member added on one side must be added here too,
@@ -83,7 +83,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((Preference[])(null));
+				return null;
 			}
 
 			// Output has the input's length and order; null elements stay null.
@@ -104,7 +104,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.Preference[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.Preference[source.Length];

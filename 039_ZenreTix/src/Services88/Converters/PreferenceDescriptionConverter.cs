@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((PreferenceDescription)(null));
+				return null;
 			}
 
 			// MaxLevel and SysMaxLevel use the level converter, but MinLevel is copied directly,
@@ -56,7 +56,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.PreferenceDescription)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping, including the direct copy of MinLevel.
@@ -96,7 +96,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((PreferenceDescription[])(null));
+				return null;
 			}
 
 			// Same length and order as the input; null elements map to null.
@@ -117,7 +117,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.PreferenceDescription[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.PreferenceDescription[source.Length];

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((PreferenceDescriptionLine)(null));
+				return null;
 			}
 
 			// All six members are copied unchanged; the line's link to its description is carried
@@ -45,7 +45,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.PreferenceDescriptionLine)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping with the same six members.
@@ -73,7 +73,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((PreferenceDescriptionLine[])(null));
+				return null;
 			}
 
 			// The result keeps the input's length and order; null elements stay null.
@@ -94,7 +94,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.PreferenceDescriptionLine[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.PreferenceDescriptionLine[source.Length];

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((PreferenceSpec)(null));
+				return null;
 			}
 
 			// Only Section and Key are mapped; together they are the whole content of the
@@ -40,7 +40,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.PreferenceSpec)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping.
@@ -64,7 +64,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((PreferenceSpec[])(null));
+				return null;
 			}
 
 			// Same length and order as the input; null entries stay null.
@@ -85,7 +85,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.PreferenceSpec[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.PreferenceSpec[source.Length];

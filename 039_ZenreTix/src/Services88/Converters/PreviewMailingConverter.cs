@@ -32,7 +32,7 @@ namespace ZenreTix.Services88.Converters
 			target.Opened = DateTime.SpecifyKind(source.Opened, DateTimeKind.Unspecified);
 			target.LinkClicks = source.LinkClicks;
 			CustomConverters.ToServices88((ZenreTix.CRM.Services.Carrier)source, (Carrier)target);
-			return (PreviewMailing)target;
+			return target;
 		}
 
 		/// <summary>
@@ -59,7 +59,7 @@ namespace ZenreTix.Services88.Converters
 			target.Opened = source.Opened;
 			target.LinkClicks = source.LinkClicks;
 			CustomConverters.FromServices88((Carrier)source, (ZenreTix.CRM.Services.Carrier)target);
-			return (ZenreTix.CRM.Services.PreviewMailing)target;
+			return target;
 		}
 
 		/// <summary>

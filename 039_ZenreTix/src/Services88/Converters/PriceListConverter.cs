@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((PriceList)(null));
+				return null;
 			}
 
 			// Validity dates are marked Unspecified on the way out, so the contract carries them
@@ -48,7 +48,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.PriceList)(null));
+				return null;
 			}
 
 			// Inbound dates are assigned unchanged, keeping whatever kind the contract value
@@ -81,7 +81,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((PriceList[])(null));
+				return null;
 			}
 
 			// Same length and order as the input; null elements stay null.
@@ -102,7 +102,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.PriceList[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.PriceList[source.Length];

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((Priority)(null));
+				return null;
 			}
 
 			// Only Id, Value and Tooltip are carried over; other members stay at their defaults
@@ -41,7 +41,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.Priority)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping.
@@ -66,7 +66,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((Priority[])(null));
+				return null;
 			}
 
 			// The output matches the input in length and order, with null elements passing
@@ -88,7 +88,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.Priority[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.Priority[source.Length];

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ProductCategory)(null));
+				return null;
 			}
 
 			// Only Id, Value and Tooltip are mapped; any other member is left to the custom hook.
@@ -40,7 +40,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.ProductCategory)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping.
@@ -65,7 +65,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ProductCategory[])(null));
+				return null;
 			}
 
 			// Same length and order as the input; null entries stay null.
@@ -86,7 +86,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.ProductCategory[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.ProductCategory[source.Length];

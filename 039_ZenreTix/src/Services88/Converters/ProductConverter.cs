@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((Product)(null));
+				return null;
 			}
 
 			// Extra info is converted through its own converter, while the raw extra info and the
@@ -73,7 +73,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.Product)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping; with this many members, one added on only one side
@@ -130,7 +130,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((Product[])(null));
+				return null;
 			}
 
 			// Output has the input's length and order; null elements map to null.
@@ -151,7 +151,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.Product[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.Product[source.Length];

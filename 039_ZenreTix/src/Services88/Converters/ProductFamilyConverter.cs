@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ProductFamily)(null));
+				return null;
 			}
 
 			// Only Id, Value and Tooltip are mapped; other members are left to the custom hook.
@@ -40,7 +40,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.ProductFamily)(null));
+				return null;
 			}
 
 			// Mirror of the outbound mapping.
@@ -65,7 +65,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ProductFamily[])(null));
+				return null;
 			}
 
 			// The result keeps the input's length and order; null elements pass through.
@@ -86,7 +86,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.ProductFamily[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.ProductFamily[source.Length];

@@ -15,7 +15,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ProductType)(null));
+				return null;
 			}
 
 			// Only Id, Value and Tooltip are mapped; other members are left to the custom hook.
@@ -40,7 +40,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if ((object)source == null)
 			{
-				return ((ZenreTix.CRM.Services.ProductType)(null));
+				return null;
 			}
 
 			var result = new ZenreTix.CRM.Services.ProductType
@@ -64,7 +64,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ProductType[])(null));
+				return null;
 			}
 
 			// Same length and order as the input; null elements stay null.
@@ -85,7 +85,7 @@ namespace ZenreTix.Services88.Converters
 		{
 			if (source == null)
 			{
-				return ((ZenreTix.CRM.Services.ProductType[])(null));
+				return null;
 			}
 
 			var target = new ZenreTix.CRM.Services.ProductType[source.Length];
