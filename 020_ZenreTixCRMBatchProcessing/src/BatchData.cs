@@ -364,7 +364,7 @@ namespace ZenreTix.CRM.BatchProcessing
             newRow.BatchTaskDefinitionId = batchTaskDefinitionId;
             newRow.FileName = batchTaskInfo.FileName;
            
-            IBatchTaskInitializer initializer = (IBatchTaskInitializer)PluginFactory.Create<IBatchTaskInitializer>().First();
+            IBatchTaskInitializer initializer = PluginFactory.Create<IBatchTaskInitializer>().First();
             initializer.SaveAndInit(newRow);
             return newRow.BatchTaskId;
         }

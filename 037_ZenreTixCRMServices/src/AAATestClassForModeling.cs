@@ -235,7 +235,7 @@ namespace ZenreTix.CRM.Services
 		{
 			get
 			{
-				return (string) this._StringCurrencyName;
+				return this._StringCurrencyName;
 			}
 			set
 			{
@@ -248,7 +248,7 @@ namespace ZenreTix.CRM.Services
 		{
 			get
 			{
-				return (string) this._StringDescription;
+				return this._StringDescription;
 			}
 			set
 			{
@@ -261,7 +261,7 @@ namespace ZenreTix.CRM.Services
         {
             get
             {
-                return (QuoteLine)this._QuoteLine;
+                return this._QuoteLine;
             }
             set
             {

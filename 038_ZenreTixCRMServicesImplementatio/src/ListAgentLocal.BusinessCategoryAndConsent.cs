@@ -44,7 +44,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
                     // ReturnValue must be filled before the After event, because listeners read it
                     // there and may replace it.
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.AmountClassEntity)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetAmountClassEntity", false, ref sender, ref eventArgs);
                     // The result is read back after the After event, so a listener's replacement
                     // is what gets logged and returned. A null stored by a listener comes back as
@@ -86,7 +86,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // The id comes from eventArgs, not from the businessId parameter.
                     global::ZenreTix.CRM.Services.Business result = Implementation.BL.BusinessImplementation.GetBusiness((int)eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Business)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetBusiness", false, ref sender, ref eventArgs);
                     // An AfterGetBusiness listener may substitute a different Business, and that
                     // substitute is returned.
@@ -123,7 +123,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // unchanged. Any failure there is wrapped by the catch.
                     global::ZenreTix.CRM.Services.Business[] result = Implementation.BL.BusinessListImplementation.GetBusinessList((int[])eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Business[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetBusinessList", false, ref sender, ref eventArgs);
                     // A listener may replace the returned array, for example to filter it. The
                     // replaced array is what gets logged and returned.
@@ -160,7 +160,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // used here.
                     global::ZenreTix.CRM.Services.Business[] result = Implementation.BL.BusinessListImplementation.GetBusinesses();
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Business[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetBusinesses", false, ref sender, ref eventArgs);
                     // The list returned to the caller is the one left in ReturnValue by the
                     // AfterGetBusinesses listeners.
@@ -193,7 +193,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // listener's replacement is what gets looked up.
                     global::ZenreTix.CRM.Services.Category result = Implementation.BL.CategoryImplementation.GetCategory((int)eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Category)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCategory", false, ref sender, ref eventArgs);
                     // An AfterGetCategory listener can swap or clear the Category returned here.
                     result = (global::ZenreTix.CRM.Services.Category)eventArgs.ReturnValue;
@@ -225,7 +225,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // BeforeGetCategoryList listener.
                     global::ZenreTix.CRM.Services.Category[] result = Implementation.BL.CategoryListImplementation.GetCategoryList((int[])eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Category[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCategoryList", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.Category[])eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -256,7 +256,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // ReturnValue can be altered afterwards.
                     global::ZenreTix.CRM.Services.Category[] result = Implementation.BL.CategoryListImplementation.GetCategories();
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Category[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCategories", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.Category[])eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -287,7 +287,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // competitorId parameter.
                     global::ZenreTix.CRM.Services.Competitor result = Implementation.BL.CompetitorImplementation.GetCompetitor((int)eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Competitor)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCompetitor", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.Competitor)eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -318,7 +318,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // from the parameter.
                     global::ZenreTix.CRM.Services.Competitor[] result = Implementation.BL.CompetitorListImplementation.GetCompetitorList((int[])eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Competitor[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCompetitorList", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.Competitor[])eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -348,7 +348,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // Listeners can only alter this result after the call, through ReturnValue.
                     global::ZenreTix.CRM.Services.Competitor[] result = Implementation.BL.CompetitorListImplementation.GetCompetitors();
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.Competitor[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetCompetitors", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.Competitor[])eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -379,7 +379,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // a boxed int at index 0.
                     global::ZenreTix.CRM.Services.ConsentPurpose result = Implementation.BL.ConsentPurposeImplementation.GetConsentPurpose((int)eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentPurpose)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentPurpose", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.ConsentPurpose)eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -415,7 +415,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // saved.
                     global::ZenreTix.CRM.Services.ConsentPurpose result = Implementation.BL.ConsentPurposeImplementation.SaveConsentPurpose((global::ZenreTix.CRM.Services.ConsentPurpose)eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentPurpose)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveConsentPurpose", false, ref sender, ref eventArgs);
                     // The saved entity handed back to the caller may have been replaced by an
                     // AfterSaveConsentPurpose listener. The logged value matches the returned one.
@@ -484,7 +484,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     bool result = Implementation.BL.ConsentPurposeImplementation.GetEmarketingStrictMode();
 
                     // The bool is boxed into ReturnValue so that listeners can override it.
-                    eventArgs.ReturnValue = (bool)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetEmarketingStrictMode", false, ref sender, ref eventArgs);
                     // Unboxing requires a bool. If a listener sets ReturnValue to null or to
                     // another type, this line throws, and the caller receives an SoException
@@ -518,7 +518,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // BeforeGetConsentPurposeList.
                     global::ZenreTix.CRM.Services.ConsentPurpose[] result = Implementation.BL.ConsentPurposeListImplementation.GetConsentPurposeList((int[])eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentPurpose[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentPurposeList", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.ConsentPurpose[])eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -549,7 +549,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // listeners.
                     global::ZenreTix.CRM.Services.ConsentPurpose[] result = Implementation.BL.ConsentPurposeListImplementation.GetConsentPurposes();
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentPurpose[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentPurposes", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.ConsentPurpose[])eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -580,7 +580,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // may differ from consentSourceId.
                     global::ZenreTix.CRM.Services.ConsentSource result = Implementation.BL.ConsentSourceImplementation.GetConsentSource((int)eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentSource)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentSource", false, ref sender, ref eventArgs);
                     result = (global::ZenreTix.CRM.Services.ConsentSource)eventArgs.ReturnValue;
                     log.SetReturnValue(result);
@@ -613,7 +613,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // must still be that type.
                     global::ZenreTix.CRM.Services.ConsentSource result = Implementation.BL.ConsentSourceImplementation.SaveConsentSource((global::ZenreTix.CRM.Services.ConsentSource)eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentSource)result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterSaveConsentSource", false, ref sender, ref eventArgs);
                     // The returned ConsentSource may be a substitute set by an
                     // AfterSaveConsentSource listener.
@@ -648,7 +648,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // returned array afterwards.
                     global::ZenreTix.CRM.Services.ConsentSource[] result = Implementation.BL.ConsentSourceListImplementation.GetAllConsentSource();
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentSource[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetAllConsentSource", false, ref sender, ref eventArgs);
                     // The array returned is whatever ReturnValue holds after
                     // AfterGetAllConsentSource.
@@ -681,7 +681,7 @@ namespace ZenreTix.CRM.Services.Implementation
                     // array reaches the business layer as it stands.
                     global::ZenreTix.CRM.Services.ConsentSource[] result = Implementation.BL.ConsentSourceListImplementation.GetConsentSourceList((int[])eventArgs.Arguments[0]);
 
-                    eventArgs.ReturnValue = (global::ZenreTix.CRM.Services.ConsentSource[])result;
+                    eventArgs.ReturnValue = result;
                     global::ZenreTix.Events.SoEventManager.SendEvent("AfterGetConsentSourceList", false, ref sender, ref eventArgs);
                     // A listener may filter or replace the returned array, and that version is
                     // both logged and returned.

@@ -115,7 +115,7 @@ namespace ZenreTix.CRM.Services.Implementation
             DataRightRow fromIdxRoleIdTableIdFieldIdRelationToOwner = DataRightRow.GetFromIdxRoleIdTableIdFieldIdRelationToOwner(roleId, tableId, 0, (short)relationToOwner);
             // A lookup with no match returns a new row rather than null, so IsNew is what signals
             // "not found".
-            if (((TableRowBase)fromIdxRoleIdTableIdFieldIdRelationToOwner).IsNew)
+            if (fromIdxRoleIdTableIdFieldIdRelationToOwner.IsNew)
             {
                 throw new SoNotFoundException("Data Right not found", true);
             }
@@ -155,7 +155,7 @@ namespace ZenreTix.CRM.Services.Implementation
 
             // Deleting a role that is already missing returns quietly and never checks the
             // replacement.
-            if (((TableRowBase)roleToDelete.Row).IsNew)
+            if (roleToDelete.Row.IsNew)
             {
                 return; // Role not found, allready deleted
             }
@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Services.Implementation
             }
 
             SoRole replacingRole = new SoRole(replacingRoleId);
-            if (((TableRowBase)replacingRole.Row).IsNew)
+            if (replacingRole.Row.IsNew)
             {
                 throw new SoNotFoundException("Replacement role not found", true);
             }

@@ -37,15 +37,15 @@ namespace ZenreTix.CRM.BatchProcessing.Plugins
                 {
                     var erpConnectionId = Convert.ToInt32(((Dictionary<string, string>)info.ParameterObject)["erpConnectionId"]);
                     // internalKeyIds is optional; if it is missing an empty string is parsed.
-                    var internalKeysAsString = ((Dictionary<string, string>)info.ParameterObject).ContainsKey("internalKeyIds") ? ((Dictionary<string, string>)info.ParameterObject)["internalKeyIds"] : ""; //to be used with "ForceResyncNoBlankValues"
+                    var internalKeysAsString = info.ParameterObject.ContainsKey("internalKeyIds") ? ((Dictionary<string, string>)info.ParameterObject)["internalKeyIds"] : ""; //to be used with "ForceResyncNoBlankValues"
                     var internalKeys = CollectionOps.ParseDelimitedStringToIntArray(internalKeysAsString, new[] { ',' });
                     // External keys take priority over internal keys, and they need a known
                     // erpActorType.
-                    var externalKeysAsString = ((Dictionary<string, string>)info.ParameterObject).ContainsKey("externalKeys") ? ((Dictionary<string, string>)info.ParameterObject)["externalKeys"].Split(',') : new string[] { };
+                    var externalKeysAsString = info.ParameterObject.ContainsKey("externalKeys") ? ((Dictionary<string, string>)info.ParameterObject)["externalKeys"].Split(',') : new string[] { };
                     var actorType = ErpActorType.Unknown;
                     // Actor type matching ignores case; a missing or unparsable value leaves
                     // Unknown.
-                    Enum.TryParse(((Dictionary<string, string>)info.ParameterObject).ContainsKey("erpActorType") ? ((Dictionary<string, string>)info.ParameterObject)["erpActorType"] : "", true, out actorType);
+                    Enum.TryParse(info.ParameterObject.ContainsKey("erpActorType") ? ((Dictionary<string, string>)info.ParameterObject)["erpActorType"] : "", true, out actorType);
 
                     if(externalKeysAsString.Length > 0 && actorType == ErpActorType.Unknown)
                     {

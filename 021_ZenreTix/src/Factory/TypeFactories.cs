@@ -49,7 +49,7 @@ internal sealed class TypeFactories : ITypeFactories
         // 1) Check if private factory requisitioning should be the preferred way of creating type
         foreach (var obj in _highPrivateFactories)
         {
-            var o = (IPrivateFactory)obj;
+            var o = obj;
             instance = o.Create(type, constructorArgumentTypes, constructorArguments);
 
             if (instance != null)
@@ -61,7 +61,7 @@ internal sealed class TypeFactories : ITypeFactories
         // 2) Check if a high priority custom factory will create the type
         foreach (var obj in _highCustomFactories)
         {
-            var o = (ICustomFactory)obj;
+            var o = obj;
             var customDescription = o.Create(type, constructorArgumentTypes, constructorArguments);
 
             if (customDescription != null)
@@ -86,7 +86,7 @@ internal sealed class TypeFactories : ITypeFactories
         // 4) Check if a 'normal' custom factory will create the type
         foreach (var obj in _normalCustomFactories)
         {
-            var o = (ICustomFactory)obj;
+            var o = obj;
             var customDescription = o.Create(type, constructorArgumentTypes, constructorArguments);
 
             if (customDescription != null)
@@ -98,7 +98,7 @@ internal sealed class TypeFactories : ITypeFactories
         // 5) Check if a 'normal' private factory should creating the type
         foreach (var obj in _normalPrivateFactories)
         {
-            var o = (IPrivateFactory)obj;
+            var o = obj;
             instance = o.Create(type, constructorArgumentTypes, constructorArguments);
 
             if (instance != null)

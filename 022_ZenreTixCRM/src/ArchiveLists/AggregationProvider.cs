@@ -93,24 +93,24 @@ namespace ZenreTix.CRM.ArchiveLists
 		public IEnumerable<ArchiveRow> GetRows(string options)
 		{
 			AnalyzeColumnSpecifications();
-			((IArchiveProviderHasColumns)_dataProvider).SetOrderBy(
+			_dataProvider.SetOrderBy(
 				_orderByFromGrouping.Union(_orderByFromClient).ToArray());
-			((IArchiveProviderHasColumns)_dataProvider).SetDesiredColumns(_desiredColumnsToProvider);
+			_dataProvider.SetDesiredColumns(_desiredColumnsToProvider);
 
 			// When every level holds only detail specs (no GroupBy or aggregation plugin), rows
 			// pass through unchanged and the wrapped source can page them itself; otherwise paging
 			// is disabled below because groups must see every row.
 			if (_aggregations.Count == 1 && !_aggregations[0].Any(a => !a.IsDetail))
 			{
-				((IArchiveProviderHasRows)_dataProvider).SetPagingInfo(_pageSizeFromClient, _pageNumberFromClient);
-				foreach (ArchiveRow archiveRow in ((IArchiveProviderHasRows)_dataProvider).GetRows(options))
+				_dataProvider.SetPagingInfo(_pageSizeFromClient, _pageNumberFromClient);
+				foreach (ArchiveRow archiveRow in _dataProvider.GetRows(options))
 				{
 					yield return archiveRow;
 				}
 			}
 			else
 			{
-				((IArchiveProviderHasRows)_dataProvider).SetPagingInfo(int.MaxValue, 0);
+				_dataProvider.SetPagingInfo(int.MaxValue, 0);
 				bool grandTotal = options.GetNamedBoolValue(GrandTotalOption);
 
 				bool firstRow = true;
@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.ArchiveLists
 						spec.Reset();
 
                 ArchiveRow rawRow = null;
-                using (IEnumerator<ArchiveRow> enumerator = ((IArchiveProviderHasRows)_dataProvider).GetRows(options).GetEnumerator())
+                using (IEnumerator<ArchiveRow> enumerator = _dataProvider.GetRows(options).GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
@@ -417,7 +417,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <returns></returns>
 		public IDataReader GetReader(string options)
 		{
-			return ((IArchiveProviderHasRows)_dataProvider).GetReader(options);
+			return _dataProvider.GetReader(options);
 		}
 
 		/// <summary>
@@ -426,7 +426,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <returns></returns>
 		public ArchiveResultInformation GetResultInformation()
 		{
-			return ((IArchiveProviderHasRows)_dataProvider).GetResultInformation();
+			return _dataProvider.GetResultInformation();
 		}
 
 		/// <summary>
@@ -434,7 +434,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// </summary>
 		public void Close()
 		{
-			((IArchiveProviderHasRows)_dataProvider).Close();
+			_dataProvider.Close();
 		}
 
 		/// <summary>
@@ -457,7 +457,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <returns></returns>
 		public List<ArchiveColumnInfo> GetAvailableColumns()
 		{
-			return ((IArchiveProviderHasColumns)_dataProvider).GetAvailableColumns();
+			return _dataProvider.GetAvailableColumns();
 		}
 
 		/// <summary>
@@ -549,7 +549,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <returns></returns>
 		public bool SetRestriction(params ArchiveRestrictionInfo[] restrictions)
 		{
-			return ((IArchiveProviderHasColumns)_dataProvider).SetRestriction(restrictions);
+			return _dataProvider.SetRestriction(restrictions);
 		}
 
 		#endregion
@@ -561,7 +561,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <returns></returns>
 		public List<ArchiveRowTypeInfo> GetAvailableEntities()
 		{
-			return ((IArchiveProviderHasEntities)_dataProvider).GetAvailableEntities();
+			return _dataProvider.GetAvailableEntities();
 		}
 
 		/// <summary>
@@ -570,7 +570,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		/// <param name="entities">The entities.</param>
 		public void SetDesiredEntities(params string[] entities)
 		{
-			((IArchiveProviderHasEntities)_dataProvider).SetDesiredEntities(entities);
+			_dataProvider.SetDesiredEntities(entities);
 		}
 		#endregion
     }

@@ -404,7 +404,7 @@ namespace ZenreTix.CRM.ArchiveLists
         private void ProcessVisibleInDiaryRestriction( ArchiveRestrictionInfo restriction, ArchiveSelect targetQuery )
         {
             if( restriction.GetBoolValue( 0 ) )
-                targetQuery.AddExpansion( restriction, ((Argument)_ourAppointmentTable.Type).In(Argument.ToArgumentArray(new short[]{ (short)AppointmentType.inChecklist, (short)AppointmentType.inDiary }))  );
+                targetQuery.AddExpansion( restriction, _ourAppointmentTable.Type.In(Argument.ToArgumentArray(new short[]{ (short)AppointmentType.inChecklist, (short)AppointmentType.inDiary }))  );
         }
 
         /// <summary>
@@ -431,9 +431,9 @@ namespace ZenreTix.CRM.ArchiveLists
             }
             
             if( value )
-                targetQuery.AddExpansion( restriction, ((Argument)_ourAppointmentTable.Status).Equal(S.Parameter((int)AppointmentStatus.Completed)) );
+                targetQuery.AddExpansion( restriction, _ourAppointmentTable.Status.Equal(S.Parameter((int)AppointmentStatus.Completed)) );
             else
-                targetQuery.AddExpansion( restriction, ((Argument)_ourAppointmentTable.Status).UnEqual(S.Parameter((int)AppointmentStatus.Completed)) );
+                targetQuery.AddExpansion( restriction, _ourAppointmentTable.Status.UnEqual(S.Parameter((int)AppointmentStatus.Completed)) );
         }
 
         /// <summary>

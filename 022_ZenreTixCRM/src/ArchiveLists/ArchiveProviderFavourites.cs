@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteSaleExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteSaleExtender());
         }
     }
 
@@ -86,7 +86,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteContactExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteContactExtender());
         }
     }
 
@@ -103,7 +103,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouritePersonExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouritePersonExtender());
         }
     }
 
@@ -120,7 +120,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteProjectExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteProjectExtender());
         }
     }
 
@@ -137,7 +137,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteSelectionExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteSelectionExtender());
         }
     }
 
@@ -154,7 +154,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteMailingExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteMailingExtender());
         }
     }
 
@@ -171,7 +171,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteDocumentExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteDocumentExtender());
         }
     }
 
@@ -188,7 +188,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteAppointmentExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteAppointmentExtender());
         }
     }
 
@@ -205,7 +205,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Get everything with one query	
             InhibitTwoPhaseQuery = true;
-            ((IArchiveProviderExtensible)RootExtenders.First()).AddExtensionProvider(new FavouriteTicketExtender());
+            RootExtenders.First().AddExtensionProvider(new FavouriteTicketExtender());
         }
     }
 

@@ -94,7 +94,7 @@ namespace ZenreTix.CRM.ArchiveLists
             {
                 SoLogger.LogWarning<AsyncProviderWrapper>("AsyncProviderWrapper is falling back to single-thread behaviour due to single-thread mode", "NetServer is running in single-thread mode; AsyncProviderWrapper should not have been constructed in this situation. To avoid lockup it is falling back to single-thread behaviour");
 
-                foreach (ArchiveRow row in ((IArchiveProviderHasRows)_innerProvider).GetRows(options))
+                foreach (ArchiveRow row in _innerProvider.GetRows(options))
                     yield return row;
                 yield break;
             }
@@ -170,7 +170,7 @@ namespace ZenreTix.CRM.ArchiveLists
             try
             {
                 if (_providerClosed == ProviderClosed.Open)
-                    innerEnumerator = ((IArchiveProviderHasRows)_innerProvider).GetRows(options).GetEnumerator();
+                    innerEnumerator = _innerProvider.GetRows(options).GetEnumerator();
             }
             catch (Exception e)
             {
@@ -282,7 +282,7 @@ namespace ZenreTix.CRM.ArchiveLists
             Interlocked.Decrement(ref _numWrappersRunning);
             SoLogger.LogTrace<AsyncProviderWrapper>("Closing {0} ({4}); max queue of {1} elements, {2} timeouts against the inner provider; {3} other providers are running", _innerProvider.GetType().Name, _maxQueueUsed, _numTimeouts, _numWrappersRunning, infoText);
             _providerClosed = ProviderClosed.Closed;
-            ((IArchiveProviderHasRows)_innerProvider).Close();
+            _innerProvider.Close();
             lock (_guiStopwatch)
             {
                 _guiStopwatch.Stop();
@@ -293,12 +293,12 @@ namespace ZenreTix.CRM.ArchiveLists
 
         public ArchiveResultInformation GetResultInformation()
         {
-            return ((IArchiveProviderHasRows)_innerProvider).GetResultInformation();
+            return _innerProvider.GetResultInformation();
         }
 
         public void SetPagingInfo(int pageSize, int pageNumber)
         {
-            ((IArchiveProviderHasRows)_innerProvider).SetPagingInfo(pageSize, pageNumber);
+            _innerProvider.SetPagingInfo(pageSize, pageNumber);
         }
         #endregion
 
@@ -306,22 +306,22 @@ namespace ZenreTix.CRM.ArchiveLists
 
         public List<ArchiveColumnInfo> GetAvailableColumns()
         {
-            return ((IArchiveProviderHasColumns)_innerProvider).GetAvailableColumns();
+            return _innerProvider.GetAvailableColumns();
         }
 
         public void SetDesiredColumns(params string[] columnIds)
         {
-            ((IArchiveProviderHasColumns)_innerProvider).SetDesiredColumns(columnIds);
+            _innerProvider.SetDesiredColumns(columnIds);
         }
 
         public void SetOrderBy(params ArchiveOrderByInfo[] orderBy)
         {
-            ((IArchiveProviderHasColumns)_innerProvider).SetOrderBy(orderBy);
+            _innerProvider.SetOrderBy(orderBy);
         }
 
         public bool SetRestriction(params ArchiveRestrictionInfo[] restrictions)
         {
-            return ((IArchiveProviderHasColumns)_innerProvider).SetRestriction(restrictions);
+            return _innerProvider.SetRestriction(restrictions);
         }
         #endregion
 
@@ -329,12 +329,12 @@ namespace ZenreTix.CRM.ArchiveLists
 
         public List<ArchiveRowTypeInfo> GetAvailableEntities()
         {
-            return ((IArchiveProviderHasEntities)_innerProvider).GetAvailableEntities();
+            return _innerProvider.GetAvailableEntities();
         }
 
         public void SetDesiredEntities(params string[] entities)
         {
-            ((IArchiveProviderHasEntities)_innerProvider).SetDesiredEntities(entities);
+            _innerProvider.SetDesiredEntities(entities);
         }
         #endregion
     }

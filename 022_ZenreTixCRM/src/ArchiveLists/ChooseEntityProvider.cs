@@ -50,9 +50,9 @@ namespace ZenreTix.CRM.ArchiveLists
                 ArchiveRowTypeInfo info;
                 // Items with no matching type info leave info null, so only the stored selection
                 // can set them.
-                typeInfos.TryGetValue(((ISoListItem)li).Type, out info);
+                typeInfos.TryGetValue(li.Type, out info);
 
-                if (selectedTypeCols.TryGetValue(((ISoListItem)li).Type, out sr))
+                if (selectedTypeCols.TryGetValue(li.Type, out sr))
                 {
                     // A stored row with ExtraInfo "True" selects an optional item; any other value
                     // clears it.

@@ -28,7 +28,7 @@ namespace ZenreTix.CRM.ArchiveLists
             ContactTableInfo contactTable = (ContactTableInfo)Parent.TableToExtend;
 
             // Only addresses whose AtypeIdx is one of the subclass's AddressTypes are joined.
-            Restriction typeRestriction = ((Argument)addressTable.AtypeIdx).In(Argument.ToArgumentArray(AddressTypes));
+            Restriction typeRestriction = addressTable.AtypeIdx.In(Argument.ToArgumentArray(AddressTypes));
             // The type filter is part of the left outer join condition, not a WHERE clause. A
             // contact without an address of those types therefore still yields a row, with empty
             // address fields.

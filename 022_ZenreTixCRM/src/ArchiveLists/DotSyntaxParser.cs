@@ -223,7 +223,7 @@ namespace ZenreTix.CRM.ArchiveLists
 								// attached under the current extender and registered under its
 								// full path.
 								IArchiveDynamicExtender dynamicExtender = GetExtenderForTable(info._targetTable);
-								((IArchiveProviderExtensible)currentExtender).AddExtensionProvider(dynamicExtender);
+								currentExtender.AddExtensionProvider(dynamicExtender);
 								dynamicExtender.SetLocalAbsolutePrefixes(currentName + ".", info._targetTable);
 								dynamicExtender.SetDynamicJoin(info._fkTable, info._fkField, info._joinType);
 								_extenders.Add(currentName, dynamicExtender);

@@ -78,15 +78,15 @@ namespace ZenreTix.CRM.ArchiveLists
             // row leaves the defaults in place.
             if (!reader.IsDBNull(_associateTableInfo.Type))
             {
-                userType = reader.GetInt32((FieldInfo)_associateTableInfo.Type);
-                userDeleted = reader.GetInt32((FieldInfo)_associateTableInfo.Deleted);
-                userId = reader.GetInt32((FieldInfo)_associateTableInfo.AssociateId);
+                userType = reader.GetInt32(_associateTableInfo.Type);
+                userDeleted = reader.GetInt32(_associateTableInfo.Deleted);
+                userId = reader.GetInt32(_associateTableInfo.AssociateId);
             }
             // RoleId can be null for an associate with no role link, so the default of 0 is kept
             // in that case.
             if (!reader.IsDBNull(_roleTableInfo.RoleId))
             {
-                userRoleId = reader.GetInt32((FieldInfo)_roleTableInfo.RoleId);
+                userRoleId = reader.GetInt32(_roleTableInfo.RoleId);
             }
 
             if (WantColumnForOutput(_colIsActive))
@@ -102,7 +102,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // The link carries the person id together with the associate type, deleted flag,
             // associate id and role id read above, so the defaults go into it when no associate
             // row exists.
-            row.AddLinkHint(string.Format("nav=person&person_id={0}&type={1}&deleted={2}&associate_id={3}&role_id={4};", reader.GetInt32((FieldInfo)_ourPerson.PersonId), userType, userDeleted, userId, userRoleId));
+            row.AddLinkHint(string.Format("nav=person&person_id={0}&type={1}&deleted={2}&associate_id={3}&role_id={4};", reader.GetInt32(_ourPerson.PersonId), userType, userDeleted, userId, userRoleId));
         }
 
         public override void InnerMapFields()

@@ -119,18 +119,18 @@ namespace ZenreTix.CRM.ArchiveLists
 
         #region IArchiveProviderHasRows Members
 
-        public IEnumerable<ArchiveRow> GetRows(string options) { return ((IArchiveProviderHasRows)_realProvider).GetRows( options); }
+        public IEnumerable<ArchiveRow> GetRows(string options) { return _realProvider.GetRows( options); }
 
         public System.Data.IDataReader GetReader(string options)
         {
-            return ((IArchiveProviderHasRows)_realProvider).GetReader( options);
+            return _realProvider.GetReader( options);
         }
 
-        public ArchiveResultInformation GetResultInformation() { return ((IArchiveProviderHasRows)_realProvider).GetResultInformation(); }
+        public ArchiveResultInformation GetResultInformation() { return _realProvider.GetResultInformation(); }
 
-        public void Close() { ((IArchiveProviderHasRows)_realProvider).Close(); }
+        public void Close() { _realProvider.Close(); }
 
-        public void SetPagingInfo(int pageSize, int pageNumber) { ((IArchiveProviderHasRows)_realProvider).SetPagingInfo(pageSize, pageNumber);}
+        public void SetPagingInfo(int pageSize, int pageNumber) { _realProvider.SetPagingInfo(pageSize, pageNumber);}
 
         #endregion /* IArchiveProviderHasRows */
 
@@ -154,17 +154,17 @@ namespace ZenreTix.CRM.ArchiveLists
 
         public List<ArchiveColumnInfo> GetAvailableColumns()
         {
-            return ((IArchiveProviderHasColumns)_realProvider).GetAvailableColumns();
+            return _realProvider.GetAvailableColumns();
         }
 
         public void SetDesiredColumns(params string[] columnIds)
         {
-            ((IArchiveProviderHasColumns)_realProvider).SetDesiredColumns(columnIds);
+            _realProvider.SetDesiredColumns(columnIds);
         }
 
         public void SetOrderBy(params ArchiveOrderByInfo[] orderBy)
         {
-            ((IArchiveProviderHasColumns)_realProvider).SetOrderBy(orderBy);
+            _realProvider.SetOrderBy(orderBy);
         }
 
         public bool SetRestriction(params ArchiveRestrictionInfo[] restrictions)
@@ -174,7 +174,7 @@ namespace ZenreTix.CRM.ArchiveLists
             restrictions = _restrictions.Aggregate(restrictions, (array, r) => ArchiveRestrictionInfo.AddRestrictionIfMissing(array, r));
             restrictions = ArchiveRestrictionInfo.FilterInactive(restrictions);
 
-            return ((IArchiveProviderHasColumns)_realProvider).SetRestriction(restrictions);
+            return _realProvider.SetRestriction(restrictions);
         }
 
         #endregion /* IArchiveProviderHasColumns */
@@ -183,13 +183,13 @@ namespace ZenreTix.CRM.ArchiveLists
 
         public List<ArchiveRowTypeInfo> GetAvailableEntities()
         {
-            return ((IArchiveProviderHasEntities)_realProvider).GetAvailableEntities();
+            return _realProvider.GetAvailableEntities();
 
         }
 
         public void SetDesiredEntities(params string[] entities)
         {
-            ((IArchiveProviderHasEntities)_realProvider).SetDesiredEntities(entities);
+            _realProvider.SetDesiredEntities(entities);
         }
 
         #endregion /* IArchiveProviderHasEntities */

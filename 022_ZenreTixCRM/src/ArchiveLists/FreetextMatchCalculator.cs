@@ -575,7 +575,7 @@ public class FreetextPersonResultProvider : FreetextResultProviderBase<PersonPer
     {
         base.PostProcessQuery();
 
-        var personTable = ((IArchiveProviderExtensible)RootExtenders[0]).TableToExtend as PersonTableInfo;
+        var personTable = RootExtenders[0].TableToExtend as PersonTableInfo;
 
         var contactDef = QuadaDor.GetCurrent().Dictionary["contact"];
         var _ = RootQuery.Query.JoinRestriction.Where(j => j is InnerJoin && ((FieldInfo)j.Compare.Left).Parent == personTable && ((FieldInfo)j.Compare.Right).Parent.Definition == contactDef).Select(j => ((FieldInfo)j.Compare.Right).Parent).FirstOrDefault();

@@ -45,7 +45,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             base.PostProcessQuery();
 
-            ContactTableInfo contact = ((IArchiveProviderExtensible)RootExtenders[0]).TableToExtend as ContactTableInfo;
+            ContactTableInfo contact = RootExtenders[0].TableToExtend as ContactTableInfo;
             OwnerContactLinkTableInfo owner = TablesInfo.GetOwnerContactLinkTableInfo();
             SatelliteTableInfo satellite = TablesInfo.GetSatelliteTableInfo();
 

@@ -622,8 +622,8 @@ public abstract class RelationQueryProviderBase<SourceExtenderType, TargetExtend
         // In reversed mode the target extender is used as the "source" side and the source
         // extender as the "target" side, which lets one provider type serve both directions of a
         // relation.
-        _source = isReversed ? _originalTarget : (IArchiveExtender)_originalSource;
-        _target = isReversed ? _originalSource : (IArchiveExtender)_originalTarget;
+        _source = isReversed ? _originalTarget : _originalSource;
+        _target = isReversed ? _originalSource : _originalTarget;
 
         AddAndInitializeExtensionProvider(_source, "source", "[SR_RELATION_SOURCE]");
         AddAndInitializeExtensionProvider(_target, "target", "[SR_RELATION_TARGET]");

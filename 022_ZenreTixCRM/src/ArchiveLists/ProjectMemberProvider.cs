@@ -80,18 +80,18 @@ namespace ZenreTix.CRM.ArchiveLists
 
             var provider = ArchiveProviderFactory.Create("ProjectMember");
 
-            ((IArchiveProviderHasColumns)provider).SetOrderBy(
+            provider.SetOrderBy(
                 new ArchiveOrderByInfo("contactId", OrderBySortType.Asc),
                 new ArchiveOrderByInfo("personId", OrderBySortType.Asc)
                 );
 
 
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
+            provider.SetDesiredColumns(returnColumns);
+            provider.SetRestriction(restrictions.ToArray());
 
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetPagingInfo(int.MaxValue, 0);
 
-            return ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+            return provider.GetRows(string.Empty);
         }
     }
 }

@@ -1079,7 +1079,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 {
                     // Only newline, space, tab and carriage return are trimmed from both ends;
                     // null stays null. The option disableTrimming turns this off.
-                    column.DisplayValue = column.DisplayValue == null ? null : ((string)column.DisplayValue).Trim('\n', ' ', '\t', '\r');
+                    column.DisplayValue = column.DisplayValue == null ? null : column.DisplayValue.Trim('\n', ' ', '\t', '\r');
                     column.TooltipHint = column.TooltipHint == null ? null : column.TooltipHint.Trim('\n', ' ', '\t', '\r');
                     column.LinkHint = column.LinkHint == null ? null : column.LinkHint.Trim('\n', ' ', '\t', '\r');
                 }

@@ -2886,17 +2886,17 @@ public static class RestrictionOperations
             case DictFieldType.Bool:
                 if (string.IsNullOrEmpty(value))
                 {
-                    return S.Parameter((bool)false);
+                    return S.Parameter(false);
                 }
                 if (bool.TryParse(value.ToLowerInvariant(), out bool cBl))
                 {
-                    return S.Parameter((bool)cBl);
+                    return S.Parameter(cBl);
                 }
                 else
                 {
                     // Only an encoded 1 counts as true here. PopulateDisplayValues shows any
                     // non-zero value as yes.
-                    return S.Parameter((bool)(CultureDataFormatter.ParseEncodedInt(value) == 1));
+                    return S.Parameter((CultureDataFormatter.ParseEncodedInt(value) == 1));
                 }
             case DictFieldType.Blob:
                 throw new SoIllegalOperationException("The data type [blob] is not supported as an archive restriction; few databases like it as well");

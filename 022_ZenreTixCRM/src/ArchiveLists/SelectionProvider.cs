@@ -104,14 +104,14 @@ namespace ZenreTix.CRM.ArchiveLists
             // its sub-providers are used.
             IArchiveProvider provider = ArchiveProviderFactory.Create(SelectionProvider.ProviderName);
 
-            ((IArchiveProviderHasColumns)provider).SetOrderBy(new ArchiveOrderByInfo("contactId"), new ArchiveOrderByInfo("personId"));
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetOrderBy(new ArchiveOrderByInfo("contactId"), new ArchiveOrderByInfo("personId"));
+            provider.SetDesiredColumns(returnColumns);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
 
             // Ordered by contact then person, with int.MaxValue rows on page 0, so every member
             // comes back in one page; rows are produced lazily as the result is enumerated.
-            return ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+            return provider.GetRows(string.Empty);
         }
     }
 }

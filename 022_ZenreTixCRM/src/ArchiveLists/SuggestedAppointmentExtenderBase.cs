@@ -159,7 +159,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			// Reason: extender needs QueryRootTable to be the root of our own generated SQL.
 			// It is not.
 
-			var tableProvider = ((IArchiveProviderExtensible)_appointmentInstanceExtender).TableToExtend;
+			var tableProvider = _appointmentInstanceExtender.TableToExtend;
 			// HasInstance and row population dereference _instanceTable, so this cast must succeed
 			// before any row is read.
 			_instanceTable = tableProvider as AppointmentTableInfo;

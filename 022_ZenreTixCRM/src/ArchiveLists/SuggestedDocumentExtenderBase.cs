@@ -128,7 +128,7 @@ namespace ZenreTix.CRM.ArchiveLists
 		{
 			base.ModifyQuery();
 
-			var tableProvider = ((IArchiveProviderExtensible)_documentInstanceExtender).TableToExtend;
+			var tableProvider = _documentInstanceExtender.TableToExtend;
 			_instanceTable = tableProvider as DocumentTableInfo;
 
 			// The join may not exist; then _appntInstanceTable stays null and HasInstance always

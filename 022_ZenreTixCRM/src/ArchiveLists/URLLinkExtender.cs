@@ -100,7 +100,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			{
 				// The text column is a copy of the address column, keeping its tooltip, link and
 				// DB info.
-				ArchiveColumnData urlValue = (ArchiveColumnData)row.ColumnData[_colURLAddress.Name];
+				ArchiveColumnData urlValue = row.ColumnData[_colURLAddress.Name];
 				ArchiveColumnData dc = new ArchiveColumnData(urlValue.DisplayValue, urlValue.TooltipHint, urlValue.LinkHint);
 				dc.TransferDbInfo(urlValue);
 				row.AddOverlappingColumn(_colText.Name, dc);

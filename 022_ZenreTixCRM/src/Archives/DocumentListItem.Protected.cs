@@ -109,7 +109,7 @@ public sealed partial class DocumentListItem {
     if (reader is null)
         throw new NullReferenceException("SODataReader is null");
 
-    var associateCache = (AssociateCache)ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<AssociateCache>();
+    var associateCache = ClassFactory.CreateRequired<ICacheManager>().GetOrCreate<AssociateCache>();
 
     TableRight = reader.Sentries.TableRight(query.AppointmentTableInfo);
 

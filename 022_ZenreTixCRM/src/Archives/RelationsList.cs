@@ -32,7 +32,7 @@ public sealed class RelationsList : ListBase<RelationsList.RelationsListQuery, R
             {
                 // This returns the first item with a matching id, or null when there is none. The
                 // search is linear over the loaded items.
-                return (RelationsListItem)ListCollection[i];
+                return ListCollection[i];
             }
         }
 

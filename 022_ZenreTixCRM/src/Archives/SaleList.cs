@@ -77,7 +77,7 @@ public sealed class SaleList : ListBase<SaleList.SaleListQuery, SaleListItem>
         {
             if (ListCollection[i].SaleId == saleId)
             {
-                return (SaleListItem)ListCollection[i];
+                return ListCollection[i];
             }
         }
 

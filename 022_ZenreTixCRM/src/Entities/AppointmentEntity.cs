@@ -406,7 +406,7 @@ namespace ZenreTix.CRM.Entities
                     // a given day becomes 00:00 that day, and with the preference set to 30,
                     // EndDate becomes 00:30. If the preference is missing it reads as 0, which
                     // makes EndDate equal to DoBy.
-                    DoBy = (DateTime)DoBy.Date;
+                    DoBy = DoBy.Date;
                     // DoBy is set on the line above, so this reads the truncated value, not the
                     // original time.
                     EndDate = DoBy.AddMinutes(await SoPreference.GetIntAsync("Defaults", "DefaultAppointmentToDoLength", 0, cancellationToken));

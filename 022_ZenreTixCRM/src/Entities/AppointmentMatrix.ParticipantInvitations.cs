@@ -50,14 +50,14 @@ public sealed partial class AppointmentMatrix : NestedPersist
             // Each participant copy must share the booking master's recurrence rule so the series
             // stays consistent across copies.
             item.RecurrenceRuleId = bookingMaster.Row.RecurrenceRuleId;
-            ((INestedPersist)item).OnIdUpdate();
+            item.OnIdUpdate();
         }
 
         // The visible-for row is tied to the participant's appointment id, which is only final
         // after OnIdUpdate above.
         visibleFor.RecordId = item.AppointmentId;
         visibleFor.TableId = _visibleForTableNumber;
-        ((INestedPersist)visibleFor).OnIdUpdate();            // Updates the "_APPOINT" row with the correct appointment id
+        visibleFor.OnIdUpdate();            // Updates the "_APPOINT" row with the correct appointment id
         AppointmentRow appointment = item;
         // The copied values are checked after the ids are refreshed, since -1 here means the id
         // was never assigned.

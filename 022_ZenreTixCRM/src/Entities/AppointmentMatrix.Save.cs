@@ -309,7 +309,7 @@ namespace ZenreTix.CRM.Entities
                             foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                             {
                                 row.RecurrenceRuleId = 0;
-                                ((INestedPersist)row).OnPreIdUpdate();
+                                row.OnPreIdUpdate();
                             }
                         }
                         else if (_previousAppointmentCount == PreviousAppointmentCount.Many)
@@ -376,7 +376,7 @@ namespace ZenreTix.CRM.Entities
                         // Every master gets the current appointment's visibility, so all
                         // participants' rows share one setting.
                         appointment.VisibleForHelper.VisibleForId = _currentAppointment.VisibleForHelper.VisibleForId;
-                        ((INestedPersist)appointment).OnPreIdUpdate();
+                        appointment.OnPreIdUpdate();
                     }
                     return true;
 
@@ -387,7 +387,7 @@ namespace ZenreTix.CRM.Entities
                 HandleParticipant,
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)removedItem).OnPreIdUpdate();
+                    removedItem.OnPreIdUpdate();
                     VisibleForOnPreIdUpdate(removedItem, ref visibleFor);
                     _visibleForRecords[removedItem] = visibleFor;
                 });
@@ -408,7 +408,7 @@ namespace ZenreTix.CRM.Entities
             // Visibility is always copied from the current appointment, not from the row being
             // saved.
             _currentAppointment.VisibleForHelper.CopyVisibilityTo(visibleFor);
-            ((INestedPersist)visibleFor).OnPreIdUpdate();
+            visibleFor.OnPreIdUpdate();
         }
 
         protected override void OnPrimaryKeyRequest(PKContainer pkContainer)
@@ -419,25 +419,25 @@ namespace ZenreTix.CRM.Entities
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
-                        ((INestedPersist)row).OnPrimaryKeyRequest(pkContainer);
+                        row.OnPrimaryKeyRequest(pkContainer);
                     }
                 }
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
-                    ((INestedPersist)appointment).OnPrimaryKeyRequest(pkContainer);
+                    appointment.OnPrimaryKeyRequest(pkContainer);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)item).OnPrimaryKeyRequest(pkContainer);
-                    ((INestedPersist)visibleFor).OnPrimaryKeyRequest(pkContainer);
+                    item.OnPrimaryKeyRequest(pkContainer);
+                    visibleFor.OnPrimaryKeyRequest(pkContainer);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)removedItem).OnPrimaryKeyRequest(pkContainer);
-                    ((INestedPersist)visibleFor).OnPrimaryKeyRequest(pkContainer);
+                    removedItem.OnPrimaryKeyRequest(pkContainer);
+                    visibleFor.OnPrimaryKeyRequest(pkContainer);
                 });
             }
         }
@@ -452,25 +452,25 @@ namespace ZenreTix.CRM.Entities
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
-                        ((INestedPersist)row).OnPrimaryKeyUpdate(pkContainer);
+                        row.OnPrimaryKeyUpdate(pkContainer);
                     }
                 }
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
-                    ((INestedPersist)appointment).OnPrimaryKeyUpdate(pkContainer);
+                    appointment.OnPrimaryKeyUpdate(pkContainer);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)item).OnPrimaryKeyUpdate(pkContainer);
-                    ((INestedPersist)visibleFor).OnPrimaryKeyUpdate(pkContainer);
+                    item.OnPrimaryKeyUpdate(pkContainer);
+                    visibleFor.OnPrimaryKeyUpdate(pkContainer);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)removedItem).OnPrimaryKeyUpdate(pkContainer);
-                    ((INestedPersist)visibleFor).OnPrimaryKeyUpdate(pkContainer);
+                    removedItem.OnPrimaryKeyUpdate(pkContainer);
+                    visibleFor.OnPrimaryKeyUpdate(pkContainer);
                 });
             }
         }
@@ -723,7 +723,7 @@ namespace ZenreTix.CRM.Entities
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
-                        ((INestedPersist)row).OnIdUpdate();
+                        row.OnIdUpdate();
                     }
                 }
 
@@ -745,7 +745,7 @@ namespace ZenreTix.CRM.Entities
                             }
                         }
 
-                        ((INestedPersist)appointment).OnIdUpdate();
+                        appointment.OnIdUpdate();
                     }
 
                     Diagnostic.Diagnose(delegate(Diagnostic d)
@@ -760,8 +760,8 @@ namespace ZenreTix.CRM.Entities
                 UpdateParticipantAppointment,
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)removedItem).OnIdUpdate();
-                    ((INestedPersist)visibleFor).OnIdUpdate();
+                    removedItem.OnIdUpdate();
+                    visibleFor.OnIdUpdate();
                 });
             }
         }
@@ -788,25 +788,25 @@ namespace ZenreTix.CRM.Entities
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
-                        ((INestedPersist)row).OnSave(batchSave);
+                        row.OnSave(batchSave);
                     }
                 }
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
-                    ((INestedPersist)appointment).OnSave(batchSave);
+                    appointment.OnSave(batchSave);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)item).OnSave(batchSave);
-                    ((INestedPersist)visibleFor).OnSave(batchSave);
+                    item.OnSave(batchSave);
+                    visibleFor.OnSave(batchSave);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)removedItem).OnSave(batchSave);
-                    ((INestedPersist)visibleFor).OnSave(batchSave);
+                    removedItem.OnSave(batchSave);
+                    visibleFor.OnSave(batchSave);
                 });
             }
         }
@@ -827,25 +827,25 @@ namespace ZenreTix.CRM.Entities
                 {
                     foreach (AppointmentRow row in _theFirstBookingInTheSeries)
                     {
-                        ((INestedPersist)row).OnSaved(bSucceeded);
+                        row.OnSaved(bSucceeded);
                     }
                 }
 
                 IterateForNestedPersist(delegate(bool isBookingMaster, bool isBooking, RecurrenceDate date, Appointment appointment)
                 {
-                    ((INestedPersist)appointment).OnSaved(bSucceeded);
+                    appointment.OnSaved(bSucceeded);
                     return true;
                 },
                 delegate(Appointment bookingMaster, ParticipantInfo participant, RecurrenceDate date, ref AppointmentRow item, ref VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)item).OnSaved(bSucceeded);
-                    ((INestedPersist)visibleFor).OnSaved(bSucceeded);
+                    item.OnSaved(bSucceeded);
+                    visibleFor.OnSaved(bSucceeded);
                     return true;
                 },
                 delegate(AppointmentRow removedItem, VisibleForRow visibleFor)
                 {
-                    ((INestedPersist)removedItem).OnSaved(bSucceeded);
-                    ((INestedPersist)visibleFor).OnSaved(bSucceeded);
+                    removedItem.OnSaved(bSucceeded);
+                    visibleFor.OnSaved(bSucceeded);
                 });
 
                 // E-mail is sent and the change sets are cleared only on success. After a failure

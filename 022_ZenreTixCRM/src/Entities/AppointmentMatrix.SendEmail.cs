@@ -649,7 +649,7 @@ namespace ZenreTix.CRM.Entities
                     {
                         item.RecurrenceRuleId = _mainBooking.Row.RecurrenceRuleId;
                     }
-                    ((INestedPersist)item).OnPreIdUpdate();
+                    item.OnPreIdUpdate();
                 }
 
                 // This runs after the id-update hook, outside the sentry-ignore scope.

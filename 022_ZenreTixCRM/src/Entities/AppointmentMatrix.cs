@@ -195,7 +195,7 @@ namespace ZenreTix.CRM.Entities
                 // missing right added to the message.
                 if( Ownership == OwnershipIndex.None )
                 {
-                    throw new SoSentryException( string.Format( "Ownership index {0} was required to perform the operation, but the ownership index was only {1}.  This was caused by the lack of sentry rights: {2}",  minimumRequiredOwnership, Ownership,( (GenericRight)_currentAppointment.Row.Sentries.TableRight( _currentAppointment.TableInfo ) ).Reason ) );
+                    throw new SoSentryException( string.Format( "Ownership index {0} was required to perform the operation, but the ownership index was only {1}.  This was caused by the lack of sentry rights: {2}",  minimumRequiredOwnership, Ownership,( _currentAppointment.Row.Sentries.TableRight( _currentAppointment.TableInfo ) ).Reason ) );
                 }
                 else
                 {

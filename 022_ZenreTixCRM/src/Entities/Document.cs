@@ -298,8 +298,8 @@ namespace ZenreTix.CRM.Entities
 
 
 			ValidatorHelper.ValidateRequiredFields(MainRow, res, "");
-			ValidatorHelper.ValidateRequiredFields((TableRowBase)_documentText, res, "");
-			ValidatorHelper.ValidateRequiredFields((TableRowBase)_documentAppointment?.Row, res, "");
+			ValidatorHelper.ValidateRequiredFields(_documentText, res, "");
+			ValidatorHelper.ValidateRequiredFields(_documentAppointment?.Row, res, "");
 			ValidatorHelper.CopyRowValidatorToDict(rowValidator, res);
 
 			res = ValidatorHelper.NormalizeKeys(res);

@@ -60,7 +60,7 @@ namespace ZenreTix.CRM.Entities
 			query.JoinRestriction.LeftOuterJoin( query.TableInfo.All[ 0 ].Equal( publishTableInfo.RecordId ), publishTableInfo.TableNumber.Equal( S.Parameter( query.TableInfo.Definition.TableNumber ) ) );
 
 			// OnRowLoad reads these joined publish columns from the same reader row.
-			query.ReturnFields.Add( ( Argument[] )publishTableInfo.All );
+			query.ReturnFields.Add( publishTableInfo.All );
 
 			return publishTableInfo;
 		}

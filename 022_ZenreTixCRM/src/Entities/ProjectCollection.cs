@@ -260,7 +260,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			// Children inherit the collection's index; on a collection made by CreateNew the index
 			// is null and that null is passed on.
-			return Project.CreateNew((Project.ProjectIdxBase)_idx);
+			return Project.CreateNew(_idx);
 		}
 		
 		public ProjectRows Rows
@@ -282,7 +282,7 @@ namespace ZenreTix.CRM.Entities
 		{
 			// The new row is already in _rows from AddNew, so only the entity list is updated
 			// here; calling this.Add would add the row a second time.
-			Project project = Project.FromProjectRow(_rows.AddNew(), (Project.ProjectIdxBase)_idx);
+			Project project = Project.FromProjectRow(_rows.AddNew(), _idx);
 			base.Add(project);
 			
 			return project;

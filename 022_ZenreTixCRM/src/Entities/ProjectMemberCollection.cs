@@ -86,7 +86,7 @@ namespace ZenreTix.CRM.Entities
         {
             // The new row is created inside _rows and wrapped with this collection's index, so the
             // entity and the row set share one row.
-            ZenreTix.CRM.Entities.ProjectMember retval = ZenreTix.CRM.Entities.ProjectMember.FromProjectMemberRow(_rows.AddNew(), (ZenreTix.CRM.Entities.ProjectMember.ProjectMemberIdxBase)_idx);
+            ZenreTix.CRM.Entities.ProjectMember retval = ZenreTix.CRM.Entities.ProjectMember.FromProjectMemberRow(_rows.AddNew(), _idx);
             base.Add(retval);
             return retval;
         }
@@ -104,7 +104,7 @@ namespace ZenreTix.CRM.Entities
 
         protected override EntityBase CreateChild()
         {
-            return ZenreTix.CRM.Entities.ProjectMember.CreateNew((ZenreTix.CRM.Entities.ProjectMember.ProjectMemberIdxBase)_idx);
+            return ZenreTix.CRM.Entities.ProjectMember.CreateNew(_idx);
         }
         
         public ZenreTix.CRM.Rows.ProjectMemberRows Rows

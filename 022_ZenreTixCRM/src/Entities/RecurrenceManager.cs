@@ -313,7 +313,7 @@ namespace ZenreTix.CRM.Entities
                 {
                     RecurrenceDate recurrenceDate = new RecurrenceDate
                     {
-                        Date = ((DateTime)list[i])
+                        Date = list[i]
                     };
                     _recurrenceInfo.Dates[i] = recurrenceDate;
                 }

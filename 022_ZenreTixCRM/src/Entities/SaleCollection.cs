@@ -171,7 +171,7 @@ namespace ZenreTix.CRM.Entities
         /// </summary>
         public new SaleCollectionIdx Index
         {
-            get { return (SaleCollectionIdx)_idx; }
+            get { return _idx; }
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace ZenreTix.CRM.Entities
         {
             // The new row is added to _rows first and the wrapping Sale is then added to the base
             // list, so both lists grow together and an index into one matches the other.
-            Sale retVal = Sale.FromSaleRow(this._rows.AddNew(), (Sale.SaleIdxBase)this._idx);
+            Sale retVal = Sale.FromSaleRow(this._rows.AddNew(), this._idx);
             base.Add(retVal);
             return retVal;
         }

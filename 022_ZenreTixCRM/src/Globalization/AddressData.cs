@@ -66,7 +66,7 @@ namespace ZenreTix.CRM.Globalization
 		/// text fields use.
 		/// </summary>
 		override public AddressType AtypeIdx {
-			get { return (AddressType)_addressRow.AtypeIdx; }
+			get { return _addressRow.AtypeIdx; }
 			set { _addressRow.AtypeIdx = value; }
 		}
 

@@ -38,12 +38,12 @@ namespace ZenreTix.CRM.Lists
             };
 
             IArchiveProvider provider = ArchiveProviderFactory.Create("appointmentfavourites");
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { CalendarRulesEntityNames.Appointment});
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
+            provider.SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
+            foreach (ArchiveRow item in provider.GetRows(string.Empty))
             {
                 // Despite the variable name, this holds the appointment id. It is used to build an
                 // "{appointment_id=N}" tag.

@@ -38,12 +38,12 @@ namespace ZenreTix.CRM.Lists
             };
 
             IArchiveProvider provider = ArchiveProviderFactory.Create("documentfavourites");
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { DocumentRulesEntityNames.Document});
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
+            provider.SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
+            foreach (ArchiveRow item in provider.GetRows(string.Empty))
             {
                 int documentId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[DocumentProperties.DocumentId].DisplayValue);
                 SoListItem documentListItem = new SoListItem(

@@ -71,7 +71,7 @@ namespace ZenreTix.CRM.Lists
             if (searchValue != null && searchValue.Trim() != string.Empty)
             {
                 // Prefix match only: searching "In" finds "Inbox" but not "My Inbox".
-                Restriction searchRestriction = (Restriction)_tableInfo.Name.Like(S.Parameter(searchValue + "%"));
+                Restriction searchRestriction = _tableInfo.Name.Like(S.Parameter(searchValue + "%"));
                 // The search is ANDed onto the account restriction so it never widens the result
                 // to other accounts.
                 sql.Restriction = sql.Restriction != null ? sql.Restriction.And(searchRestriction) : searchRestriction;

@@ -28,22 +28,22 @@ namespace ZenreTix.CRM.Lists
         protected override void AddItems()
         {
             var connections = ArchiveProviderFactory.Create("ErpConnection");
-            ((IArchiveProviderHasColumns)connections).SetRestriction(
+            connections.SetRestriction(
                 new ArchiveRestrictionInfo("getAllRows", string.Empty, string.Empty)
             );
-            ((IArchiveProviderHasRows)connections).SetPagingInfo(Int32.MaxValue, 0);
-            ((IArchiveProviderHasEntities)connections).SetDesiredEntities("erpConnection");
+            connections.SetPagingInfo(Int32.MaxValue, 0);
+            connections.SetDesiredEntities("erpConnection");
             
             // ExtraInfo contains the keys from MDO call item5
             if (ExtraInfo.Contains("useRank=true"))
             {
                 string connectorName = ArchiveColumnInfo.AddPrefixToName("name", "connector");
-                ((IArchiveProviderHasColumns)connections).SetDesiredColumns("name", connectorName);
+                connections.SetDesiredColumns("name", connectorName);
                 // Reads the rank string from the first configuration record, e.g. "3;0;1" lists
                 // connection 3, the built-in connection, then 1.
                 string rankString = S.NewSelect<ErpConfigurationTableInfo>().Records(t => t.ConnectionRank).Select(r => r.Table.ConnectionRank[r]).FirstOrDefault();
 
-                Dictionary<int, ArchiveRow> rows = ((IArchiveProviderHasRows)connections).GetRows(string.Empty).ToDictionary(x => x.RowKey);
+                Dictionary<int, ArchiveRow> rows = connections.GetRows(string.Empty).ToDictionary(x => x.RowKey);
 
                 // Tracks whether rank 0 already placed the built-in connection so it is added
                 // exactly once.
@@ -90,14 +90,14 @@ namespace ZenreTix.CRM.Lists
             else if (ExtraInfo.Contains("prefixwithconnector=true"))
             {
                 string connectorName = ArchiveColumnInfo.AddPrefixToName("name", "connector");
-                ((IArchiveProviderHasColumns)connections).SetDesiredColumns("name", connectorName, "description");
+                connections.SetDesiredColumns("name", connectorName, "description");
 
                 if (ExtraInfo.Contains("onlyActive=true"))
                 {
-                    ((IArchiveProviderHasColumns)connections).SetRestriction(new ArchiveRestrictionInfo("active", "=", "true"));
+                    connections.SetRestriction(new ArchiveRestrictionInfo("active", "=", "true"));
                 }
 
-                RawRootItems.AddRange(((IArchiveProviderHasRows)connections).GetRows(string.Empty).
+                RawRootItems.AddRange(connections.GetRows(string.Empty).
                     Select(r => new SoListItem(r.RowKey, 
                         string.Format("{0} - {1}", r.ColumnData[connectorName].DisplayValue, r.ColumnData["name"].DisplayValue), 
                         r.ColumnData["description"].DisplayValue, 
@@ -106,11 +106,11 @@ namespace ZenreTix.CRM.Lists
             else
             {
                 string urlColumn = ArchiveColumnInfo.AddPrefixToName("url", "connector");
-                ((IArchiveProviderHasColumns)connections).SetDesiredColumns("name", "description", urlColumn, "erpId");
+                connections.SetDesiredColumns("name", "description", urlColumn, "erpId");
 
                 // The tooltip combines description and connector URL on two lines; erpId goes into
                 // the extra info.
-                RawRootItems.AddRange(((IArchiveProviderHasRows)connections).GetRows(string.Empty).
+                RawRootItems.AddRange(connections.GetRows(string.Empty).
                     Select(r => new SoListItem(r.RowKey, r.ColumnData["name"].DisplayValue, r.ColumnData["description"].DisplayValue + "<br/>" + r.ColumnData[urlColumn].DisplayValue, r.ColumnData["erpId"].DisplayValue)));
             }
         }

@@ -18,16 +18,16 @@ namespace ZenreTix.CRM.Lists
         {
             var connectors = ArchiveProviderFactory.Create("ErpConnector");
 
-            ((IArchiveProviderHasColumns)connectors).SetDesiredColumns("name", "url");
-            ((IArchiveProviderHasEntities)connectors).SetDesiredEntities("erpConnector");
-            ((IArchiveProviderHasColumns)connectors).SetRestriction(
+            connectors.SetDesiredColumns("name", "url");
+            connectors.SetDesiredEntities("erpConnector");
+            connectors.SetRestriction(
                new ArchiveRestrictionInfo("getAllRows", string.Empty, string.Empty)
            );
-            ((IArchiveProviderHasRows)connectors).SetPagingInfo(int.MaxValue, 0);
+            connectors.SetPagingInfo(int.MaxValue, 0);
 
             // Every connector is returned; the URL serves as both tooltip and extra info.
             RawRootItems.AddRange(
-                ((IArchiveProviderHasRows)connectors).GetRows(string.Empty).Select(
+                connectors.GetRows(string.Empty).Select(
                     r => new SoListItem(r.RowKey, r.ColumnData["name"].DisplayValue, r.ColumnData["url"].DisplayValue, r.ColumnData["url"].DisplayValue)
                 )
             );

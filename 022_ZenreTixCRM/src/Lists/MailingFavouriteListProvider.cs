@@ -37,12 +37,12 @@ namespace ZenreTix.CRM.Lists
             };
 
             IArchiveProvider provider = ArchiveProviderFactory.Create("mailingfavourites");
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { MailingRulesEntityNames.Mailing});
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
+            provider.SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
+            foreach (ArchiveRow item in provider.GetRows(string.Empty))
             {
                 int mailingId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[MailingProperties.MailingId].DisplayValue);
                 SoListItem mailingListItem = new SoListItem(

@@ -22,7 +22,7 @@ namespace ZenreTix.CRM.Lists
       returnValue.JoinRestriction.InnerJoin(appTable.AppointmentId.Equal(_documentTableInfo.AppointmentId));
 
       // Replaces any restriction the base query set rather than combining with it.
-      returnValue.Restriction = ((Argument)appTable.Type).Equal(S.Parameter(AppointmentType.MergeDraft));
+      returnValue.Restriction = appTable.Type.Equal(S.Parameter(AppointmentType.MergeDraft));
 
       return returnValue;
     }

@@ -38,12 +38,12 @@ namespace ZenreTix.CRM.Lists
             };
 
             IArchiveProvider provider = ArchiveProviderFactory.Create("projectfavourites");
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { ProjectRulesEntityNames.Project});
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
+            provider.SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
+            foreach (ArchiveRow item in provider.GetRows(string.Empty))
             {
                 int projectId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[ProjectProperties.ProjectId].DisplayValue);
                 SoListItem projectListItem = new SoListItem(

@@ -52,12 +52,12 @@ namespace ZenreTix.CRM.Lists
             };
 
             IArchiveProvider provider = ArchiveProviderFactory.Create("selectionfavourites");
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { SelectionRulesEntityNames.Selection});
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
+            provider.SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
+            foreach (ArchiveRow item in provider.GetRows(string.Empty))
             {
                 int selectionId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[SelectionProperties.SelectionId].DisplayValue);
                 SoListItem selectionListItem = new SoListItem(

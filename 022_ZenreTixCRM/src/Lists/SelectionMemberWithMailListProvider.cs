@@ -69,17 +69,17 @@ namespace ZenreTix.CRM.Lists
 			// selection is fetched in one page.
 			IArchiveProvider provider = ArchiveProviderFactory.Create(providerName, string.Empty, true);
 
-			((IArchiveProviderHasColumns)provider).SetOrderBy(new ArchiveOrderByInfo[]
+			provider.SetOrderBy(new ArchiveOrderByInfo[]
 			{
 					new ArchiveOrderByInfo("targetRecordId", OrderBySortType.Ascending),
 			});
 
-			((IArchiveProviderHasColumns)provider).SetDesiredColumns(desiredColumns);
+			provider.SetDesiredColumns(desiredColumns);
 			((IArchiveProviderHasColumns)provider).SetRestriction(new[] { new ArchiveRestrictionInfo("selectionId", "=", selectionId) });
-			((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+			provider.SetPagingInfo(int.MaxValue, 0);
 
-            ((IArchiveProviderHasEntities)provider).SetDesiredEntities(((IArchiveProviderHasEntities)provider).GetAvailableEntities().Select(e => e.Name).ToArray());
-			var rows = ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+            provider.SetDesiredEntities(provider.GetAvailableEntities().Select(e => e.Name).ToArray());
+			var rows = provider.GetRows(string.Empty);
 
 			// A HashSet drops identical "Name <address>" entries, so two members with the same
 			// name and address appear once. Enumeration order of a HashSet is not guaranteed to

@@ -693,7 +693,7 @@ namespace ZenreTix.CRM.Lists
             DateTime changedDate = reader.GetDateTime(_projectTable.Updated);
             int regs = _counterValueTable == null ? 0 : reader.GetInt32(_counterValueTable.TotalReg);
             int regsInPeriod = _counterValueTable == null ? 0 : reader.GetInt32(_counterValueTable.TotalRegInPeriod);
-            string notes = _textTable != null ? (string)reader.GetString(_textTable.Text) ?? "" : "";
+            string notes = _textTable != null ? reader.GetString(_textTable.Text) ?? "" : "";
 
             string aliasIdLink = "{project_id=" + projectId.ToString() + "}";
 

@@ -43,12 +43,12 @@ namespace ZenreTix.CRM.Lists
             };
             
             IArchiveProvider provider = ArchiveProviderFactory.Create("ticketfavourites");
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new [] { TicketRulesEntityNames.Ticket});
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(properties.ToArray());
+            provider.SetDesiredColumns(properties.ToArray());
 
-            foreach (ArchiveRow item in ((IArchiveProviderHasRows)provider).GetRows(string.Empty))
+            foreach (ArchiveRow item in provider.GetRows(string.Empty))
             {
                 int ticketId = CultureDataFormatter.ParseEncodedInt(item.ColumnData[TicketProperties.TicketId].DisplayValue);
                 string ticketName;

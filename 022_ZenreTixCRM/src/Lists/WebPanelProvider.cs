@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Lists
             {
                 // The enum is boxed to object so the parameter carries the enum value itself,
                 // compared against the extapp Navigation column.
-                query.RestrictionAnd(((Argument)((ExtAppTableInfo)query.GetTableInfos().First(x => x.TableName == "extapp")).Navigation).Equal(S.Parameter((object)navigation)));
+                query.RestrictionAnd(((ExtAppTableInfo)query.GetTableInfos().First(x => x.TableName == "extapp")).Navigation.Equal(S.Parameter((object)navigation)));
             }
             return query;
         }

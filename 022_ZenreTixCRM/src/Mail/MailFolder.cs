@@ -46,8 +46,8 @@ namespace ZenreTix.CRM.Mail
             // Only Name and Attributes go into "_data"; Delimeter and EmailFolderId are not
             // written. Attributes is cast to short, so bits above the low 16 are dropped.
             SerializationWriter serializationWriter = new SerializationWriter();
-            ((BinaryWriter)serializationWriter).Write(this.Name);
-            ((BinaryWriter)serializationWriter).Write((short)this.Attributes);
+            serializationWriter.Write(this.Name);
+            serializationWriter.Write((short)this.Attributes);
             info.AddValue("_data", serializationWriter.ToArray());
         }
 

@@ -169,7 +169,7 @@ namespace ZenreTix.CRM.MailMerge
             string fax = string.Empty;
             if (!string.IsNullOrEmpty(_data.TemplateVariables.GetValue("faxs")))
             {
-                ZenreTix.IO.Generator generator = ZenreTix.IO.Generator.GetGenerator(this._faxFormat, (ZenreTix.IO.TagContainer)this._data.TemplateVariables, GeneratorEncoding.Html);
+                ZenreTix.IO.Generator generator = ZenreTix.IO.Generator.GetGenerator(this._faxFormat, this._data.TemplateVariables, GeneratorEncoding.Html);
                 fax  = this._faxProtocol + generator.Generate();
             }
             return fax;

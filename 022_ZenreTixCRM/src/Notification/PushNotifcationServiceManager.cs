@@ -96,7 +96,7 @@ namespace ZenreTix.CRM.Notification
                 List<PushNotificationServiceRow> matchedRows = new List<PushNotificationServiceRow>();
                 rows.ForEach(row =>
                 {
-                    PushNotificationServiceRow r = (PushNotificationServiceRow)row;
+                    PushNotificationServiceRow r = row;
                     if (string.IsNullOrEmpty(r.PNSHandle)==false)
                     {
                         // Each matched row triggers another lookup through GetTags, which throws
@@ -147,7 +147,7 @@ namespace ZenreTix.CRM.Notification
             {
                 // Returns every handle on the platform, including empty ones, and has no age
                 // filter, unlike GetPushNotificationRows.
-                return rows.ToArray().Select(r => { return ((PushNotificationServiceRow)r).PNSHandle; });
+                return rows.ToArray().Select(r => { return r.PNSHandle; });
             }
 
             return null;

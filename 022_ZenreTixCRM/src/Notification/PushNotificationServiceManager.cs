@@ -1162,15 +1162,15 @@ namespace ZenreTix.CRM.Notification
             ((IArchiveProviderHasEntities)provider).SetDesiredEntities(new[] { "invitation", "cancelled", "response" });
             ((IArchiveProviderHasColumns)provider).SetRestriction(new[] { new ArchiveRestrictionInfo("associateId", "=", new[] { associateId }) });
             ((IArchiveProviderHasColumns)provider).SetDesiredColumns(new[] { "associateId" });
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(Int32.MaxValue, 0);
+            provider.SetPagingInfo(Int32.MaxValue, 0);
             try
             {
-                var rows = ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+                var rows = provider.GetRows(string.Empty);
                 return rows != null ? rows.Count() : 0;
             }
             finally
             {
-                ((IArchiveProviderHasRows)provider).Close();
+                provider.Close();
             }
         }
 

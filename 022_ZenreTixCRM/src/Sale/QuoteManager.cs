@@ -2881,7 +2881,7 @@ namespace ZenreTix.CRM.Sale {
             basequery.RestrictionAnd(qv.QuoteVersionId.Equal(S.Parameter(quoteVersionId)));
             // Only rows where version, alternative or line carry a status above Ok are read, so an
             // all-Ok version returns no rows.
-            basequery.RestrictionAnd(((Argument) qv.Status).GreaterThan(S.Parameter((int) QuoteStatusInfo.Ok)).Or(((Argument) qa.Status).GreaterThan(S.Parameter((int) QuoteStatusInfo.Ok))).Or(((Argument) ql.Status).GreaterThan(S.Parameter((int) QuoteStatusInfo.Ok))));
+            basequery.RestrictionAnd(qv.Status.GreaterThan(S.Parameter((int) QuoteStatusInfo.Ok)).Or(qa.Status.GreaterThan(S.Parameter((int) QuoteStatusInfo.Ok))).Or(ql.Status.GreaterThan(S.Parameter((int) QuoteStatusInfo.Ok))));
 
             // The template item only fixes the anonymous type for the list and is removed right
             // away.

@@ -65,7 +65,7 @@ public class DashboardTileDefinitionSentry : RoleRightsSentry<DashboardTileDefin
 		// empty.
 		TableRight tableRight = this.GetTableRight(MainTable);
 		ETableRight mask = tableRight.Mask;
-		string reason = ((GenericRight)tableRight).Reason;
+		string reason = tableRight.Reason;
 		_tableRights[MainTable] = RightsFactory.Get(mask, reason);
 	}
 

@@ -70,7 +70,7 @@ public class DashboardTileSentry : RoleRightsSentry<DashboardTileTableInfo>
 		// Only the main table gets a right; field rights are left empty.
 		TableRight tableRight = this.GetTableRight(MainTable);
 		ETableRight mask = tableRight.Mask;
-		string reason = ((GenericRight)tableRight).Reason;
+		string reason = tableRight.Reason;
 		_tableRights[MainTable] = RightsFactory.Get(mask, reason);
 	}
 

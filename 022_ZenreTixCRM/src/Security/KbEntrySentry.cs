@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Security
             var rights = _tableRights[MainTable];
             
             var tableRight = rights.Mask;
-            var reason = ((GenericRight)rights).Reason;
+            var reason = rights.Reason;
 
             // New entries (id 0 or below) keep the base rights untouched.
             if (kbEntryId > 0)

@@ -173,7 +173,7 @@ namespace ZenreTix.CRM.Security
         {
             // The version sentry shares this sentry's lookups and parent tables, so its rights are
             // built from the same data.
-            QuoteVersionSentry quoteVersionSentry = new QuoteVersionSentry(_queryInfo.QuoteVersionTableInfo, (ISoDataLookup)Lookups);
+            QuoteVersionSentry quoteVersionSentry = new QuoteVersionSentry(_queryInfo.QuoteVersionTableInfo, Lookups);
             var versionSentryQueryInfo = quoteVersionSentry.SentryQueryInfo as QuoteVersionSentryQueryInfo;
             versionSentryQueryInfo.QuoteTableInfo = _queryInfo.QuoteTableInfo;
             versionSentryQueryInfo.SaleTableInfo = _queryInfo.SaleTableInfo;

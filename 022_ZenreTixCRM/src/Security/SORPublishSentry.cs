@@ -16,7 +16,7 @@ namespace ZenreTix.CRM.Security
 			: base(coveredTables)
 		{
 			_queryInfo = coveredTables as SORPublishSentryQueryInfo
-				?? new SORPublishSentryQueryInfo((SORPublishTableInfo)MainTable);
+				?? new SORPublishSentryQueryInfo(MainTable);
 		}
 
         public SORPublishSentry(SORPublishTableInfo relationsTableInfo)

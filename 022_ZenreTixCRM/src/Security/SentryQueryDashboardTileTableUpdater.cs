@@ -20,7 +20,7 @@ public class SentryQueryDashboardTileTableUpdater : ISentryQueryTableUpdater, IP
 		DashboardTableInfo dashboardTableInfo = TablesInfo.GetDashboardTableInfo();
 		// The dashboard is joined only when the query has no relation to it yet; joining again
 		// would add a duplicate join.
-		RelationInfo[] relations = sql.GetRelations((TableInfo)dashboardTileTableInfo, dashboardTableInfo.Definition);
+		RelationInfo[] relations = sql.GetRelations(dashboardTileTableInfo, dashboardTableInfo.Definition);
 		if (relations == null || relations.Length == 0)
 		{
 			// Inner join, so tiles without a matching dashboard are left out of the result.

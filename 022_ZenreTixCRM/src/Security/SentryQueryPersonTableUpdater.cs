@@ -17,7 +17,7 @@ namespace ZenreTix.CRM.Security
 		public void ModifySelect(Select sql, TableInfo tableInfo)
 		{
 			PersonTableInfo contact = (PersonTableInfo)tableInfo;
-			ContactTableInfo contactTable = (ContactTableInfo)TablesInfo.GetContactTableInfo();
+			ContactTableInfo contactTable = TablesInfo.GetContactTableInfo();
 
 			// These fields are what PersonSentry reads for ownership, registration, retirement and
 			// ERP-link rules, so each must be in the select.

@@ -199,17 +199,17 @@ namespace ZenreTix.CRM.Security
         {
             var bitmask = ETableRight.None;
             var rightsString = "";
-            if ((SqlType) save.SqlType == SqlType.IsInsert)
+            if (save.SqlType == SqlType.IsInsert)
             {
                 bitmask |= ETableRight.Create;
                 rightsString += "insert to";
             }
-            if ((SqlType) save.SqlType == SqlType.IsUpdate)
+            if (save.SqlType == SqlType.IsUpdate)
             {
                 bitmask |= ETableRight.Update | ETableRight.Read;
                 rightsString += "update";
             }
-            if ((SqlType) save.SqlType == SqlType.IsDelete)
+            if (save.SqlType == SqlType.IsDelete)
             {
                 bitmask |= ETableRight.Delete;
                 rightsString += "delete from";
@@ -218,7 +218,7 @@ namespace ZenreTix.CRM.Security
             TableInfo t = null;
             // An insert has no stored primary key yet, so the table comes from the first field
             // that has a parent.
-            if ((SqlType) save.SqlType == SqlType.IsInsert)
+            if (save.SqlType == SqlType.IsInsert)
             {
                 foreach (FieldInfo f in save.InternalFieldValuePairs.FieldInfos)
                 {
@@ -237,7 +237,7 @@ namespace ZenreTix.CRM.Security
 
             // Only updates check write rights per field. Inserts and deletes are checked on the
             // table right alone.
-            if ((SqlType) save.SqlType == SqlType.IsUpdate)
+            if (save.SqlType == SqlType.IsUpdate)
             {
                 foreach (FieldInfo fi in save.InternalFieldValuePairs.FieldInfos)
                     CheckSentryAllowsUpdateOfColumn(fi, rightsString);

@@ -271,23 +271,23 @@ namespace ZenreTix.CRM.Tooltips
             if (myProvider != null)
             {
 
-                ((IArchiveProviderHasColumns)myProvider).SetRestriction(
+                myProvider.SetRestriction(
                     new ArchiveRestrictionInfo("appointmentRestrictionId", "=", new int[] { motherId }));
-                ((IArchiveProviderHasColumns)myProvider).SetDesiredColumns(
+                myProvider.SetDesiredColumns(
                     new string[] { "fullName", "status", "seen", "contactFullName" });
                 // Asks the provider only for the entity types that have a quota, in the same order
                 // as the quotas.
                 string[] entityNames = CollectionOps.ConvertArray(entities, delegate(Quota item) { return item.entityName; });
-                ((IArchiveProviderHasEntities)myProvider).SetDesiredEntities(entityNames);
-                ((IArchiveProviderHasRows)myProvider).SetPagingInfo(int.MaxValue, 0);
+                myProvider.SetDesiredEntities(entityNames);
+                myProvider.SetPagingInfo(int.MaxValue, 0);
 
                 // Read all participants into a dictionary with lists based on type.
                 Dictionary<string, List<ArchiveRow>> participantLists = new Dictionary<string, List<ArchiveRow>>(5, StringComparer.OrdinalIgnoreCase);
-                foreach (ArchiveRow participantRow in ((IArchiveProviderHasRows)myProvider).GetRows(string.Empty))
+                foreach (ArchiveRow participantRow in myProvider.GetRows(string.Empty))
                 {
                     CollectionOps.AddToDictionaryList(participantLists, participantRow.RowType, participantRow);
                 }
-                ((IArchiveProviderHasRows)myProvider).Close();
+                myProvider.Close();
 
                 //calc - how many lines per entity
 

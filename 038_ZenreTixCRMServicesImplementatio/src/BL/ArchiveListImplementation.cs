@@ -318,13 +318,13 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             bool noAggregation = !CollectionOps.GetNamedBoolValue(options, "AllowAggregation");
             IArchiveProvider provider = ArchiveProviderFactory.Create(providerName, context, noAggregation);
             if (entities != null)
-                ((IArchiveProviderHasEntities)provider).SetDesiredEntities(entities);
+                provider.SetDesiredEntities(entities);
             if (sortOrder != null)
-                ((IArchiveProviderHasColumns)provider).SetOrderBy(sortOrder);
+                provider.SetOrderBy(sortOrder);
             MakeRestrictionsUnique(restriction);
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restriction);
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(columns);
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(DefaultPageSize(pageSize), page);
+            provider.SetRestriction(restriction);
+            provider.SetDesiredColumns(columns);
+            provider.SetPagingInfo(DefaultPageSize(pageSize), page);
             ArchiveResultInformation resultInfo;
             return new ArchiveListResult
             {

@@ -178,7 +178,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // The link row must point at the layout table and carry the requested image type; both
             // conditions sit in the join.
             select.JoinRestriction
-                .InnerJoin(ti.AudienceLayoutId.Equal(bli.OwnerRecord), (Restriction)
+                .InnerJoin(ti.AudienceLayoutId.Equal(bli.OwnerRecord), 
                     (bli.OwnerTable.Equal(S.Parameter(ti.Definition.TableNumber))
                     .And
                     (bli.LinkType.Equal(S.Parameter((int)imageType)))));

@@ -93,7 +93,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
             contact.AssociateId = contactItem.AssociateId;
             contact.CountryId = contactItem.CountryId;
 
-            contact.EmailAddress = ((ContactListItem)contactItem).Email;
+            contact.EmailAddress = contactItem.Email;
 
             // Missing or unknown category, business or country ids give an empty name instead of
             // null.

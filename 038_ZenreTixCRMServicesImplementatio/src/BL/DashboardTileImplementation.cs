@@ -111,10 +111,10 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		    //Linking with associate
 		    BinaryObjectLinkRow.CustomSearch cs = new BinaryObjectLinkRow.CustomSearch();
 		    cs.RestrictionAnd(
-		        cs.TableInfo.OwnerTable.Equal((Argument)S.Parameter(QuadaDor.GetCurrent().Dictionary["associate"].TableNumber)));
-		    cs.RestrictionAnd(cs.TableInfo.OwnerRecord.Equal((Argument)S.Parameter(dashboardTile.AssociateId)));
-		    cs.RestrictionAnd(cs.TableInfo.BinaryObjectId.Equal((Argument)S.Parameter(row.BinaryObjectId)));
-		    cs.RestrictionAnd(cs.TableInfo.LinkType.Equal((Argument)S.Parameter(BlobLinkType.DashboardTileLink)));
+		        cs.TableInfo.OwnerTable.Equal(S.Parameter(QuadaDor.GetCurrent().Dictionary["associate"].TableNumber)));
+		    cs.RestrictionAnd(cs.TableInfo.OwnerRecord.Equal(S.Parameter(dashboardTile.AssociateId)));
+		    cs.RestrictionAnd(cs.TableInfo.BinaryObjectId.Equal(S.Parameter(row.BinaryObjectId)));
+		    cs.RestrictionAnd(cs.TableInfo.LinkType.Equal(S.Parameter(BlobLinkType.DashboardTileLink)));
 		    BinaryObjectLinkRow bRow = BinaryObjectLinkRow.GetFromCustomSearch(cs);
 		    bRow.LinkType = BlobLinkType.DashboardTileLink;
 		    bRow.OwnerTable = (short)QuadaDor.GetCurrent().Dictionary["associate"].TableNumber;
@@ -127,8 +127,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		    // VisibleFor
 
 			VisibleForRows.CustomSearch csVisibleFor = new VisibleForRows.CustomSearch();
-		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.RecordId.Equal((Argument)S.Parameter(dashboardTile.DashboardTileId)));
-		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.TableId.Equal((Argument)S.Parameter(QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber)));
+		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.RecordId.Equal(S.Parameter(dashboardTile.DashboardTileId)));
+		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.TableId.Equal(S.Parameter(QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber)));
 
 		    VisibleForRows visibleForRows = VisibleForRows.GetFromCustomSearch(csVisibleFor);
 
@@ -187,9 +187,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             BinaryObjectLinkRows.CustomSearch cs = new BinaryObjectLinkRows.CustomSearch();
 		    cs.RestrictionAnd(
-		        cs.TableInfo.OwnerTable.Equal((Argument)S.Parameter(QuadaDor.GetCurrent().Dictionary["associate"].TableNumber)));
-		    cs.RestrictionAnd(cs.TableInfo.BinaryObjectId.Equal((Argument)S.Parameter(dashboardTileId)));
-		    cs.RestrictionAnd(cs.TableInfo.LinkType.Equal((Argument)S.Parameter(BlobLinkType.DashboardTileLink)));
+		        cs.TableInfo.OwnerTable.Equal(S.Parameter(QuadaDor.GetCurrent().Dictionary["associate"].TableNumber)));
+		    cs.RestrictionAnd(cs.TableInfo.BinaryObjectId.Equal(S.Parameter(dashboardTileId)));
+		    cs.RestrictionAnd(cs.TableInfo.LinkType.Equal(S.Parameter(BlobLinkType.DashboardTileLink)));
 		    foreach (BinaryObjectLinkRow bRow in BinaryObjectLinkRows.GetFromCustomSearch(cs))
 		    {
 		        bRow.Delete();
@@ -198,8 +198,8 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 		    // VisibleFor
 
 			VisibleForRows.CustomSearch csVisibleFor = new VisibleForRows.CustomSearch();
-		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.RecordId.Equal((Argument)S.Parameter(dashboardTileId)));
-		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.TableId.Equal((Argument)S.Parameter(QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber)));
+		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.RecordId.Equal(S.Parameter(dashboardTileId)));
+		    csVisibleFor.RestrictionAnd(csVisibleFor.TableInfo.TableId.Equal(S.Parameter(QuadaDor.GetCurrent().Dictionary["BinaryObject"].TableNumber)));
 
 		    VisibleForRows visibleFor = VisibleForRows.GetFromCustomSearch(csVisibleFor);
 		    visibleFor.Delete();

@@ -278,18 +278,18 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // ends on or after the range start and starts on or before the exclusive range end. So
             // appointments that start before the range or run past it are still caught.
             query.Restriction =
-                ((ZenreTix.Data.SQL.Argument)appTableInfo.AssociateId)
+                appTableInfo.AssociateId
                 .Equal(S.Parameter(taskInfo._associateId))
-                .And(((ZenreTix.Data.SQL.Argument)appTableInfo.Type)
+                .And(appTableInfo.Type
                 .In(S.Parameter(AppointmentType.inDiary),
                     S.Parameter(AppointmentType.BookingForDiary)))
-                .And(((ZenreTix.Data.SQL.Argument)appTableInfo.EndDate)
+                .And(appTableInfo.EndDate
                 .GreaterThanOrEqual(
                                     S.Parameter(taskInfo._startDate)))
-                .And(((ZenreTix.Data.SQL.Argument)appTableInfo.DoBy)
+                .And(appTableInfo.DoBy
                 .LessThanOrEqual(
                                  S.Parameter(taskInfo._endDate)))
-                .And(((ZenreTix.Data.SQL.Argument)appTableInfo.Status)
+                .And(appTableInfo.Status
                 .In(
                     S.Parameter(AppointmentStatus.Booking),
                     S.Parameter(AppointmentStatus.TentativeStarted),
@@ -397,9 +397,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             // Only rows with a non-zero Reds are bitmask rows. Rows with Reds equal to 0 carry
             // holiday names and are read by AsyncProcessRedLetterDetails.
-            query.Restriction = ((ZenreTix.Data.SQL.Argument)rldTableInfo.Reds)
+            query.Restriction = rldTableInfo.Reds
                 .UnEqual(S.Parameter(0u))
-                .And(((ZenreTix.Data.SQL.Argument)rldTableInfo.Reddate)
+                .And(rldTableInfo.Reddate
                 .Between(S.Parameter(startDate), S.Parameter(endDate)));
 
             using (var qeh = new QueryExecutionHelper(query))
@@ -467,9 +467,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                    rldTableInfo.CountryId,
                                    rldTableInfo.Text);
 
-            query.Restriction = ((ZenreTix.Data.SQL.Argument)rldTableInfo.Reds)
+            query.Restriction = rldTableInfo.Reds
                 .Equal(S.Parameter(0u))
-                .And(((ZenreTix.Data.SQL.Argument)rldTableInfo.Reddate)
+                .And(rldTableInfo.Reddate
                 .Between(S.Parameter(taskInfo._startDate), S.Parameter(taskInfo._endDate)));
 
 

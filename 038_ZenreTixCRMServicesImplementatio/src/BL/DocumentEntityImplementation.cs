@@ -812,7 +812,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 
             public override void Save()
             {
-                ((ZenreTix.Data.NestedPersist)_document).Save();
+                _document.Save();
             }
 
             /// <summary>

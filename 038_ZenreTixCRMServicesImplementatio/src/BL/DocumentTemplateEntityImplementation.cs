@@ -209,7 +209,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 }
             }
             else
-                throw new SoException(((GenericRight)fromIdxDocTmplId.Sentries.TableRight(fromIdxDocTmplId.TableInfo)).Reason, true);
+                throw new SoException(fromIdxDocTmplId.Sentries.TableRight(fromIdxDocTmplId.TableInfo).Reason, true);
             return DocumentTemplateEntityImplementation.Save(documentTemplateEntity);
         }
 
@@ -342,7 +342,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (fromIdxDocTmplId.IsNew)
                 throw new SoIllegalOperationException("Unable to add language alternatives on a non-existing template");
             if (!fromIdxDocTmplId.Sentries.CanFieldDo(fromIdxDocTmplId.DocTmplTableInfo.Name, EFieldRight.Write))
-                throw new SoException(((GenericRight)fromIdxDocTmplId.Sentries.TableRight(fromIdxDocTmplId.TableInfo)).Reason, true);
+                throw new SoException(fromIdxDocTmplId.Sentries.TableRight(fromIdxDocTmplId.TableInfo).Reason, true);
             PhysicalDocument.CreateDefaultDocumentTemplateLanguage(new DocumentTemplateInfo(fromIdxDocTmplId), languageCode);
         }
 
@@ -358,7 +358,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (fromIdxDocTmplId.IsNew)
                 throw new SoIllegalOperationException("Unable to add language alternatives on a non-existing template");
             if (!fromIdxDocTmplId.Sentries.CanFieldDo(fromIdxDocTmplId.DocTmplTableInfo.Name, EFieldRight.Write))
-                throw new SoException(((GenericRight)fromIdxDocTmplId.Sentries.TableRight(fromIdxDocTmplId.TableInfo)).Reason, true);
+                throw new SoException(fromIdxDocTmplId.Sentries.TableRight(fromIdxDocTmplId.TableInfo).Reason, true);
             PhysicalDocument.DeleteDocumentTemplateLanguage(new DocumentTemplateInfo(fromIdxDocTmplId), languageCode);
         }
 
@@ -382,7 +382,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             if (fromIdxDocTmplId1.IsNew)
                 throw new SoIllegalOperationException("Unable to copy contents from a non-existing template");
             if (!fromIdxDocTmplId1.Sentries.CanFieldDo(fromIdxDocTmplId1.DocTmplTableInfo.Name, EFieldRight.Write))
-                throw new SoException(((GenericRight)fromIdxDocTmplId1.Sentries.TableRight(fromIdxDocTmplId1.TableInfo)).Reason, true);
+                throw new SoException(fromIdxDocTmplId1.Sentries.TableRight(fromIdxDocTmplId1.TableInfo).Reason, true);
             DocumentTemplateInfo templateInfo1 = new DocumentTemplateInfo(fromIdxDocTmplId1);
             if (documentTemplateEntity.DocumentTemplateId == 0)
             {

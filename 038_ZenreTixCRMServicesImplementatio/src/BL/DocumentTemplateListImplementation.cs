@@ -81,7 +81,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
 				templateRow.AutoeventId = documentPluginId;
 			}
 
-			((NestedPersist)result).Save();
+			result.Save();
 		}
 
 		private static void AssertAdmin()

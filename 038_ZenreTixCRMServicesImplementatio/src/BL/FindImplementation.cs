@@ -308,9 +308,9 @@ namespace ZenreTix.CRM.Services.Implementation.BL {
       }
       // Create criteria provider and populate it
       IArchiveProvider criteriaProvider = ArchiveProviderFactory.Create("Criteria", String.Empty, true);
-      ((IArchiveProviderHasColumns) criteriaProvider).SetRestriction(restrictions);
-      ((IArchiveProviderHasColumns) criteriaProvider).SetDesiredColumns(ArchiveColumnInfoExtensions.ToNameArray(((IArchiveProviderHasColumns) criteriaProvider).GetAvailableColumns()));
-      List<ArchiveColumnInfo> archiveColumns = ((IArchiveProviderHasColumns) criteriaProvider).GetAvailableColumns();
+      criteriaProvider.SetRestriction(restrictions);
+      criteriaProvider.SetDesiredColumns(ArchiveColumnInfoExtensions.ToNameArray(criteriaProvider.GetAvailableColumns()));
+      List<ArchiveColumnInfo> archiveColumns = criteriaProvider.GetAvailableColumns();
       ArchiveColumnInfo.NormalizeColumnPercentWidths(archiveColumns);
       ArchiveResultInformation _dummy;
       // At most 1000 criteria rows are requested, and the result information from that call is not

@@ -521,7 +521,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             // rows, one row is deleted, leaving 9 ranked 2..10, and the new row takes rank 1.
             while (rows.Count >= max) //rows count should always be > then max length unless pref is changed 
             {
-                HistoryRow row = (HistoryRow)rows[rows.Count - 1];
+                HistoryRow row = rows[rows.Count - 1];
 
                 // A failed delete is logged and the row is still dropped from the collection, so
                 // the loop always ends.

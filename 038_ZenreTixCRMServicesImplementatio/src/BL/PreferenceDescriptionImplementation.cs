@@ -112,7 +112,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                                   Section = row.Prefsection,
                                   Key = row.Prefkey,
                                   Name = row.Name,
-                                  ValueType = (PrefDescValueType)row.ValueType,
+                                  ValueType = row.ValueType,
                                   MaxLevel = row.MaxLevel,
                                   SysMaxLevel = row.SysMaxLevel,
                                   AccessFlags = row.AccessFlags,
@@ -138,7 +138,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 Section = row.Prefsection,
                 Key = row.Prefkey,
                 Name = row.Name,
-                ValueType = (PrefDescValueType)row.ValueType,
+                ValueType = row.ValueType,
                 MaxLevel = row.MaxLevel,
                 SysMaxLevel = row.SysMaxLevel,
                 AccessFlags = row.AccessFlags,
@@ -174,7 +174,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             row.Prefsection = preferenceDescription.Section;
             row.Prefkey = preferenceDescription.Key;
             row.Name = preferenceDescription.Name;
-            row.ValueType = (PrefDescValueType)preferenceDescription.ValueType;
+            row.ValueType = preferenceDescription.ValueType;
             row.MaxLevel = preferenceDescription.MaxLevel;
             row.SysMaxLevel = preferenceDescription.SysMaxLevel;
             row.AccessFlags = preferenceDescription.AccessFlags;

@@ -62,12 +62,12 @@ internal class ReportEntityImplementation
 		templateRow.Subject = (short)report.ReportCategory;
 		templateRow.Layout = (short)report.ReportLayout;
 		templateRow.Published = ParsePublished(report.Published);
-		((TableRowBase)templateRow).Save();
+		templateRow.Save();
 		fromIdxSORPublishId.SORTemplateId = templateRow.SORTemplateId;
 		fromIdxSORPublishId.Name = report.Name ?? string.Empty;
 		fromIdxSORPublishId.Description = report.Description ?? string.Empty;
 		fromIdxSORPublishId.AssociateId = report.AssociateId;
-		((TableRowBase)fromIdxSORPublishId).Save();
+		fromIdxSORPublishId.Save();
 		// The entity is rebuilt from the saved rows so the caller gets the ids the rows now hold.
 		return PopulateFromRows(fromIdxSORPublishId, templateRow);
 	}
@@ -89,7 +89,7 @@ internal class ReportEntityImplementation
 		favoriteRow.Name = string.IsNullOrEmpty(name) ? reportRow.Name : name;
 		favoriteRow.Description = description ?? string.Empty;
 		favoriteRow.AssociateId = SoContext.CurrentPrincipal.AssociateId;
-		((TableRowBase)favoriteRow).Save();
+		favoriteRow.Save();
 		return PopulateFromRows(favoriteRow, SORTemplateRow.GetFromIdxSORTemplateId(favoriteRow.SORTemplateId));
 	}
 
@@ -106,7 +106,7 @@ internal class ReportEntityImplementation
 		SORPublishRow favoriteRow = GetOwnFavoriteRow(favorite.ReportId);
 		favoriteRow.Name = favorite.Name ?? string.Empty;
 		favoriteRow.Description = favorite.Description ?? string.Empty;
-		((TableRowBase)favoriteRow).Save();
+		favoriteRow.Save();
 		return PopulateFromRows(favoriteRow, SORTemplateRow.GetFromIdxSORTemplateId(favoriteRow.SORTemplateId));
 	}
 
@@ -211,10 +211,10 @@ internal class ReportEntityImplementation
 	{
 		SORPublishTableInfo sORPublishTableInfo = TablesInfo.GetSORPublishTableInfo();
 		entity.TableRight = RightsFactory.Get(ETableRight.Select | ETableRight.Update | ETableRight.Insert | ETableRight.Delete, "");
-		entity.FieldProperties.Add("ReportId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), ((ZenreTix.Data.SQL.FieldInfo)sORPublishTableInfo.SORPublishId).Definition.Length));
-		entity.FieldProperties.Add("Name", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), ((ZenreTix.Data.SQL.FieldInfo)sORPublishTableInfo.Name).Definition.Length));
-		entity.FieldProperties.Add("Description", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), ((ZenreTix.Data.SQL.FieldInfo)sORPublishTableInfo.Description).Definition.Length));
-		entity.FieldProperties.Add("AssociateId", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(int), ((ZenreTix.Data.SQL.FieldInfo)sORPublishTableInfo.AssociateId).Definition.Length));
-		entity.FieldProperties.Add("TemplateId", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(int), ((ZenreTix.Data.SQL.FieldInfo)sORPublishTableInfo.SORTemplateId).Definition.Length));
+		entity.FieldProperties.Add("ReportId", new FieldProperty(RightsFactory.Get(EFieldRight.Read, ""), typeof(int), sORPublishTableInfo.SORPublishId.Definition.Length));
+		entity.FieldProperties.Add("Name", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), sORPublishTableInfo.Name.Definition.Length));
+		entity.FieldProperties.Add("Description", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), sORPublishTableInfo.Description.Definition.Length));
+		entity.FieldProperties.Add("AssociateId", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(int), sORPublishTableInfo.AssociateId.Definition.Length));
+		entity.FieldProperties.Add("TemplateId", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(int), sORPublishTableInfo.SORTemplateId.Definition.Length));
 	}
 }

@@ -73,7 +73,7 @@ internal class ReportLabelLayoutEntityImplementation
 		fromIdxSORLabelLayoutId.PaperWidth = reportLabelLayout.PaperWidth;
 		fromIdxSORLabelLayoutId.RightMargin = reportLabelLayout.RightMargin;
 		fromIdxSORLabelLayoutId.TopMargin = reportLabelLayout.TopMargin;
-		((TableRowBase)fromIdxSORLabelLayoutId).Save();
+		fromIdxSORLabelLayoutId.Save();
 		// The entity is rebuilt from the saved row so the caller gets the id the row now holds.
 		return PopulateFromRow(fromIdxSORLabelLayoutId);
 	}
@@ -121,15 +121,15 @@ internal class ReportLabelLayoutEntityImplementation
 		// user's real rights are.
 		entity.TableRight = RightsFactory.Get(ETableRight.Select | ETableRight.Update | ETableRight.Insert | ETableRight.Delete, "");
 		entity.FieldProperties.Add("BottomMargin", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(uint), sORLabelLayoutTableInfo.BottomMargin.Definition.Length));
-		entity.FieldProperties.Add("CountColumns", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(short), ((ZenreTix.Data.SQL.FieldInfo)sORLabelLayoutTableInfo.CountColumns).Definition.Length));
-		entity.FieldProperties.Add("CountRows", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(short), ((ZenreTix.Data.SQL.FieldInfo)sORLabelLayoutTableInfo.CountRows).Definition.Length));
-		entity.FieldProperties.Add("Description", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), ((ZenreTix.Data.SQL.FieldInfo)sORLabelLayoutTableInfo.Description).Definition.Length));
+		entity.FieldProperties.Add("CountColumns", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(short), sORLabelLayoutTableInfo.CountColumns.Definition.Length));
+		entity.FieldProperties.Add("CountRows", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(short), sORLabelLayoutTableInfo.CountRows.Definition.Length));
+		entity.FieldProperties.Add("Description", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), sORLabelLayoutTableInfo.Description.Definition.Length));
 		entity.FieldProperties.Add("LeftMargin", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(uint), sORLabelLayoutTableInfo.LeftMargin.Definition.Length));
-		entity.FieldProperties.Add("Name", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), ((ZenreTix.Data.SQL.FieldInfo)sORLabelLayoutTableInfo.Name).Definition.Length));
-		entity.FieldProperties.Add("Orientation", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(ReportPaperOrientation), ((ZenreTix.Data.SQL.FieldInfo)sORLabelLayoutTableInfo.Orientation).Definition.Length));
+		entity.FieldProperties.Add("Name", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(string), sORLabelLayoutTableInfo.Name.Definition.Length));
+		entity.FieldProperties.Add("Orientation", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(ReportPaperOrientation), sORLabelLayoutTableInfo.Orientation.Definition.Length));
 		entity.FieldProperties.Add("PaperHeight", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(uint), sORLabelLayoutTableInfo.PaperHeight.Definition.Length));
 		entity.FieldProperties.Add("PaperWidth", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(uint), sORLabelLayoutTableInfo.PaperWidth.Definition.Length));
-		entity.FieldProperties.Add("ReportLabelLayoutId", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(int), ((ZenreTix.Data.SQL.FieldInfo)sORLabelLayoutTableInfo.SORLabelLayoutId).Definition.Length));
+		entity.FieldProperties.Add("ReportLabelLayoutId", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(int), sORLabelLayoutTableInfo.SORLabelLayoutId.Definition.Length));
 		entity.FieldProperties.Add("RightMargin", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(uint), sORLabelLayoutTableInfo.RightMargin.Definition.Length));
 		entity.FieldProperties.Add("TopMargin", new FieldProperty(RightsFactory.Get(EFieldRight.Read | EFieldRight.Update, ""), typeof(uint), sORLabelLayoutTableInfo.TopMargin.Definition.Length));
 	}

@@ -29,7 +29,7 @@ public class ResourceOverrideImplementation
 		fromIdxResourceNameCulture.ResourceValue = resourceValues;
 		fromIdxResourceNameCulture.Culture = culture;
 		fromIdxResourceNameCulture.IsActive = (short)(isActive ? 1 : 0);
-		((TableRowBase)fromIdxResourceNameCulture).Save();
+		fromIdxResourceNameCulture.Save();
 	}
 
 	public static void DeleteResourceSubstitution(string resourceName, string culture)
@@ -37,11 +37,11 @@ public class ResourceOverrideImplementation
 		// A null or empty culture removes every override for the name across all cultures.
 		if (!string.IsNullOrEmpty(culture))
 		{
-			((TableRowBase)ResourceOverrideRow.GetFromIdxResourceNameCulture(resourceName, culture)).Delete();
+			ResourceOverrideRow.GetFromIdxResourceNameCulture(resourceName, culture).Delete();
 		}
 		else
 		{
-			((TableRowsBase)ResourceOverrideRows.GetFromIdxResourceName(resourceName)).Delete();
+			ResourceOverrideRows.GetFromIdxResourceName(resourceName).Delete();
 		}
 		// Removing a regional override also removes the language-level one through a recursive
 		// call.
@@ -70,14 +70,14 @@ public class ResourceOverrideImplementation
 			{
 				item.IsActive = (short)(isActive ? 1 : 0);
 			}
-			((NestedPersist)fromIdxResourceName).Save();
+			fromIdxResourceName.Save();
 		}
 		else
 		{
 			ResourceOverrideRow fromIdxResourceNameCulture = ResourceOverrideRow.GetFromIdxResourceNameCulture(resourceName, culture);
 			// A regional culture with no row of its own updates the language-level override
 			// instead of creating a new row.
-			if (culture.Contains('-') && ((TableRowBase)fromIdxResourceNameCulture).IsNew)
+			if (culture.Contains('-') && fromIdxResourceNameCulture.IsNew)
 			{
 				CultureInfo cultureInfo = new CultureInfo(culture);
 				ActivateResourceSubstitution(resourceName, cultureInfo.TwoLetterISOLanguageName, isActive);
@@ -85,7 +85,7 @@ public class ResourceOverrideImplementation
 			else
 			{
 				fromIdxResourceNameCulture.IsActive = (short)(isActive ? 1 : 0);
-				((TableRowBase)fromIdxResourceNameCulture).Save();
+				fromIdxResourceNameCulture.Save();
 			}
 		}
 	}
@@ -95,19 +95,19 @@ public class ResourceOverrideImplementation
 		ResourceOverrideRows.CustomSearch customSearch = new ResourceOverrideRows.CustomSearch();
 		if (activeOnly)
 		{
-			customSearch.RestrictionAnd(((Argument)((IdxBase<ResourceOverrideTableInfo>)(object)customSearch).TableInfo.IsActive).Equal((Argument)S.Parameter(1)));
+			customSearch.RestrictionAnd(((IdxBase<ResourceOverrideTableInfo>)(object)customSearch).TableInfo.IsActive.Equal(S.Parameter(1)));
 		}
 		if (!string.IsNullOrEmpty(culture))
 		{
-			customSearch.RestrictionAnd(((Argument)((IdxBase<ResourceOverrideTableInfo>)(object)customSearch).TableInfo.Culture).Equal((Argument)S.Parameter(culture)));
+			customSearch.RestrictionAnd(((IdxBase<ResourceOverrideTableInfo>)(object)customSearch).TableInfo.Culture.Equal(S.Parameter(culture)));
 		}
 		if (!CollectionOps.IsNullOrEmpty<string>(resourceNames))
 		{
-			customSearch.RestrictionAnd(((Argument)((IdxBase<ResourceOverrideTableInfo>)(object)customSearch).TableInfo.ResourceName).In(Argument.ToArgumentArray(resourceNames)));
+			customSearch.RestrictionAnd(((IdxBase<ResourceOverrideTableInfo>)(object)customSearch).TableInfo.ResourceName.In(Argument.ToArgumentArray(resourceNames)));
 		}
 		ResourceOverrideRows resourceOverrideRows = customSearch.ToResourceOverrideRows();
-		ResourceOverride[] array = new ResourceOverride[((NestedCollectionPersist)resourceOverrideRows).Count];
-		for (int i = 0; i < ((NestedCollectionPersist)resourceOverrideRows).Count; i++)
+		ResourceOverride[] array = new ResourceOverride[resourceOverrideRows.Count];
+		for (int i = 0; i < resourceOverrideRows.Count; i++)
 		{
 			array[i] = new ResourceOverride
 			{
@@ -146,9 +146,9 @@ public class ResourceOverrideImplementation
 		select.ReturnFields.Add(new Argument[3] { roInfo.ResourceName, roInfo.IsActive, roInfo.Culture });
 		if (!string.IsNullOrEmpty(culture))
 		{
-			select.RestrictionAnd(((Argument)roInfo.Culture).Equal((Argument)S.Parameter(culture)));
+			select.RestrictionAnd(roInfo.Culture.Equal(S.Parameter(culture)));
 		}
-		select.RestrictionAnd(((Argument)roInfo.ResourceName).In(Argument.ToArgumentArray(resourceNames)));
+		select.RestrictionAnd(roInfo.ResourceName.In(Argument.ToArgumentArray(resourceNames)));
 		ResourceOverride[] array = select.ExecuteReader(false).Select((ISoDataRecord r) => new ResourceOverride
 		{
 			ResourceName = r.GetString(roInfo.ResourceName),

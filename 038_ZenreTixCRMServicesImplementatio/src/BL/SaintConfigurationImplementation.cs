@@ -38,7 +38,7 @@ public class SaintConfigurationImplementation
 		fromCustomSearch.Period1 = saintConfiguration.Period1;
 		fromCustomSearch.Period2 = saintConfiguration.Period2;
 		fromCustomSearch.Period3 = saintConfiguration.Period3;
-		((TableRowBase)fromCustomSearch).Save();
+		fromCustomSearch.Save();
 		return PopulateFromRow(fromCustomSearch);
 	}
 

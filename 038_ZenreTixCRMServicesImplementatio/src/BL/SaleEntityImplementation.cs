@@ -1071,7 +1071,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
                 if (_sale.Currency == null || _sale.Currency.IsNew)
                     _sale.Currency = CurrencyRow.GetFromIdxCurrencyId(CRM.Rows.Util.CurrencyConversionHelper.BaseCurrency.CurrencyId);
 
-                ((ZenreTix.Data.NestedPersist)this._sale).Save();
+                this._sale.Save();
             }
 
             public override void Delete()

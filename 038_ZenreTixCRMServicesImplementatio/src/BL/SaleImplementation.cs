@@ -24,7 +24,7 @@ public class SaleImplementation
 
 	public static Sale[] PopulateFromRDB(SaleList.CustomSearch query, int count)
 	{
-		SaleList sl = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await ((SaleList.SaleListQuery)query).ToSaleListAsync());
+		SaleList sl = ZenreTix.Threading.SafeBlockingTasks.SafeBlock(async () => await query.ToSaleListAsync());
 		ArrayList arrayList = new ArrayList();
 		// -1 or a count above the list size means every item; otherwise only the first count items
 		// are taken.

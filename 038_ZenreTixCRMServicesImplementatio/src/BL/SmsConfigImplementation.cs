@@ -208,7 +208,7 @@ public class SmsConfigImplementation
         // Only the rows whose RegId is one of the SMS settings are loaded.
         search.Restriction = search.TableInfo.RegId.In(smsSettings.Select(r => r.Value));
 
-        return (RegistryRows)search.ToRegistryRows();
+        return search.ToRegistryRows();
     }
 
     private static string GetRegistryRowValue(RegistryRows rows, int regId, bool containsPassword = false)

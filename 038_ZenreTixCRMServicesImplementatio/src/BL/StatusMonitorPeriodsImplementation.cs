@@ -53,7 +53,7 @@ public class StatusMonitorPeriodsImplementation
 			row.Period1 = period1;
 			row.Period2 = period2;
 			row.Period3 = period3;
-			((TableRowBase)row).Save();
+			row.Save();
 		}
 		return GetStatusMonitorPeriods();
 	}

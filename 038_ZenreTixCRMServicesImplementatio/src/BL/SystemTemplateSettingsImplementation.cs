@@ -121,7 +121,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
         {
             RegistryRows.CustomSearch search = new RegistryRows.CustomSearch();
             search.Restriction = search.TableInfo.RegId.In(TemplateEntries.Concat(new[] { CSRegistryEntry.WeekStatRecipient }).Select(entry => (int)entry).ToArray());
-            return (RegistryRows)search.ToRegistryRows();
+            return search.ToRegistryRows();
         }
 
         static int GetInt(Dictionary<int, string> values, CSRegistryEntry entry)

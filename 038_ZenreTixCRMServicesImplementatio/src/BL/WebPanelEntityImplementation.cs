@@ -360,7 +360,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             var webPanelsForAppSearch = new ZenreTix.CRM.Rows.ExtAppRows.CustomSearch();
             webPanelsForAppSearch.Restriction = webPanelsForAppSearch.TableInfo.ExtAppId.In(extAppIds.ToArray());
 
-            foreach (ExtAppRow extAppRow in ((ExtAppRow.ExtAppRowIdxBase)webPanelsForAppSearch).ToExtAppRows())
+            foreach (ExtAppRow extAppRow in webPanelsForAppSearch.ToExtAppRows())
             {
                 var entity = new WebPanelEntity();
                 GetFromRow(extAppRow, out entity);
@@ -437,7 +437,7 @@ namespace ZenreTix.CRM.Services.Implementation.BL
             AddDeviceAndAppJoins(searchForeignKeys);
             var extappTable = TablesInfo.GetExtAppTableInfo();
             // The inner join keeps only foreign keys whose record is an existing ExtApp row.
-            searchForeignKeys.JoinRestriction.InnerJoin(((Argument)searchForeignKeys.Table.RecordId).Equal(extappTable.ExtAppId), searchForeignKeys.Table.TableId.Equal(extappTable.Definition.TableNumber));
+            searchForeignKeys.JoinRestriction.InnerJoin(searchForeignKeys.Table.RecordId.Equal(extappTable.ExtAppId), searchForeignKeys.Table.TableId.Equal(extappTable.Definition.TableNumber));
 
             return new Tuple<TargetedSelect<ForeignKeyTableInfo>, ExtAppTableInfo>(searchForeignKeys, extappTable);
         }

@@ -20,7 +20,7 @@ public class QuoteCarrierUtility
 		{
 			return;
 		}
-		((Carrier)quoteCarrier).TableRight = ((TableRowBase)quoteManager.QuoteRow).Sentries.TableRight(((TableRowBase)quoteManager.QuoteRow).TableInfo);
+		quoteCarrier.TableRight = quoteManager.QuoteRow.Sentries.TableRight(quoteManager.QuoteRow.TableInfo);
 		CarrierUtility.SetCarrierFieldRights(quoteCarrier, quoteManager.QuoteRow);
 		foreach (QuoteVersion quoteVersionCarrier in quoteCarrier.QuoteVersions)
 		{
@@ -32,7 +32,7 @@ public class QuoteCarrierUtility
 	{
 		if (quoteCarrier != null)
 		{
-			((Carrier)quoteCarrier).TableRight = ((TableRowBase)quoteManager.QuoteRow).Sentries.TableRight(((TableRowBase)quoteManager.QuoteRow).TableInfo);
+			quoteCarrier.TableRight = quoteManager.QuoteRow.Sentries.TableRight(quoteManager.QuoteRow.TableInfo);
 			CarrierUtility.SetCarrierFieldRights(quoteCarrier, quoteManager.QuoteRow);
 		}
 	}
@@ -41,7 +41,7 @@ public class QuoteCarrierUtility
 	{
 		if (quoteCarrier != null)
 		{
-			((Carrier)quoteCarrier).TableRight = ((TableRowBase)quoteRow).Sentries.TableRight(((TableRowBase)quoteRow).TableInfo);
+			quoteCarrier.TableRight = quoteRow.Sentries.TableRight(quoteRow.TableInfo);
 			CarrierUtility.SetCarrierFieldRights(quoteCarrier, quoteRow);
 		}
 	}
@@ -50,7 +50,7 @@ public class QuoteCarrierUtility
 	{
 		if (quoteCarrier != null)
 		{
-			((Carrier)quoteCarrier).TableRight = ((TableRowBase)quoteRow).Sentries.TableRight(((TableRowBase)quoteRow).TableInfo);
+			quoteCarrier.TableRight = quoteRow.Sentries.TableRight(quoteRow.TableInfo);
 			CarrierUtility.SetCarrierFieldRights(quoteCarrier, quoteRow);
 		}
 	}
@@ -64,7 +64,7 @@ public class QuoteCarrierUtility
 		// Each version's rights come from its own row, fetched through the manager by id, and not
 		// from the quote row. This lets a version carry rights that differ from its quote.
 		QuoteVersionRow quoteVersionRow = quoteManager.GetQuoteVersionRow(quoteVersionCarrier.QuoteVersionId);
-		((Carrier)quoteVersionCarrier).TableRight = ((TableRowBase)quoteVersionRow).Sentries.TableRight(((TableRowBase)quoteVersionRow).TableInfo);
+		quoteVersionCarrier.TableRight = quoteVersionRow.Sentries.TableRight(quoteVersionRow.TableInfo);
 		CarrierUtility.SetCarrierFieldRights(quoteVersionCarrier, quoteVersionRow);
 		foreach (QuoteAlternative quoteAlternativeCarrier in quoteVersionCarrier.QuoteAlternatives)
 		{
@@ -76,7 +76,7 @@ public class QuoteCarrierUtility
 	{
 		if (quoteVersionCarrier != null)
 		{
-			((Carrier)quoteVersionCarrier).TableRight = ((TableRowBase)quoteVersionRow).Sentries.TableRight(((TableRowBase)quoteVersionRow).TableInfo);
+			quoteVersionCarrier.TableRight = quoteVersionRow.Sentries.TableRight(quoteVersionRow.TableInfo);
 			CarrierUtility.SetCarrierFieldRights(quoteVersionCarrier, quoteVersionRow);
 		}
 	}
@@ -101,7 +101,7 @@ public class QuoteCarrierUtility
 		}
 		// As with versions, an alternative's rights are taken from its own row, looked up by id.
 		QuoteAlternativeRow quoteAlternativeRow = quoteManager.GetQuoteAlternativeRow(quoteAlternativeCarrier.QuoteAlternativeId);
-		((Carrier)quoteAlternativeCarrier).TableRight = ((TableRowBase)quoteAlternativeRow).Sentries.TableRight(((TableRowBase)quoteAlternativeRow).TableInfo);
+		quoteAlternativeCarrier.TableRight = quoteAlternativeRow.Sentries.TableRight(quoteAlternativeRow.TableInfo);
 		CarrierUtility.SetCarrierFieldRights(quoteAlternativeCarrier, quoteAlternativeRow);
 	}
 
@@ -109,7 +109,7 @@ public class QuoteCarrierUtility
 	{
 		if (quoteAlternativeCarrier != null)
 		{
-			((Carrier)quoteAlternativeCarrier).TableRight = ((TableRowBase)quoteAlternativeRow).Sentries.TableRight(((TableRowBase)quoteAlternativeRow).TableInfo);
+			quoteAlternativeCarrier.TableRight = quoteAlternativeRow.Sentries.TableRight(quoteAlternativeRow.TableInfo);
 			CarrierUtility.SetCarrierFieldRights(quoteAlternativeCarrier, quoteAlternativeRow);
 		}
 	}
@@ -130,7 +130,7 @@ public class QuoteCarrierUtility
 	{
 		if (quoteLineCarrier != null)
 		{
-			((Carrier)quoteLineCarrier).TableRight = ((TableRowBase)row).Sentries.TableRight(((TableRowBase)row).TableInfo);
+			quoteLineCarrier.TableRight = row.Sentries.TableRight(row.TableInfo);
 			CarrierUtility.SetCarrierFieldRights(quoteLineCarrier, row);
 		}
 	}
@@ -149,7 +149,7 @@ public class QuoteCarrierUtility
 		sqlCommand.RestrictionAnd(binaryObjectLinkTableInfo.OwnerRecord.Equal(S.Parameter(quoteLineRow.QuoteLineId)));
 		// Link type 10 limits the match to thumbnail links, so other binary data linked to the
 		// same line is not returned.
-		sqlCommand.RestrictionAnd(binaryObjectLinkTableInfo.OwnerTable.Equal(S.Parameter(((ZenreTix.Data.SQL.TableInfo)quoteLineTableInfo).Definition.TableNumber)).And(binaryObjectLinkTableInfo.LinkType.Equal(S.Parameter(BlobLinkType.QuoteLineThumbnail))));
+		sqlCommand.RestrictionAnd(binaryObjectLinkTableInfo.OwnerTable.Equal(S.Parameter(quoteLineTableInfo.Definition.TableNumber)).And(binaryObjectLinkTableInfo.LinkType.Equal(S.Parameter(BlobLinkType.QuoteLineThumbnail))));
 		sqlCommand.JoinRestriction.InnerJoin(binaryObjectLinkTableInfo.BinaryObjectId.Equal(binaryObjectTableInfo.BinaryObjectId));
 		sqlCommand.ReturnFields.Add(binaryObjectTableInfo.BinaryData);
 		// ExecuteScalar returns only the first matching value. When no thumbnail is linked, it
@@ -160,10 +160,10 @@ public class QuoteCarrierUtility
 			// If the value is not a MemoryStream, the cast gives null and that null is passed to
 			// the encoder.
 			System.IO.MemoryStream inputStream = obj as System.IO.MemoryStream;
-			((ProductDataInfo)quoteLineInfo).Thumbnail = ZenreTix.CRM.Globalization.CultureDataFormatter.EncodeBinary(inputStream);
+			quoteLineInfo.Thumbnail = ZenreTix.CRM.Globalization.CultureDataFormatter.EncodeBinary(inputStream);
 		}
 		QuoteLine quoteLine = QuoteConverter.GetServicesQuoteLine(quoteLineInfo);
-		((Carrier)quoteLine).TableRight = ((TableRowBase)quoteLineRow).Sentries.TableRight((ZenreTix.Data.SQL.TableInfo)quoteLineTableInfo);
+		quoteLine.TableRight = quoteLineRow.Sentries.TableRight(quoteLineTableInfo);
 		CarrierUtility.SetCarrierFieldRights(quoteLine, quoteLineRow);
 		return quoteLine;
 	}
@@ -172,7 +172,7 @@ public class QuoteCarrierUtility
 	{
 		// The capacity is preset to the row count, and the output keeps the same order as the
 		// input rows.
-		List<QuoteLine> list = new List<QuoteLine>(((NestedCollectionPersist)quoteLineRows).Count);
+		List<QuoteLine> list = new List<QuoteLine>(quoteLineRows.Count);
 		foreach (QuoteLineRow quoteLineRow in (NestedCollectionPersist)quoteLineRows)
 		{
 			list.Add(QuoteLineRowToCarrier(quoteLineRow));

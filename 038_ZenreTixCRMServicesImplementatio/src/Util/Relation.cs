@@ -22,14 +22,14 @@ public class Relation
 	public void AddPersonRelation(int sourcePersonId, int targetPersonId, int relDefId, string relComment)
 	{
 		RelationsRow.CustomSearch customSearch = new RelationsRow.CustomSearch();
-		customSearch.Restriction = ((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceTable.Equal(S.Parameter(6)).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationTable.Equal(S.Parameter(6))).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceRecord.Equal(S.Parameter(sourcePersonId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationRecord.Equal(S.Parameter(targetPersonId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
+		customSearch.Restriction = customSearch.TableInfo.SourceTable.Equal(S.Parameter(6)).And(customSearch.TableInfo.DestinationTable.Equal(S.Parameter(6))).And(customSearch.TableInfo.SourceRecord.Equal(S.Parameter(sourcePersonId)))
+			.And(customSearch.TableInfo.DestinationRecord.Equal(S.Parameter(targetPersonId)))
+			.And(customSearch.TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
 		// The cast runs the search and returns a row. When nothing matched, IsNew is true and the
 		// row starts empty.
 		RelationsRow relationsRow = (RelationsRow)customSearch;
 		// An existing row is left untouched. Its comment is not updated with relComment.
-		if (((TableRowBase)relationsRow).IsNew)
+		if (relationsRow.IsNew)
 		{
 			// These table numbers must match the ones in the search above, or the next call will
 			// not find this row and will save a duplicate.
@@ -39,7 +39,7 @@ public class Relation
 			relationsRow.DestinationRecord = targetPersonId;
 			relationsRow.ReldefId = relDefId;
 			relationsRow.Relcomment = relComment;
-			((TableRowBase)relationsRow).Save();
+			relationsRow.Save();
 		}
 	}
 
@@ -49,11 +49,11 @@ public class Relation
 	public void AddContactRelation(int sourceContactId, int targetContactId, int relDefId, string relComment)
 	{
 		RelationsRow.CustomSearch customSearch = new RelationsRow.CustomSearch();
-		customSearch.Restriction = ((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceTable.Equal(S.Parameter(5)).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationTable.Equal(S.Parameter(5))).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceRecord.Equal(S.Parameter(sourceContactId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationRecord.Equal(S.Parameter(targetContactId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
+		customSearch.Restriction = customSearch.TableInfo.SourceTable.Equal(S.Parameter(5)).And(customSearch.TableInfo.DestinationTable.Equal(S.Parameter(5))).And(customSearch.TableInfo.SourceRecord.Equal(S.Parameter(sourceContactId)))
+			.And(customSearch.TableInfo.DestinationRecord.Equal(S.Parameter(targetContactId)))
+			.And(customSearch.TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
 		RelationsRow relationsRow = (RelationsRow)customSearch;
-		if (((TableRowBase)relationsRow).IsNew)
+		if (relationsRow.IsNew)
 		{
 			relationsRow.SourceTable = 5;
 			relationsRow.DestinationTable = 5;
@@ -61,7 +61,7 @@ public class Relation
 			relationsRow.DestinationRecord = targetContactId;
 			relationsRow.ReldefId = relDefId;
 			relationsRow.Relcomment = relComment;
-			((TableRowBase)relationsRow).Save();
+			relationsRow.Save();
 		}
 	}
 
@@ -72,11 +72,11 @@ public class Relation
 	public void AddContactToPersonRelation(int sourceContactId, int targetPersonId, int relDefId, string relComment)
 	{
 		RelationsRow.CustomSearch customSearch = new RelationsRow.CustomSearch();
-		customSearch.Restriction = ((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceTable.Equal(S.Parameter(5)).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationTable.Equal(S.Parameter(6))).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceRecord.Equal(S.Parameter(sourceContactId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationRecord.Equal(S.Parameter(targetPersonId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
+		customSearch.Restriction = customSearch.TableInfo.SourceTable.Equal(S.Parameter(5)).And(customSearch.TableInfo.DestinationTable.Equal(S.Parameter(6))).And(customSearch.TableInfo.SourceRecord.Equal(S.Parameter(sourceContactId)))
+			.And(customSearch.TableInfo.DestinationRecord.Equal(S.Parameter(targetPersonId)))
+			.And(customSearch.TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
 		RelationsRow relationsRow = (RelationsRow)customSearch;
-		if (((TableRowBase)relationsRow).IsNew)
+		if (relationsRow.IsNew)
 		{
 			relationsRow.SourceTable = 5;
 			relationsRow.DestinationTable = 6;
@@ -84,7 +84,7 @@ public class Relation
 			relationsRow.DestinationRecord = targetPersonId;
 			relationsRow.ReldefId = relDefId;
 			relationsRow.Relcomment = relComment;
-			((TableRowBase)relationsRow).Save();
+			relationsRow.Save();
 		}
 	}
 
@@ -95,11 +95,11 @@ public class Relation
 	public void AddPersonToContactRelation(int sourcePersonId, int targetContactId, int relDefId, string relComment)
 	{
 		RelationsRow.CustomSearch customSearch = new RelationsRow.CustomSearch();
-		customSearch.Restriction = ((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceTable.Equal(S.Parameter(6)).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationTable.Equal(S.Parameter(5))).And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.SourceRecord.Equal(S.Parameter(sourcePersonId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.DestinationRecord.Equal(S.Parameter(targetContactId)))
-			.And(((IdxBase<ZenreTix.CRM.Data.RelationsTableInfo>)customSearch).TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
+		customSearch.Restriction = customSearch.TableInfo.SourceTable.Equal(S.Parameter(6)).And(customSearch.TableInfo.DestinationTable.Equal(S.Parameter(5))).And(customSearch.TableInfo.SourceRecord.Equal(S.Parameter(sourcePersonId)))
+			.And(customSearch.TableInfo.DestinationRecord.Equal(S.Parameter(targetContactId)))
+			.And(customSearch.TableInfo.ReldefId.Equal(S.Parameter(relDefId)));
 		RelationsRow relationsRow = (RelationsRow)customSearch;
-		if (((TableRowBase)relationsRow).IsNew)
+		if (relationsRow.IsNew)
 		{
 			relationsRow.SourceTable = 6;
 			relationsRow.DestinationTable = 5;
@@ -107,7 +107,7 @@ public class Relation
 			relationsRow.DestinationRecord = targetContactId;
 			relationsRow.ReldefId = relDefId;
 			relationsRow.Relcomment = relComment;
-			((TableRowBase)relationsRow).Save();
+			relationsRow.Save();
 		}
 	}
 }

@@ -366,15 +366,15 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                     // Each monitor gets an equal share of the progress, and doneCount is how many
                     // monitors have already been done. For example, the third of 4 monitors has
                     // fraction 0.25 and previous 0.5.
-                    RegenerateOneStatusMonitor(statusDefId, "Contact", statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)doneCount / (float)((NestedCollectionPersist)fromCustomSearch).Count);
+                    RegenerateOneStatusMonitor(statusDefId, "Contact", statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / fromCustomSearch.Count, (float)doneCount / (float)fromCustomSearch.Count);
                 }
                 else if (QuadaDor.GetCurrent().Dictionary.GetFromTableNumber((int)item.OwnerTable).GetTableInfo().IsSameTable(TablesInfo.GetProjectTableInfo()))
                 {
-                    RegenerateOneStatusMonitor(statusDefId, "Project", statusValueTableInfo.ProjectId, statusValueTableInfo.ContactId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)doneCount / (float)((NestedCollectionPersist)fromCustomSearch).Count);
+                    RegenerateOneStatusMonitor(statusDefId, "Project", statusValueTableInfo.ProjectId, statusValueTableInfo.ContactId, statusValueTableInfo.PersonId, statusValueTableInfo, progressCallback, 1f / fromCustomSearch.Count, (float)doneCount / (float)fromCustomSearch.Count);
                 }
                 else if (QuadaDor.GetCurrent().Dictionary.GetFromTableNumber((int)item.OwnerTable).GetTableInfo().IsSameTable(TablesInfo.GetPersonTableInfo()))
                 {
-                    RegenerateOneStatusMonitor(statusDefId, "Person", statusValueTableInfo.PersonId, statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo, progressCallback, 1f / ((NestedCollectionPersist)fromCustomSearch).Count, (float)doneCount / (float)((NestedCollectionPersist)fromCustomSearch).Count);
+                    RegenerateOneStatusMonitor(statusDefId, "Person", statusValueTableInfo.PersonId, statusValueTableInfo.ContactId, statusValueTableInfo.ProjectId, statusValueTableInfo, progressCallback, 1f / fromCustomSearch.Count, (float)doneCount / (float)fromCustomSearch.Count);
                 }
                 // doneCount is incremented even for monitors whose owner table is not recognised, so the
                 // progress shares still add up to 100.
@@ -447,7 +447,7 @@ namespace ZenreTix.CRM.Services.Implementation.Util
                 List<int> needsUpdateStatusValueIds = new List<int>();
                 IEnumerator<ArchiveRow> enumerator = rows.GetEnumerator();
                 int storedIndex = 0;
-                int count = ((NestedCollectionPersist)fromCustomSearch).Count;
+                int count = fromCustomSearch.Count;
                 int archiveOwnerId = 0;
                 int storedOwnerId = 0;
                 uint archiveRowCount = 0u;

@@ -211,7 +211,7 @@ namespace ZenreTix.CRM.Globalization
 						List.Add(new DummyField());
 					}
 				}
-				List[index] = (IFormattedField)value; 
+				List[index] = value; 
 			}
 		}
 

@@ -29,17 +29,17 @@ public class AggregationProvider2 : IArchiveProvider
 
     public IDataReader GetReader(string options)
     {
-        return ((IArchiveProviderHasRows)_dataProvider).GetReader(options);
+        return _dataProvider.GetReader(options);
     }
 
     public ArchiveResultInformation GetResultInformation()
     {
-        return ((IArchiveProviderHasRows)_dataProvider).GetResultInformation();
+        return _dataProvider.GetResultInformation();
     }
 
     public void Close()
     {
-        ((IArchiveProviderHasRows)_dataProvider).Close();
+        _dataProvider.Close();
     }
 
     private HashSet<string> _desiredColumnsFromClient = new();
@@ -57,7 +57,7 @@ public class AggregationProvider2 : IArchiveProvider
     }
     public List<ArchiveColumnInfo> GetAvailableColumns()
     {
-        return ((IArchiveProviderHasColumns)_dataProvider).GetAvailableColumns();
+        return _dataProvider.GetAvailableColumns();
     }
     public void SetDesiredColumns(params string[] columnIds)
     {
@@ -70,16 +70,16 @@ public class AggregationProvider2 : IArchiveProvider
     }
     public bool SetRestriction(params ArchiveRestrictionInfo[] restrictions)
     {
-        return ((IArchiveProviderHasColumns)_dataProvider).SetRestriction(restrictions);
+        return _dataProvider.SetRestriction(restrictions);
     }
 
     public List<ArchiveRowTypeInfo> GetAvailableEntities()
     {
-        return ((IArchiveProviderHasEntities)_dataProvider).GetAvailableEntities();
+        return _dataProvider.GetAvailableEntities();
     }
     public void SetDesiredEntities(params string[] entities)
     {
-        ((IArchiveProviderHasEntities)_dataProvider).SetDesiredEntities(entities);
+        _dataProvider.SetDesiredEntities(entities);
     }
 
     [AllowedMultitenantStatic]
@@ -127,10 +127,10 @@ public class AggregationProvider2 : IArchiveProvider
                 case ProcessingType.Passthrough:
                     // just produce a row for each "row" of the underlying provider... don't touch it, just pass it through
                     //  this is done without buffering.
-                    ((IArchiveProviderHasColumns)_dataProvider).SetOrderBy(_orderByFromClient.ToArray()); // best of both worlds
-                    ((IArchiveProviderHasColumns)_dataProvider).SetDesiredColumns(_desiredColumnsFromClient.ToArray());
-                    ((IArchiveProviderHasRows)_dataProvider).SetPagingInfo(_pageSizeFromClient, _pageNumberFromClient);
-                    foreach (var row in ((IArchiveProviderHasRows)_dataProvider).GetRows(optionsWithoutLocals))
+                    _dataProvider.SetOrderBy(_orderByFromClient.ToArray()); // best of both worlds
+                    _dataProvider.SetDesiredColumns(_desiredColumnsFromClient.ToArray());
+                    _dataProvider.SetPagingInfo(_pageSizeFromClient, _pageNumberFromClient);
+                    foreach (var row in _dataProvider.GetRows(optionsWithoutLocals))
                     {
                         yield return row;
                     }
@@ -143,10 +143,10 @@ public class AggregationProvider2 : IArchiveProvider
                     foreach (var c in _parsedColumnDefinitions.Select(d => d.DataProviderColumn))
                         columnsToPropagateFromLowerLevel.AddRange(c);
 
-                    ((IArchiveProviderHasColumns)_dataProvider).SetOrderBy(_orderByFromClient.ToArray());
-                    ((IArchiveProviderHasColumns)_dataProvider).SetDesiredColumns(columnsToPropagateFromLowerLevel.ToArray());
-                    ((IArchiveProviderHasRows)_dataProvider).SetPagingInfo(int.MaxValue, 0);
-                    foreach (var inputRow in ((IArchiveProviderHasRows)_dataProvider).GetRows(optionsWithoutLocals))
+                    _dataProvider.SetOrderBy(_orderByFromClient.ToArray());
+                    _dataProvider.SetDesiredColumns(columnsToPropagateFromLowerLevel.ToArray());
+                    _dataProvider.SetPagingInfo(int.MaxValue, 0);
+                    foreach (var inputRow in _dataProvider.GetRows(optionsWithoutLocals))
                     {
                         // Each input row is aggregated and emitted alone, then the buckets are
                         // cleared, so only one row's state is held in memory.
@@ -176,11 +176,11 @@ public class AggregationProvider2 : IArchiveProvider
                     foreach (var c in _parsedColumnDefinitions.Select(d => d.DataProviderColumn))
                         columnsToPropagateFromLowerLevelBuffered.AddRange(c);
 
-                    ((IArchiveProviderHasColumns)_dataProvider).SetOrderBy(_orderByFromClient.ToArray());
-                    ((IArchiveProviderHasColumns)_dataProvider).SetDesiredColumns(columnsToPropagateFromLowerLevelBuffered.ToArray());
-                    ((IArchiveProviderHasRows)_dataProvider).SetPagingInfo(int.MaxValue, 0);
+                    _dataProvider.SetOrderBy(_orderByFromClient.ToArray());
+                    _dataProvider.SetDesiredColumns(columnsToPropagateFromLowerLevelBuffered.ToArray());
+                    _dataProvider.SetPagingInfo(int.MaxValue, 0);
                     var haveRows = false;
-                    foreach (var row in ((IArchiveProviderHasRows)_dataProvider).GetRows(optionsWithoutLocals))
+                    foreach (var row in _dataProvider.GetRows(optionsWithoutLocals))
                     {
                         haveRows = true;
                         _rootLevel.AcceptRow(row, null);

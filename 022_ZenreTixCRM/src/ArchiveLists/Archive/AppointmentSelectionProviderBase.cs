@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 			restrictions.Add(new ArchiveRestrictionInfo(ColumnSelectionId, "=", selStr));
 
 			// Create provider
-			IArchiveProviderHasColumns provider = (IArchiveProviderHasColumns)ArchiveProviderFactory.Create("AppointmentSelection");
+			IArchiveProviderHasColumns provider = ArchiveProviderFactory.Create("AppointmentSelection");
 
 			// Set up desired columns to be returned (we don't need all the other data about appointments)..
 			provider.SetOrderBy(new ArchiveOrderByInfo("appointmentId", OrderBySortType.Ascending));

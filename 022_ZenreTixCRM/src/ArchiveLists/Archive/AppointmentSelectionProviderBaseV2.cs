@@ -43,13 +43,13 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // The provider is requested by name from the factory, so the name must match a
             // registered provider.
             IArchiveProvider provider = ArchiveProviderFactory.Create("AppointmentSelection");
-            IArchiveProviderHasColumns archiver = (IArchiveProviderHasColumns)provider;
+            IArchiveProviderHasColumns archiver = provider;
             // Ordering by appointmentId ascending keeps the member order stable from call to call.
             archiver.SetOrderBy(new ArchiveOrderByInfo("appointmentId", OrderBySortType.Ascending));
             archiver.SetDesiredColumns(returnColumns);
             archiver.SetRestriction(restrictions.ToArray());
 
-            IArchiveProviderHasRows rower = (IArchiveProviderHasRows)provider;
+            IArchiveProviderHasRows rower = provider;
             // Asking for int.MaxValue rows from page 0 returns every member in a single page.
             rower.SetPagingInfo(int.MaxValue, 0);
 

@@ -31,13 +31,13 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             restrictions.Add(new ArchiveRestrictionInfo(ColumnSelectionId, "=", selectionIdString));
 
             IArchiveProvider provider = ArchiveProviderFactory.Create("ChatConversationSelection");
-            IArchiveProviderHasColumns archiver = (IArchiveProviderHasColumns)provider;
+            IArchiveProviderHasColumns archiver = provider;
             // Rows come back in ascending ChatConversationSessionId order.
             archiver.SetOrderBy(new ArchiveOrderByInfo("ChatConversationSessionId", OrderBySortType.Ascending));
             archiver.SetDesiredColumns(returnColumns);
             archiver.SetRestriction(restrictions.ToArray());
 
-            IArchiveProviderHasRows rower = (IArchiveProviderHasRows)provider;
+            IArchiveProviderHasRows rower = provider;
             // Paging with int.MaxValue rows from page 0 returns all members at once.
             rower.SetPagingInfo(int.MaxValue, 0);
 

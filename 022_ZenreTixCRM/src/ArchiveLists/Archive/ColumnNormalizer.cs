@@ -64,7 +64,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // Selection and contact providers accept the plain ids directly.
             if (provider is SelectionDynamicProvider || provider is SelectionStaticProvider || provider.GetType().Name.ToLowerInvariant().Contains("contact"))
             {
-                ((IArchiveProviderHasColumns)provider).SetDesiredColumns(columnIds);
+                provider.SetDesiredColumns(columnIds);
                 return;
             }
             List<string> actualColNames = new List<string>(columnIds.Length);
@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             {
                 foreach (string colName in columnIds)
                 {
-                    foreach (ArchiveColumnInfo actualCol in ((IArchiveProviderHasColumns)provider).GetAvailableColumns())
+                    foreach (ArchiveColumnInfo actualCol in provider.GetAvailableColumns())
                     {
                         // First available column whose name ends with the id is chosen; ids with
                         // no match are dropped, so the list can be shorter than requested.
@@ -91,7 +91,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
                     }
                 }
             }
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(actualColNames.ToArray());
+            provider.SetDesiredColumns(actualColNames.ToArray());
         }
 
     }

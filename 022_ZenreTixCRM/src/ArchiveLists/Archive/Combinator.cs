@@ -69,7 +69,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             get
             {
                 if (_leftList == null)
-                    _leftList = ((IArchiveProviderHasRows)_leftProvider).GetRows(this._options).GetEnumerator();
+                    _leftList = _leftProvider.GetRows(this._options).GetEnumerator();
 
                 return _leftList;
             }
@@ -80,7 +80,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             get
             {
                 if (_rightList == null)
-                    _rightList = ((IArchiveProviderHasRows)_rightProvider).GetRows(this._options).GetEnumerator();
+                    _rightList = _rightProvider.GetRows(this._options).GetEnumerator();
 
                 return _rightList;
             }

@@ -86,20 +86,20 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
         public void Close()
         {
             if (_leftProvider != null)
-                ((IArchiveProviderHasRows)_leftProvider).Close();
+                _leftProvider.Close();
 
             if (_rightProvider != null)
-                ((IArchiveProviderHasRows)_rightProvider).Close();
+                _rightProvider.Close();
         }
 
         public void SetPagingInfo(int pageSize, int pageNumber)
         {
             Combinator.SetPagingInfo(pageSize, pageNumber);
             if (_leftProvider != null)
-                ((IArchiveProviderHasRows)LeftProvider).SetPagingInfo(Int32.MaxValue, 0); //Unbound paging, because of composite hack!
+                LeftProvider.SetPagingInfo(Int32.MaxValue, 0); //Unbound paging, because of composite hack!
 
             if (_rightProvider != null)
-                ((IArchiveProviderHasRows)RightProvider).SetPagingInfo(Int32.MaxValue, 0); //Unbound paging, because of composite hack!
+                RightProvider.SetPagingInfo(Int32.MaxValue, 0); //Unbound paging, because of composite hack!
 
             this._pageSize = pageSize;
             this._pageNumber = pageNumber;
@@ -107,7 +107,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 
         public List<ArchiveColumnInfo> GetAvailableColumns()
         {
-            return ((IArchiveProviderHasColumns)_tempProvider).GetAvailableColumns();
+            return _tempProvider.GetAvailableColumns();
         }
 
         public void SetDesiredColumns(params string[] columnIds)
@@ -144,7 +144,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             }
             else
             {
-                ((IArchiveProviderHasColumns)provider).SetDesiredColumns(_columnIds);
+                provider.SetDesiredColumns(_columnIds);
             }
         }
 
@@ -154,10 +154,10 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
                 _combinator.SetOrderBy(orderBy);
 
             if (_leftProvider != null)
-                ((IArchiveProviderHasColumns)_leftProvider).SetOrderBy(orderBy);
+                _leftProvider.SetOrderBy(orderBy);
 
             if (_rightProvider != null)
-                ((IArchiveProviderHasColumns)_rightProvider).SetOrderBy(orderBy);
+                _rightProvider.SetOrderBy(orderBy);
 
             _orderBy = orderBy;
         }
@@ -231,9 +231,9 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             }
 
             if (LeftProvider != null)
-                ((IArchiveProviderHasColumns)LeftProvider).SetRestriction(restrictionsLeft.ToArray());
+                LeftProvider.SetRestriction(restrictionsLeft.ToArray());
             if (RightProvider != null)
-                ((IArchiveProviderHasColumns)RightProvider).SetRestriction(restrictionsRight.ToArray());
+                RightProvider.SetRestriction(restrictionsRight.ToArray());
 
             _restrictionsSet = true;
             if (_columnsSet)
@@ -247,7 +247,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 
         public virtual List<ArchiveRowTypeInfo> GetAvailableEntities()
         {
-            return ((IArchiveProviderHasEntities)_tempProvider).GetAvailableEntities();
+            return _tempProvider.GetAvailableEntities();
         }
 
         public virtual void SetDesiredEntities(params string[] entities)
@@ -383,21 +383,21 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // target entity.
             if (_entities != null && !isShadowDueToContactOnly)
             {
-                ((IArchiveProviderHasEntities)p).SetDesiredEntities(_entities);
+                p.SetDesiredEntities(_entities);
             }
             else
             {
-                ((IArchiveProviderHasEntities)p).SetDesiredEntities(entities);
+                p.SetDesiredEntities(entities);
             }
 
             if (_orderBy != null)
             {
-                ((IArchiveProviderHasColumns)p).SetOrderBy(_orderBy);
+                p.SetOrderBy(_orderBy);
             }
 
             if (_pageSize != -1)
             {
-                ((IArchiveProviderHasRows)p).SetPagingInfo(RowsTo.Skip(_pageNumber, _pageSize) + _pageSize, 0);
+                p.SetPagingInfo(RowsTo.Skip(_pageNumber, _pageSize) + _pageSize, 0);
             }
             return p;
         }

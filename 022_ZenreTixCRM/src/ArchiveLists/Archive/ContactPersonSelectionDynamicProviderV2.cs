@@ -35,7 +35,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // those criteria removed.
             if (resGroup.Any(r => r.Name.StartsWith("appointment/")))
             {
-                ((IArchiveProviderHasColumns)provider).SetRestriction(resGroup.Where(r => !r.Name.StartsWith("appointment/")).ToArray()); // appointment/ criteria; only appointments can deal with them
+                provider.SetRestriction(resGroup.Where(r => !r.Name.StartsWith("appointment/")).ToArray()); // appointment/ criteria; only appointments can deal with them
                 // In person mode the appointment/ names are rewritten in place to
                 // personAppointment/, which changes the restriction objects the caller passed in.
                 if (IsInPersonMode)

@@ -44,12 +44,12 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // The provider is created by its registered name, the one given in the ArchiveProvider
             // attribute.
             IArchiveProvider provider = ArchiveProviderFactory.Create(DocumentSelectionProvider.ProviderName);
-            ((IArchiveProviderHasColumns)provider).SetOrderBy(
+            provider.SetOrderBy(
                 new ArchiveOrderByInfo("documentId", ZenreTix.Data.OrderBySortType.Ascending));
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restriction.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
-            return ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+            provider.SetDesiredColumns(returnColumns);
+            provider.SetRestriction(restriction.ToArray());
+            provider.SetPagingInfo(int.MaxValue, 0);
+            return provider.GetRows(string.Empty);
         }
     }
 }

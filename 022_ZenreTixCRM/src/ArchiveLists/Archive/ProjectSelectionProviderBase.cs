@@ -83,12 +83,12 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             restriction.Add(new ArchiveRestrictionInfo(ColumnSelectionId, "=", strSelectionId));
 
             IArchiveProvider provider = ArchiveProviderFactory.Create(ProjectSelectionProvider.ProviderName);
-            ((IArchiveProviderHasColumns)provider).SetOrderBy(
+            provider.SetOrderBy(
                 new ArchiveOrderByInfo("projectId", ZenreTix.Data.OrderBySortType.Ascending));
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restriction.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(Int32.MaxValue, 0);
-            return ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+            provider.SetDesiredColumns(returnColumns);
+            provider.SetRestriction(restriction.ToArray());
+            provider.SetPagingInfo(Int32.MaxValue, 0);
+            return provider.GetRows(string.Empty);
         }
     }
 }

@@ -36,14 +36,14 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // The provider is looked up by the name "ProjectSelection", not by a constant.
             IArchiveProvider provider = ArchiveProviderFactory.Create("ProjectSelection");
             ArchiveOrderByInfo orderBy = new ArchiveOrderByInfo("projectId", ZenreTix.Data.OrderBySortType.Ascending);
-            ((IArchiveProviderHasColumns)provider).SetOrderBy(new ArchiveOrderByInfo[] { orderBy });
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
+            provider.SetOrderBy(new ArchiveOrderByInfo[] { orderBy });
+            provider.SetDesiredColumns(returnColumns);
 
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(System.Int32.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(System.Int32.MaxValue, 0);
             // Paging is set to Int32.MaxValue rows starting at 0, so every member comes back in a
             // single page.
-            return ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+            return provider.GetRows(string.Empty);
         }
     }
 }

@@ -36,13 +36,13 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             // The provider is looked up by the name "SaleSelection".
             IArchiveProvider provider = ArchiveProviderFactory.Create("SaleSelection");
             ArchiveOrderByInfo orderBy = new ArchiveOrderByInfo("saleId", ZenreTix.Data.OrderBySortType.Ascending);
-            ((IArchiveProviderHasColumns)provider).SetOrderBy(new ArchiveOrderByInfo[] { orderBy });
-            ((IArchiveProviderHasColumns)provider).SetDesiredColumns(returnColumns);
+            provider.SetOrderBy(new ArchiveOrderByInfo[] { orderBy });
+            provider.SetDesiredColumns(returnColumns);
 
-            ((IArchiveProviderHasColumns)provider).SetRestriction(restrictions.ToArray());
-            ((IArchiveProviderHasRows)provider).SetPagingInfo(System.Int32.MaxValue, 0);
+            provider.SetRestriction(restrictions.ToArray());
+            provider.SetPagingInfo(System.Int32.MaxValue, 0);
             // Paging is set to Int32.MaxValue rows from 0, so every member comes back in one page.
-            return ((IArchiveProviderHasRows)provider).GetRows(string.Empty);
+            return provider.GetRows(string.Empty);
         
         }
     }

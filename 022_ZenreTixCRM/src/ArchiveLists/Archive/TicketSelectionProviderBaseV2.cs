@@ -30,7 +30,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
 			restrictions.Add(new ArchiveRestrictionInfo(ColumnSelectionId, "=", selStr));
 
 			// Create provider
-			IArchiveProviderHasColumns provider = (IArchiveProviderHasColumns)ArchiveProviderFactory.Create("TicketSelectionV2");
+			IArchiveProviderHasColumns provider = ArchiveProviderFactory.Create("TicketSelectionV2");
 
 			// Set up desired columns to be returned (we don't need all the other data about tickets)..
 			provider.SetOrderBy(new ArchiveOrderByInfo("ticketId", OrderBySortType.Ascending));

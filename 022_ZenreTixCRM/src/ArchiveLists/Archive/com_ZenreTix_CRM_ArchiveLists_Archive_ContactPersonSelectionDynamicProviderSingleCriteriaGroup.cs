@@ -213,7 +213,7 @@ namespace ZenreTix.CRM.ArchiveLists.Archive
             base.PostProcessRow(reader, row);
 
             // The contact id is read from the contact table column of the extender.
-            int rowKey = reader.GetInt32((FieldInfo)((ContactTableInfo)BaseExtender.TableToExtend).ContactId);
+            int rowKey = reader.GetInt32(((ContactTableInfo)BaseExtender.TableToExtend).ContactId);
 
             row.AddLinkHint("contact_id=" + rowKey);
             // RowKey is set to the contact id only when no nav hint exists yet; an existing nav is

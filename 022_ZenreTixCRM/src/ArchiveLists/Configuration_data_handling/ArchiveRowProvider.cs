@@ -79,7 +79,7 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 
 			string[] displayColumns_orderBy_extrainfoColumn = splitAdditionalInfo[0].Split(';');
 			string[] displayColumns = displayColumns_orderBy_extrainfoColumn[0].Split(',');
-			Dictionary<string, ArchiveColumnInfo> columnDefs = ArchiveColumnInfoExtensions.ToNameDictionary(((IArchiveProviderHasColumns)provider).GetAvailableColumns());
+			Dictionary<string, ArchiveColumnInfo> columnDefs = ArchiveColumnInfoExtensions.ToNameDictionary(provider.GetAvailableColumns());
 			List<string> desiredColumns = new List<string>(displayColumns.Length);
 			string orderByColumn = String.Empty;
 
@@ -130,24 +130,24 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 			bool useLevelTwo = forceFlatList || displayColumns.Length == 1 || !String.IsNullOrEmpty(searchValue) || orderByColumn != desiredColumns[0];
 			// With a single entity, row keys are unique enough to serve as item ids; otherwise a
 			// running counter is used.
-			_usePrimaryKeyAsId = ((IArchiveProviderHasEntities)provider).GetAvailableEntities().Count == 1;
+			_usePrimaryKeyAsId = provider.GetAvailableEntities().Count == 1;
 			if (orderByColumn != String.Empty)
-				((IArchiveProviderHasColumns)provider).SetOrderBy(new ArchiveOrderByInfo(orderByColumn));
-			((IArchiveProviderHasColumns)provider).SetDesiredColumns(requestColumns.ToArray());
-			((IArchiveProviderHasColumns)provider).SetRestriction(restrictions);
+				provider.SetOrderBy(new ArchiveOrderByInfo(orderByColumn));
+			provider.SetDesiredColumns(requestColumns.ToArray());
+			provider.SetRestriction(restrictions);
 
-			Dictionary<string, ArchiveColumnInfo> columnInfos = ArchiveColumnInfoExtensions.ToNameDictionary(((IArchiveProviderHasColumns)provider).GetAvailableColumns());
+			Dictionary<string, ArchiveColumnInfo> columnInfos = ArchiveColumnInfoExtensions.ToNameDictionary(provider.GetAvailableColumns());
 
 			if (!String.IsNullOrEmpty(searchValue))
 				BuildSearchList(provider, searchValue, columnInfos, desiredColumns, extraInfoColumn, extraInfoIsPrimaryKey);
 			else
 			{
-				((IArchiveProviderHasRows)provider).SetPagingInfo(ArchiveRowProvider.MAX_ITEMS + 1, 0);
+				provider.SetPagingInfo(ArchiveRowProvider.MAX_ITEMS + 1, 0);
 				// Rows are sorted in memory after fetch, because the 501 returned rows are then
 				// ordered locally.
 				List<ArchiveRow> providerData = new List<ArchiveRow>(ArchiveRowProvider.MAX_ITEMS + 1);
-				providerData.AddRange(((IArchiveProviderHasRows)provider).GetRows(String.Empty));
-				((IArchiveProviderHasRows)provider).Close();
+				providerData.AddRange(provider.GetRows(String.Empty));
+				provider.Close();
 				if (orderByColumn != String.Empty)
 					providerData.Sort(new TypedArchiveRowComparer<ArchiveRow>(new ArchiveOrderByInfo[] { new ArchiveOrderByInfo(orderByColumn) }));
 
@@ -194,9 +194,9 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 			int remainingItemCount = MAX_ITEMS;
 			string searchColumn = desiredColumns[0];
 			string lowercaseSearchValue = searchValue.ToLowerInvariant();
-			((IArchiveProviderHasRows)provider).SetPagingInfo(int.MaxValue, 0);
+			provider.SetPagingInfo(int.MaxValue, 0);
 
-			foreach (ArchiveRow row in ((IArchiveProviderHasRows)provider).GetRows(String.Empty))
+			foreach (ArchiveRow row in provider.GetRows(String.Empty))
 			{
 				if (row.GetDisplayValue(searchColumn).ToLowerInvariant().StartsWith(lowercaseSearchValue))
 				{
@@ -211,7 +211,7 @@ namespace ZenreTix.CRM.ArchiveLists.Configuration_data_handling
 				if (remainingItemCount == 0)
 					break;
 			}
-			((IArchiveProviderHasRows)provider).Close();
+			provider.Close();
 		}
 
 		private string ColumnListForException(string providerName)

@@ -31,7 +31,7 @@ namespace ZenreTix.CRM.ArchiveLists.Joiners
             else
             {
                 // The id list must be set before SetJoin runs, or the join path is taken.
-                RootQuery.Query.RestrictionAnd(((Argument)personTable.PersonId).In(Argument.ToArgumentArray(_personIds)));
+                RootQuery.Query.RestrictionAnd(personTable.PersonId.In(Argument.ToArgumentArray(_personIds)));
             }
             return personTable;
         }

@@ -1160,7 +1160,7 @@ namespace ZenreTix.Data
 					q = new Select();
 					ZenreTix.CRM.Data.RegistryTableInfo registryTableInfo = TablesInfo.GetRegistryTableInfo();
 					q.ReturnFields.Add(registryTableInfo.RegValue, registryTableInfo.RegId);
-					q.Restriction = ((Argument)registryTableInfo.RegId).In(new Argument[]
+					q.Restriction = registryTableInfo.RegId.In(new Argument[]
 						{
 							S.Parameter((int)ZenreTix.Data.Registry.ZenreTixIntegrationPassword),
 							S.Parameter((int)ZenreTix.Data.Registry.UseExtension),
@@ -1333,7 +1333,7 @@ namespace ZenreTix.Data
             bool shouldLogTransactions = false;
             Select q = S.NewSelect((section + "." + key));
             q.ReturnFields.Add(up.Prefvalue);
-            q.Restriction = ((Argument)up.Prefsection).Equal(section).And(((Argument)up.Prefkey).Equal(key).And(((Argument)up.Deflevel).LessThanOrEqual(S.Parameter((int)PreferenceLevel.SystemWide))));
+            q.Restriction = up.Prefsection.Equal(section).And(up.Prefkey.Equal(key).And(up.Deflevel.LessThanOrEqual(S.Parameter((int)PreferenceLevel.SystemWide))));
             q.OrderBy.Add(up.Deflevel, OrderBySortType.Desc);
             cmd.SqlCommand = q;
             SoDataReader dr = cmd.ExecuteReader();

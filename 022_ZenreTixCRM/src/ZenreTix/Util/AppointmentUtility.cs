@@ -711,7 +711,7 @@ namespace ZenreTix.Util
 						.AssociateId));
 
 			// Accounts whose status is 1 are excluded.
-			selectEmailAccount.RestrictionAnd(((Argument)eaInfo
+			selectEmailAccount.RestrictionAnd((eaInfo
 				.AccountStatus).UnEqual(S.Parameter(1)));
 
 			selectEmailAccount.ReturnFields.Add(

@@ -97,7 +97,7 @@ namespace ZenreTix.CRM.Services.Implementation.DCF.Configuration
             BinaryObjectTableInfo table = TablesInfo.GetBinaryObjectTableInfo();
 
             select.ReturnFields.Add(table.ConceptualType);
-            ((PrivateSelect)select).IsDistinct = true;
+            select.IsDistinct = true;
 
             select.Restriction = table.ConceptualType.Like(S.Parameter(longKey));
 

@@ -617,8 +617,8 @@ namespace ZenreTix.ErpSync
         {
             // Creation goes through the class factory, so the injected private constructor runs
             // and looks up the owner contact id.
-            CrmConnectionHandlerFacade csh = (CrmConnectionHandlerFacade)ClassFactory.Create<CrmConnectionHandlerFacade>();
-            ConnectionManager cm = (ConnectionManager)ClassFactory.Create<ConnectionManager>();
+            CrmConnectionHandlerFacade csh = ClassFactory.Create<CrmConnectionHandlerFacade>();
+            ConnectionManager cm = ClassFactory.Create<ConnectionManager>();
             // Each facade is registered with the connection manager at most once.
             if (!cm.Connections.Contains(csh)) { cm.AddConnection(csh); }
 

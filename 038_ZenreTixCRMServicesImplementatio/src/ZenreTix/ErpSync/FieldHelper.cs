@@ -183,9 +183,9 @@ namespace ZenreTix.ErpSync
 			}
 
 			// Only update values that differ
-			if (rw.Access != (FieldAccess) EnumUtil.ConvertToFieldAccess (fi.Access))
+			if (rw.Access != EnumUtil.ConvertToFieldAccess (fi.Access))
 			{
-				rw.Access = (FieldAccess) EnumUtil.ConvertToFieldAccess (fi.Access);
+				rw.Access = EnumUtil.ConvertToFieldAccess (fi.Access);
 			}
 
 			// This runs after the access update, so a read-only field is never pushed to the ERP.
@@ -221,9 +221,9 @@ namespace ZenreTix.ErpSync
 				rw.ErpFieldKey = fi.FieldKey;
 			}
 
-			if (rw.FieldType != (FieldMetadataType) EnumUtil.ConvertToFieldMetadataType(fi.FieldType))
+			if (rw.FieldType != EnumUtil.ConvertToFieldMetadataType(fi.FieldType))
 			{
-				rw.FieldType = (FieldMetadataType) EnumUtil.ConvertToFieldMetadataType (fi.FieldType);
+				rw.FieldType = EnumUtil.ConvertToFieldMetadataType (fi.FieldType);
 			}
 
 			if (rw.ListName != fi.ListName)
@@ -250,9 +250,9 @@ namespace ZenreTix.ErpSync
 			}
 
 
-			if (fi.Access != (FieldAccessInfo) EnumUtil.ConvertToFieldAccessInfo(rw.Access))
+			if (fi.Access != EnumUtil.ConvertToFieldAccessInfo(rw.Access))
 			{
-				fi.Access = (FieldAccessInfo) EnumUtil.ConvertToFieldAccessInfo(rw.Access);
+				fi.Access = EnumUtil.ConvertToFieldAccessInfo(rw.Access);
 			}
 
 			// On first sync the row's first-sync default replaces the value only when one is
@@ -285,9 +285,9 @@ namespace ZenreTix.ErpSync
 				fi.FieldKey = rw.ErpFieldKey;
 			}
 
-			if (fi.FieldType != (FieldMetadataTypeInfo) EnumUtil.ConvertToFieldMetadataTypeInfo(rw.FieldType))
+			if (fi.FieldType != EnumUtil.ConvertToFieldMetadataTypeInfo(rw.FieldType))
 			{
-				fi.FieldType = (FieldMetadataTypeInfo) EnumUtil.ConvertToFieldMetadataTypeInfo(rw.FieldType);
+				fi.FieldType = EnumUtil.ConvertToFieldMetadataTypeInfo(rw.FieldType);
 			}
 
 			if (fi.ListName != rw.ListName)

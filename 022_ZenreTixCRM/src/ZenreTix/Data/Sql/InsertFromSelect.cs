@@ -73,7 +73,7 @@ namespace ZenreTix.Data.SQL
                 return;
             }
 
-            _select.ReturnFields.Add((Argument)source);
+            _select.ReturnFields.Add(source);
             _targetFields.Add(target);
         }
 

@@ -55,7 +55,7 @@ namespace ZenreTix.Security.Principal {
             // already expired.
             var credentialsToDelete = S.NewSelect<CredentialsTableInfo>(t => t.ValidFrom.GreaterThan(DateTime.UtcNow).Or(t.ValidTo.LessThan(DateTime.UtcNow)));
             credentialsToDelete.RestrictionAnd(((CredentialsTableInfo)(credentialsToDelete.Table)).CredentialType.In(new[] { "SoAccessToken", "Ticket" })
-                .And(((CredentialsTableInfo)(credentialsToDelete.Table)).IsActive.Equal(CredentialUsage.Locked)));
+                .And(credentialsToDelete.Table.IsActive.Equal(CredentialUsage.Locked)));
             var expiredCredentials = credentialsToDelete.Records(t => t.CredentialsId);
 
             int[] credentialIds = expiredCredentials.Select(r => r.Table.CredentialsId[r]).ToArray();

@@ -51,7 +51,7 @@ namespace ZenreTix.CRM.ArchiveLists
 
             get
             {
-                return (TableInfo)this._primaryTable;
+                return this._primaryTable;
             }
 
         }
