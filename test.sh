@@ -22,7 +22,7 @@ done
 mysql -e "CREATE DATABASE IF NOT EXISTS crm"
 # The CRM's tables, as its TableInfo classes define them, in the database that the config's TablePrefix names.
 mysql -e "DROP DATABASE IF EXISTS crm7; CREATE DATABASE crm7"
-mysql crm7 < 022_ZenreTixCRM/src/ZenreTix/Data/Schema/crm-mariadb.sql
+mysql crm7 < projects/ZenreTix/Data/Schema/crm-mariadb.sql
 # The customer service settings (CONFIG): the address of its program folder, where the tests start the stand-in of its
 # ajax program (stubs/CsAjaxService) that the ticket and mailbox calls of the agents go to.
 mysql crm7 -e "INSERT INTO CONFIG (ID, CGI_URL_INTERNAL, CGI_BIN) VALUES (1, 'http://127.0.0.1:18019', '/scripts')"

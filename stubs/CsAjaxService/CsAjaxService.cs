@@ -1,5 +1,5 @@
 // Stand-in for the customer service application's "ajax" program (ajax.exe of the CS web application, not part of this
-// source). The app server's ServiceFacade (022 Services/Implementation/ServiceFacades) posts each call to it over HTTP: the
+// source). The app server's ServiceFacade (CRM/Services/Implementation/ServiceFacades) posts each call to it over HTTP: the
 // method in the query string (action=Facade.<Service>.<Method>), its arguments as one JSON object in the body, the result
 // as JSON in the answer, a failure as {"ExceptionName", "ExceptionMessage"}. It listens on 127.0.0.1 at the address the
 // CRM's customer-service settings name (CONFIG: CGI_URL_INTERNAL + CGI_BIN) and answers only the calls of the ticket,

@@ -1,6 +1,6 @@
 // Stand-in for an ERP connector service: the web service that an ERP system's connector runs and that the CRM's
-// ERP sync reaches through ErpConnectorClient (038) at the URL of an erpconnector row. No ERP system or connector
-// can be had here. It answers the connector contract IErpConnectorWS (005) over the client's BasicHttpBinding from
+// ERP sync reaches through ErpConnectorClient at the URL of an erpconnector row. No ERP system or connector
+// can be had here. It answers the connector contract IErpConnectorWS over the client's BasicHttpBinding from
 // records it keeps in memory: the fields of each actor type and the actors it is given (AddActor), the connections
 // the CRM saves, and the actors the CRM creates or saves. Lists are kept as given (Lists).
 using System;

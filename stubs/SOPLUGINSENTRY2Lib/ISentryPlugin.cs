@@ -1,6 +1,6 @@
 // Stand-in for the COM type library through which the ZenreTix Windows client (a host program
 // that is not part of this source) calls its sentry plug-ins. Only the interfaces that the
-// DataDirector COM sentry (part 007) implements are declared, with the members it implements; the
+// DataDirector COM sentry (LorvoNo.DataDirector) implements are declared, with the members it implements; the
 // host that calls them does not run here.
 namespace SOPLUGINSENTRY2Lib
 {

@@ -1,5 +1,5 @@
 // Stand-in for the SuperId sign-in service, which is not rebuilt here: it answers the login-service contract
-// of 043 (ISuperIdLoginService01) so that the Windows client's own login code runs against it. It knows the
+// of ZenreTix.SuperId (ISuperIdLoginService01) so that the Windows client's own login code runs against it. It knows the
 // users and passwords it is given, asks for federated login only when it is given a login URL, and gives a
 // successful login a fresh ticket claim.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Zomp.SyncMethodGenerator source generator, which no package registry serves here.
-// The code marks async methods with [CreateSyncVersion] (the attribute stands in 021, Zomp/SyncMethodGenerator)
+// The code marks async methods with [CreateSyncVersion] (the attribute stands in projects/ZenreTix, Zomp/SyncMethodGenerator)
 // and calls their synchronous twins, which this generator writes beside them at build time, as the code expects:
 // the name loses its "Async" suffix; Task, Task<T>, ValueTask and IAsyncEnumerable<T> become void, T and
 // IEnumerable<T>; CancellationToken parameters go; awaits are unwrapped, ConfigureAwait and WithCancellation

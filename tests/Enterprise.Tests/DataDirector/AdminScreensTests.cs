@@ -186,7 +186,7 @@ namespace Enterprise.Tests.DataDirector
             Assert.Equal("No product information was found.", LicensingLogicController.GetLicensesInfos(slc.GetUsersEnabled())["License status:"]);
         }
 
-        // The main window after the login (002 AdminForm): its constructor ends in the login, which closes the session begun
+        // The main window after the login (AdminForm): its constructor ends in the login, which closes the session begun
         // behind the check; so its statements before LogOn run on a form made without it, then the program shows it.
         [Fact]
         public void MainWindowOpensWithTheSignedInUserAndTheLicenceRefusal()

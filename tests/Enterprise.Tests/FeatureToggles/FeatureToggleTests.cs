@@ -3,7 +3,7 @@ using ZenreTix.FeatureToggles;
 
 namespace Enterprise.Tests.FeatureToggles
 {
-    /// <summary>FeatureToggle.IsOn takes only toggles declared in the ZenreTix.FeatureToggles assembly (011).</summary>
+    /// <summary>FeatureToggle.IsOn takes only toggles declared in the ZenreTix.FeatureToggles assembly.</summary>
     [Collection(NetServerSetup.Collection)]
     public class FeatureToggleTests
     {
