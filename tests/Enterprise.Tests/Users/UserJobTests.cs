@@ -87,6 +87,14 @@ namespace Enterprise.Tests.Users
                 connection.Open();
                 Assert.Equal(1, Convert.ToInt32(command.ExecuteScalar()));
             }
+            // A call bound to an application's token may not take over the webhook saved without one.
+            read.Name = "userjob taken";
+            read.State = WebhookState.Stopped;
+            using (ZenreTix.SoOperationContext.EnterOperationContext("userjob app", ZenreTix.OperationContextType.None, "userjob"))
+            {
+                Assert.Contains("other applications", Assert.ThrowsAny<Exception>(() => webhooks.SaveWebhook(read)).ToString());
+            }
+            Assert.Equal("userjob hook", webhooks.GetWebhook(webhook.WebhookId).Name);
             webhooks.DeleteWebhook(webhook.WebhookId);
         }
     }

@@ -261,7 +261,18 @@ namespace ZenreTix.CRM.Webhooks
             {
                 // A webhook saved without a token is bound to the caller's application, so later
                 // token-filtered reads and deletes will match it.
-                webhook.ApplicationToken = webhook.ApplicationToken ?? SoOperationContext.GetClosestApplicationToken();
+                string appToken = SoOperationContext.GetClosestApplicationToken();
+                webhook.ApplicationToken = webhook.ApplicationToken ?? appToken;
+
+                // ensure we aren't saving or overwriting a webhook of another token
+                if ( appToken != null )
+                {
+                    var existingPlugin = webhook.WebhookId != 0 ? _systemPlugin.GetWebhookAsync( webhook.WebhookId ).GetAwaiter().GetResult() : null;
+                    if ( webhook.ApplicationToken != appToken || ( existingPlugin != null && existingPlugin.ApplicationToken != appToken ) )
+                    {
+                        throw new UnauthorizedAccessException( "Cannot save webhooks belonging to other applications." );
+                    }
+                }
 
                 var rv = _systemPlugin.SaveWebhookAsync( webhook ).GetAwaiter().GetResult();
 
