@@ -97,5 +97,20 @@ namespace Enterprise.Tests.Users
             Assert.Equal("userjob hook", webhooks.GetWebhook(webhook.WebhookId).Name);
             webhooks.DeleteWebhook(webhook.WebhookId);
         }
+
+        // A user with neither an e-mail flow right nor admin-all may only read a published (running) workflow.
+        [Fact]
+        public void PublishedWorkflowMayOnlyBeReadWithoutAnEmailFlowRight()
+        {
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM WORKFLOW WHERE WORKFLOW_ID = 10301; INSERT INTO WORKFLOW (WORKFLOW_ID, NAME, STATUS) VALUES (10301, 'userjob flow', 3)", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            BehindTheLicenceCheck.SignIn(10301, "userjob2");
+            ZenreTix.CRM.Security.TableRight right = ZenreTix.CRM.Rows.WorkflowRow.GetFromIdxWorkflowIdAsync(10301).GetAwaiter().GetResult().GetTableRight();
+            Assert.Equal((true, false, false), (right.HasRead, right.HasUpdate, right.HasInsert));
+        }
     }
 }

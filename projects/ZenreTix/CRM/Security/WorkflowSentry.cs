@@ -117,11 +117,11 @@ namespace ZenreTix.CRM.Security
             }
 
             // A published workflow can never be deleted, not even by administrators; this cap is
-            // applied to the table's own mask, so it replaces the caps set above.
+            // applied on top of the caps set above.
             if (Status == WorkflowDefinitionStatus.Running)
             {
                 var viewRight = ETableRight.Select | ETableRight.Update | ETableRight.Insert;
-                right = TableRight.And(tableRight.Mask, viewRight);
+                right = TableRight.And(right, viewRight);
                 reason = "[SR_USER_NOT_ALLOWED_TO_PERFORM_OPERATION]";
             }
             _tableRights[MainTable] = RightsFactory.Get(right, reason);
