@@ -73,6 +73,22 @@ namespace Enterprise.Tests.Users
             Assert.Equal("R", users.GetDataRight(role.RoleId, "binaryobject", ZenreTix.CRM.Services.Util.RoleRelationToOwner.RowOwner));
         }
 
+        // A user candidate is found by its own secret key only, also when the key holds an underscore.
+        [Fact]
+        public void UserCandidateIsFoundByItsOwnSecretKeyOnly()
+        {
+            SignInAsAdministrator(11303, "newuserjob4");
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            using (var command = new MySqlCommand("DELETE FROM USER_CANDIDATE WHERE ID IN (11303, 11304); " +
+                "INSERT INTO USER_CANDIDATE (ID, PERSON_ID, SECRET_KEY, SECRET_VALUE) VALUES (11303, 0, 'newuserjob_key', ''), (11304, 0, 'newuserjobXkey', '')", connection))
+            {
+                connection.Open();
+                command.ExecuteNonQuery();
+            }
+            var rows = ZenreTix.CRM.Rows.UserCandidateRows.GetFromIdxSecretKeyAsync("newuserjob_key").GetAwaiter().GetResult();
+            Assert.Equal(11303, Assert.Single(rows.ToArray()).UserCandidateId);
+        }
+
         // A meeting room saved through the list agent and read back by id.
         [Fact]
         public void ResourceIsSavedAndReadBack()

@@ -73,9 +73,9 @@ public partial class UserCandidateRows
                         restriction = TableInfo.SecretKey.Like(S.Parameter("%" + _secretKey + "%"));
                         break;
                     default:
-                        // The unmarked case still uses LIKE with the bare key, so it matches
-                        // exactly unless the key contains wildcard characters.
-                        restriction = TableInfo.SecretKey.Like(S.Parameter(_secretKey));
+                        // The unmarked (Exact) case uses Equal, so wildcard characters inside the
+                        // key match only themselves.
+                        restriction = TableInfo.SecretKey.Equal(S.Parameter(_secretKey));
                         break;
                 }
                 return restriction;
