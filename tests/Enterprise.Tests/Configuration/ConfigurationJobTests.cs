@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using Xunit;
+using ZenreTix.Configuration.File;
 using ZenreTix.CRM.Services;
 using ZenreTix.CRM.Services.Implementation.DCF.Configuration;
 using ZenreTix.Data;
@@ -92,6 +93,32 @@ namespace Enterprise.Tests.Configuration
             Assert.Contains("<caption>Saved</caption>", configuration.GetPageConfiguration("Tests", "menujob", "Saved"));
             new DbBlobConfigurationProvider().SetRawElementConfiguration("Tests", "dbjob", "Stored", "Page", "<page id='Stored'><caption>Stored</caption></page>");
             Assert.Contains("<caption>Stored</caption>", configuration.GetPageConfiguration("Tests", "dbjob", "Stored"));
+        }
+
+        [Fact]
+        public void ConsumersSubscribingWhileAnOverrideIsSetAreAllKeptAndNotified()
+        {
+            // Four threads subscribe to one section while overrides in it are being set: no notification fails on the changing
+            // list, and the next override reaches every subscription.
+            var facade = new ConfigFileFacade();
+            var consumer = new CountingConsumer();
+            System.Threading.Tasks.Task[] subscribers = Enumerable.Range(0, 4).Select(_ => System.Threading.Tasks.Task.Run(() =>
+            {
+                for (int i = 0; i < 20000; i++)
+                    facade.Subscribe("Services", consumer);
+            })).ToArray();
+            while (!System.Threading.Tasks.Task.WaitAll(subscribers, 0))
+                facade.AddOverride("Services/Billing", "Key", "1");
+            consumer.Changed = 0;
+            facade.AddOverride("Services/Billing", "Key", "2");
+            Assert.Equal(80000, consumer.Changed);
+        }
+
+        class CountingConsumer : IConfigFileFacadeConsumer
+        {
+            public int Changed;
+            public void OnConfigChanged(string section, ConfigFileFacade source) => Changed++;
+            public void OnConfigApplyChanges(string section, ConfigFileFacade source) { }
         }
     }
 }

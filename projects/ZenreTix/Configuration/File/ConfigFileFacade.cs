@@ -53,9 +53,8 @@ namespace ZenreTix.Configuration.File
         /// <param name="consumer"></param>
         public void Subscribe(string section, IConfigFileFacadeConsumer consumer)
         {
-            // The list is created under the lock, but Add runs outside it, so concurrent
-            // subscribers to one section can race with each other and with the notification loops
-            // that read the list.
+            // The list is created and added to under the lock, which the notification loops also
+            // take to copy the lists.
             List<IConfigFileFacadeConsumer> sectionConsumers = null;
             lock (_consumers)
             {
@@ -64,9 +63,8 @@ namespace ZenreTix.Configuration.File
                     sectionConsumers = new List<IConfigFileFacadeConsumer>();
                     _consumers.Add(section, sectionConsumers);
                 }
+                sectionConsumers.Add(consumer);
             }
-
-            sectionConsumers.Add(consumer);
         }
 
 
@@ -260,9 +258,9 @@ namespace ZenreTix.Configuration.File
                                          where section.StartsWith(sectionConsumers.Key, StringComparison.OrdinalIgnoreCase)
                                          from consumer in sectionConsumers.Value
                                          select consumer;
-                // Returns a lazy query, so it is evaluated after the lock is released, when the
-                // caller enumerates it.
-                return consumersInSection;
+                // Copied under the lock, so a consumer subscribing meanwhile does not break the
+                // caller's loop.
+                return consumersInSection.ToArray();
             }
         }
 
