@@ -94,7 +94,7 @@ namespace ZenreTix.Data.Private
         private readonly Dictionary<object, List<LogEntityKey>> _commitQueue = new Dictionary<object, List<LogEntityKey>>();
         /// <summary>
         /// Hashes of every snapshot already sent. It lives as long as this instance and is never
-        /// cleared.
+        /// cleared. Commits of several requests reach it at once, so it is used under a lock on it.
         /// </summary>
         private readonly HashSet<int> _uniqueLogs = new HashSet<int>();
         public ExtendedLoggerLogic()
@@ -314,7 +314,10 @@ namespace ZenreTix.Data.Private
                     // A receiver only sees a snapshot whose serialized form hashes to a value this
                     // instance has not recorded before. Because the hash is of the whole JSON, any
                     // difference, including the timestamp, makes it new.
-                    if (_uniqueLogs.Add(json.GetHashCode()))
+                    bool isNew;
+                    lock (_uniqueLogs)
+                        isNew = _uniqueLogs.Add(json.GetHashCode());
+                    if (isNew)
                     {
                         foreach (IExtendedLoggerPlugin plug in _logReceivers)
                             plug.LogItem(fields);
