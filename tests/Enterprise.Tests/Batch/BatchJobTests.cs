@@ -76,6 +76,25 @@ namespace Enterprise.Tests.Batch
             Assert.Null(batch.GetBatchTaskInfo(id));
         }
 
+        // The batch server launches the user tasks that wait to be started, not those already started.
+        [Fact]
+        public void TasksToRunAreTheWaitingUserTasks()
+        {
+            SignIn(10809, "batchtorun");
+            Query("DELETE FROM BATCHTASKDEFINITION WHERE BATCHTASKDEFINITION_ID = 10809; DELETE FROM BATCHTASK WHERE BATCHTASK_ID IN (10809, 10810); " +
+                "INSERT INTO BATCHTASKDEFINITION (BATCHTASKDEFINITION_ID, NAME) VALUES (10809, 'batchtorun'); " +
+                $"INSERT INTO BATCHTASK (BATCHTASK_ID, BATCHTASKDEFINITION_ID, STATE, UPDATEDCOUNT) VALUES (10809, 10809, {(int)BatchTaskState.New}, 1), (10810, 10809, {(int)BatchTaskState.Started}, 1)");
+            try
+            {
+                int[] ids = ZenreTix.CRM.BatchProcessing.BatchProcessor.GetTasksToRun(-1).Select(t => t.Id).ToArray();
+                Assert.Equal((true, false), (ids.Contains(10809), ids.Contains(10810)));
+            }
+            finally
+            {
+                Query("DELETE FROM BATCHTASK WHERE BATCHTASK_ID IN (10809, 10810); DELETE FROM BATCHTASKDEFINITION WHERE BATCHTASKDEFINITION_ID = 10809");
+            }
+        }
+
         [Fact]
         public void FreeTextRegenerationIndexesAContactSavedAroundTheIndex()
         {

@@ -20,9 +20,9 @@ namespace ZenreTix.CRM.BatchProcessing
         /// <returns></returns>
         public static BatchTaskInfo[] GetTasksToRun(int maxTasks)
         {
-            // Fetches every task in the Started state; the -1 is passed through to BatchData as
-            // the first argument.
-            BatchTaskInfo[] tasksToRun = BatchData.GetBatchTasks(-1, BatchTaskState.Started);
+            // Fetches every task in the New state, i.e. waiting to be started; the -1 is passed
+            // through to BatchData as the first argument.
+            BatchTaskInfo[] tasksToRun = BatchData.GetBatchTasks(-1, BatchTaskState.New);
             // A maxTasks of -1 means no limit. Otherwise only the first maxTasks entries are kept,
             // so with 10 queued tasks and maxTasks 4 the first 4 are returned.
             if (maxTasks != -1 && tasksToRun.Length > maxTasks)
