@@ -27,11 +27,11 @@ namespace ZenreTix.Util
             switch (direction)
             {
                 case RoundDirection.Up:
-                    // Adding a full step before truncating moves a time that is already on a
-                    // boundary up by one step: with 15 minutes, 10:15 becomes 10:30 and 10:16
-                    // becomes 10:30.
-                    timeSpan = dateTime.Subtract(minTime).Add(new TimeSpan(0, minutes, 0));
-                    return minTime.Add(new TimeSpan(0, ((int)timeSpan.TotalMinutes / minutes) * minutes, 0));
+                    // Adding a full step less one tick before truncating keeps a time that is
+                    // already on a boundary: with 15 minutes, 10:15 stays 10:15 and 10:15:01
+                    // becomes 10:30. Whole ticks are used, as TotalMinutes cannot hold one tick.
+                    timeSpan = dateTime.Subtract(minTime).Add(new TimeSpan(0, minutes, 0)).Subtract(new TimeSpan(1));
+                    return minTime.Add(new TimeSpan(0, ((int)(timeSpan.Ticks / TimeSpan.TicksPerMinute) / minutes) * minutes, 0));
                 case RoundDirection.Down:
                     timeSpan = dateTime.Subtract(minTime);
                     return minTime.Add(new TimeSpan(0, ((int)timeSpan.TotalMinutes / minutes) * minutes, 0));

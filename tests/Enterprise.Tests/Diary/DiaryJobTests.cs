@@ -1,7 +1,9 @@
 using System;
 using Xunit;
 using ZenreTix.CRM.Services;
+using ZenreTix.Data;
 using ZenreTix.Factory;
+using ZenreTix.Util;
 
 namespace Enterprise.Tests.Diary
 {
@@ -34,6 +36,15 @@ namespace Enterprise.Tests.Diary
             Assert.Equal((9900, contact.ContactId, person.PersonId, start, "Gjennomgang av regnskapet"),
                 (read.Associate.AssociateId, read.Contact.ContactId, read.Person.PersonId, read.StartDate, read.Description));
             Assert.Contains(appointments.GetAssociateDiary(9900, start.Date, start.Date.AddDays(1), 100), a => a.AppointmentId == appointment.AppointmentId);
+        }
+
+        // A new appointment's time is the current time rounded up to the quarter hour: one already on the quarter hour stays.
+        [Fact]
+        public void RoundingUpKeepsATimeOnTheStep()
+        {
+            DateTime quarter = new DateTime(2024, 5, 2, 10, 15, 0);
+            Assert.Equal((quarter, quarter.AddMinutes(15), quarter.AddMinutes(15)), (DateUtility.Round(quarter, 15, RoundDirection.Up),
+                DateUtility.Round(quarter.AddSeconds(1), 15, RoundDirection.Up), DateUtility.Round(quarter.AddMinutes(7), 15, RoundDirection.Up)));
         }
     }
 }
