@@ -38,7 +38,7 @@ namespace ZenreTix.Factory
     {
         /// <summary>
         /// A temporary binding can be used to set, replace or create a new binding. If a new binding is created, the previously existing binding will be restored when the TemporaryBinding
-        /// is disposed. If a binding does not exist a new one is created instead; in this situation the ClassFactory.Forget() method will be used to clear the binding.
+        /// is disposed. If a binding does not exist a new one is created instead; in this situation the binding is removed again when the TemporaryBinding is disposed.
         /// <para/>
         /// Used in the following way: <c> using(TemporaryBinding binding = new TemporaryBinding(typeof(IMyObject), typeof(MyObject)) { } </c>
         /// </summary>
@@ -89,9 +89,9 @@ namespace ZenreTix.Factory
                 }
                 else
                 {
-                    // With no previous binding, leaves a self-binding for the type rather than
-                    // removing it.
-                    ClassFactory.Bind(_forType);
+                    // With no previous binding, removes the binding so the type resolves as it
+                    // did before.
+                    ClassFactory.CreateRequired<ISoInjectionFactory>().Bindings.RemoveBinding(_forType);
                 }
             }
         }

@@ -193,5 +193,18 @@ namespace ZenreTix.Factory
                 return _bindings.TryGetValue(type, out binding);
             }
         }
+
+        /// <summary>
+        /// Removes the binding of <see cref="type"/>, if any. Also resets the constructor cache in <see cref="_factory"/>.
+        /// </summary>
+        /// <param name="type">The type of the binding</param>
+        public void RemoveBinding(Type type)
+        {
+            lock (_factory)
+            {
+                _bindings.Remove(type);
+                _factory.ResetConstructorCache();
+            }
+        }
     }
 }

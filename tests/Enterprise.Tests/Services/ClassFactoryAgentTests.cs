@@ -43,5 +43,17 @@ namespace Enterprise.Tests.Services
                 ConfigFile.Services.DefaultMode = ServiceMode.Local;
             }
         }
+
+        // A temporary binding of an agent that had none leaves no binding behind: the agent is made as before.
+        [Fact]
+        public void TemporaryBindingOfAnUnboundAgentEndsWithTheLocalAgentAgain()
+        {
+            ConfigFile.Services.DefaultMode = ServiceMode.Local;
+            using (ClassFactory.TemporaryBind<IContactAgent, ContactAgentLocal>())
+                Assert.IsType<ContactAgentLocal>(ClassFactory.Create<IContactAgent>());
+
+            Assert.IsType<ContactAgentLocal>(ClassFactory.Create<IContactAgent>());
+            Assert.False(ClassFactory.HasBinding<IContactAgent>());
+        }
     }
 }
