@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace ZenreTix.CRM.BatchProcessing
@@ -20,6 +21,26 @@ namespace ZenreTix.CRM.BatchProcessing
     public class BatchData
     {
         private const string _parameterObjectDescription = "AutoParams for batch plugin";
+
+        /// <summary>
+        /// Binds only the types that SerializeParameterObjectToBinaryObjectRow stores: a StringDictionary, its comparer
+        /// and its key/value pairs. Any other type in the stored data is refused.
+        /// </summary>
+        private class ParameterObjectBinder : SerializationBinder
+        {
+            private static readonly Dictionary<string, Type> _storedTypes = new[] { typeof(StringDictionary),
+                EqualityComparer<string>.Default.GetType(), typeof(KeyValuePair<string, string>) }.ToDictionary(t => t.FullName);
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type;
+                if (!_storedTypes.TryGetValue(typeName, out type))
+                {
+                    throw new SerializationException("Type not allowed in a batch parameter object: " + typeName);
+                }
+                return type;
+            }
+        }
 
         public static BatchTaskInfo[] GetBatchTasks(int[] associateIds, BatchTaskState state, DateTime fromDate, DateTime toDate)
         {
@@ -533,6 +554,7 @@ namespace ZenreTix.CRM.BatchProcessing
             {
                 Stream stream = (Stream)obj;
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new ParameterObjectBinder();
                 luceneParams = formatter.Deserialize(stream);
                 stream.Close();
             }
