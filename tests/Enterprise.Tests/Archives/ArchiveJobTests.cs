@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using MySqlConnector;
 using Xunit;
 using ZenreTix.CRM.ArchiveLists;
+using ZenreTix.CRM.ArchiveLists.Aggregation;
+using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Services;
 using ZenreTix.Factory;
 
@@ -110,6 +113,34 @@ namespace Enterprise.Tests.Archives
             var front = new ArchiveRestrictionGroup("Front", -1) { Description = "", Restrictions = new[] { new ArchiveRestrictionInfo("name", "begins", word + "0") } };
             groups = find.SaveRestrictionGroups("Criteria", provider, key, new[] { front }.Concat(groups).ToArray(), "");
             Assert.Equal(new[] { (0, word + "0"), (1, word), (2, word + "1") }, groups.Select(g => ((int)g.Rank, Assert.Single(g.Restrictions).Values[0])));
+        }
+
+        // Ticket rows as a list gives them: the first has no tags, the second two, the third one of those.
+        class TaggedRows : InMemoryProviderBase<ArchiveRow>
+        {
+            protected override bool BaseClassShouldFilterColumns => false;
+            protected override bool BaseClassShouldFilterEntities => false;
+            protected override bool BaseClassShouldPage => false;
+            protected override bool BaseClassShouldSort => false;
+            protected override List<ArchiveRow> GetResultData() => new[] { (1, null), (2, new[] { 7, 8 }), (3, new[] { 7 }) }.Select(t =>
+            {
+                var row = new ArchiveRow("ticket", t.Item1);
+                row.AddOverlappingIntColumn("id", t.Item1);
+                if (t.Item2 != null)
+                    row.AddOverlappingColumn("tags", CultureDataFormatter.EncodeIntArr(t.Item2)).RawValue = t.Item2;
+                return row;
+            }).ToList();
+        }
+
+        [Fact]
+        public void GroupingByTagsGroupsEachTagAfterARowWithoutTags()
+        {
+            // One group per tag (tag 7 holds two tickets, tag 8 one) after the group of the ticket without tags.
+            var grouped = new AggregationProvider2(new TaggedRows());
+            grouped.SetDesiredColumns("GroupBy(tags):Footer", "Count(id)");
+            grouped.SetPagingInfo(100, 0);
+            Assert.Equal(new object[] { 1, 2, 1 }, grouped.GetRows("").Where(r => r.RowType.StartsWith(AggregationLevel.FooterRowType))
+                .Select(r => r.ColumnData["Count(id)"].RawValue));
         }
     }
 }

@@ -83,17 +83,17 @@ namespace ZenreTix.CRM.ArchiveLists.Aggregation
             // our GroupBy column has multiple values
             if (_columnsWithArrayData == null)
             {
-                // The set of array-valued GroupBy columns is detected from the first row this
-                // level receives and reused for every later row.
                 _columnsWithArrayData = new HashSet<string>();
-                foreach (var c in GroupByDefinitions.SelectMany(gd => gd.DataProviderColumn).Where(c =>
-                {
-                    ArchiveColumnData columnData;
-                    return row.ColumnData.TryGetValue(c, out columnData) && columnData != null && columnData.RawValue != null && columnData.RawValue is int[];
-                }))
-                {
-                    _columnsWithArrayData.Add(c);
-                }
+            }
+            // A GroupBy column counts as array-valued from the first row this level receives that
+            // holds an array there, so rows without a value before it do not hide it.
+            foreach (var c in GroupByDefinitions.SelectMany(gd => gd.DataProviderColumn).Where(c =>
+            {
+                ArchiveColumnData columnData;
+                return row.ColumnData.TryGetValue(c, out columnData) && columnData != null && columnData.RawValue != null && columnData.RawValue is int[];
+            }))
+            {
+                _columnsWithArrayData.Add(c);
             }
 
             if (_columnsWithArrayData.Count == 0)
