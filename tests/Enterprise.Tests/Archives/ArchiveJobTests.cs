@@ -7,6 +7,7 @@ using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.ArchiveLists.Aggregation;
 using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Services;
+using ZenreTix.Data;
 using ZenreTix.Factory;
 
 namespace Enterprise.Tests.Archives
@@ -141,6 +142,47 @@ namespace Enterprise.Tests.Archives
             grouped.SetPagingInfo(100, 0);
             Assert.Equal(new object[] { 1, 2, 1 }, grouped.GetRows("").Where(r => r.RowType.StartsWith(AggregationLevel.FooterRowType))
                 .Select(r => r.ColumnData["Count(id)"].RawValue));
+        }
+
+        // A contact list that shows, beside each contact, the contacts it is the source of a relation to.
+        class SourceRelationRoot : ContactContactExtender
+        {
+            public SourceRelationRoot() : base(ContactExtenderBase.Features.None)
+            {
+                AddAndInitializeExtensionProvider(new ContactSourceRelationExtender(ContactExtenderBase.Features.None), "related", string.Empty);
+            }
+        }
+
+        class SourceRelationContacts : TypedQueryProviderBase<ArchiveRow, SourceRelationRoot>
+        {
+            public SourceRelationContacts() : base(new ArchiveRowTypeInfo("contact", "[SR_COMMON_CONTACT]", false), new SourceRelationRoot()) { }
+        }
+
+        [Fact]
+        public void TheSourceRelationExtenderShowsTheRelatedContact()
+        {
+            BehindTheLicenceCheck.SignIn(10240, "archivejobrelation", "relation", "relation-cal");
+            string word = "rel" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            int source = AddContact(word + " One"), destination = AddContact(word + " Two");
+            IListAgent lists = ClassFactory.Create<IListAgent>();
+            RelationDefinitionEntity definition = lists.CreateDefaultRelationDefinitionEntity();
+            definition.Name = word;
+            definition.PassiveText = word;
+            definition.Source = definition.Destination = RelationTarget.Contact;
+            definition = lists.SaveRelationDefinitionEntity(definition);
+            IRelationAgent relations = ClassFactory.Create<IRelationAgent>();
+            ContactRelationEntity relation = relations.CreateDefaultContactRelationEntity();
+            relation.SourceContactId = source;
+            relation.DestinationContactId = destination;
+            relation.RelationDefinitionId = definition.ReldefId;
+            relations.SaveContactRelation(relation);
+
+            // The first contact's row names the second, the destination of its relation.
+            var contacts = new SourceRelationContacts();
+            contacts.SetDesiredColumns("contactId", "related/name");
+            contacts.SetRestriction(new ArchiveRestrictionInfo("contactId", "=", source.ToString()));
+            contacts.SetPagingInfo(10, 0);
+            Assert.Equal(word + " Two", Assert.Single(contacts.GetRows("")).ColumnData["related/name"].DisplayValue);
         }
     }
 }

@@ -41,6 +41,10 @@ namespace ZenreTix.CRM.ArchiveLists {
 
 			ContactTableInfo parentContact = (ContactTableInfo)Parent.TableToExtend;
 
+			// A second contact table stands for the destination side of the relation. The parent
+			// contact is the source.
+			var destinationContact2Table = TablesInfo.GetContactTableInfo();
+
 			// Only contact-to-contact relations count. Both the source table number and the
 			// destination table number must equal the contact table's number.
 			var rest = _relationsTable.SourceTable.Equal(S.Parameter(parentContact.Definition.TableNumber)).And(
@@ -49,11 +53,12 @@ namespace ZenreTix.CRM.ArchiveLists {
 			// The parent contact is matched on SourceRecord, so this lists relations where the
 			// contact is the source.
 			SetLeftOuterOrInnerJoin(parentContact.ContactId.Equal(_relationsTable.SourceRecord), rest);
-			// Later contact columns come from the parent contact itself, not from a second contact
-			// table.
-			_contactTable = parentContact;
+			// The second join links the relation's destination record to the second contact table.
+			SetLeftOuterOrInnerJoin(_relationsTable.DestinationRecord.Equal(destinationContact2Table.ContactId));
+			// Contact columns from this extender describe the destination contact, not the parent.
+			_contactTable = destinationContact2Table;
 
-			return parentContact;
+			return destinationContact2Table;
 		}
 
 		/// <summary>
