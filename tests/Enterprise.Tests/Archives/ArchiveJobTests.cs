@@ -92,6 +92,24 @@ namespace Enterprise.Tests.Archives
         }
 
         [Fact]
+        public void MailingsListTheDeletedMailingUnderAll()
+        {
+            BehindTheLicenceCheck.SignIn(10200, "archivejob");
+            // A live mailing and a deleted one (status 8), as the mailing module leaves them.
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            {
+                connection.Open();
+                new MySqlCommand("DELETE FROM S_SHIPMENT WHERE ID IN (10200, 10201); INSERT INTO S_SHIPMENT (ID, DESCRIPTION, STATUS, REGISTERED_ASSOCIATE_ID) " +
+                    "VALUES (10200, 'arc live', 1, 10200), (10201, 'arc deleted', 8, 10200)", connection).ExecuteNonQuery();
+            }
+
+            // The "all" row type gives both, each as its row type.
+            ArchiveListItem[] rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(MailingsProviderBaseConstants.ProviderName,
+                new[] { "mailingId" }, null, new[] { new ArchiveRestrictionInfo("mailingId", "oneOf", 10200, 10201) }, new[] { MailingsProviderBaseConstants.RowTypeAll }, 0, 10);
+            Assert.Equal(new[] { (10200, "mailing"), (10201, "deletedMailing") }, rows.Select(r => (r.PrimaryKey, r.EntityName)).OrderBy(r => r.Item1));
+        }
+
+        [Fact]
         public void StoredSearchGroupsAreSavedAndOneDeletedAlone()
         {
             BehindTheLicenceCheck.SignIn(10200, "archivejob");

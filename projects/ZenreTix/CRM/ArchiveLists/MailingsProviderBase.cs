@@ -65,7 +65,7 @@ namespace ZenreTix.CRM.ArchiveLists
         protected override bool AcceptRow(SoDataReader reader)
         {
             // A row passes when its deleted state matches a requested type: live rows need "all"
-            // or "mailing", deleted rows need "deletedMailing".
+            // or "mailing", deleted rows need "all" or "deletedMailing".
             return (DesiredAll && !this.BaseExtender.IsDeleted(reader)) || (DesiredDeleted && this.BaseExtender.IsDeleted(reader));
         }
 
@@ -80,9 +80,9 @@ namespace ZenreTix.CRM.ArchiveLists
             base.SetDesiredEntities(entities);
 
             DesiredAll = IsEntityDesired(RowTypeAll);
-            // "mailing" is treated as a synonym for "all".
+            // "mailing" asks for the live rows, as "all" does.
             DesiredAll |= IsEntityDesired(RowTypeMailing);
-            DesiredDeleted = IsEntityDesired(RowTypeDeletedMailing);
+            DesiredDeleted = IsEntityDesired(RowTypeAll) || IsEntityDesired(RowTypeDeletedMailing);
         }
 
         protected bool DesiredAll = false;
