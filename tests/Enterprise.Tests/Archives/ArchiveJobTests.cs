@@ -92,7 +92,7 @@ namespace Enterprise.Tests.Archives
         }
 
         [Fact]
-        public void MailingsListTheDeletedMailingUnderAll()
+        public void MailingsListTheDeletedMailingUnderAllAndByDefault()
         {
             BehindTheLicenceCheck.SignIn(10200, "archivejob");
             // A live mailing and a deleted one (status 8), as the mailing module leaves them.
@@ -103,10 +103,13 @@ namespace Enterprise.Tests.Archives
                     "VALUES (10200, 'arc live', 1, 10200), (10201, 'arc deleted', 8, 10200)", connection).ExecuteNonQuery();
             }
 
-            // The "all" row type gives both, each as its row type.
-            ArchiveListItem[] rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(MailingsProviderBaseConstants.ProviderName,
-                new[] { "mailingId" }, null, new[] { new ArchiveRestrictionInfo("mailingId", "oneOf", 10200, 10201) }, new[] { MailingsProviderBaseConstants.RowTypeAll }, 0, 10);
-            Assert.Equal(new[] { (10200, "mailing"), (10201, "deletedMailing") }, rows.Select(r => (r.PrimaryKey, r.EntityName)).OrderBy(r => r.Item1));
+            // The "all" row type, and no row type named (the list's default), give both, each as its row type.
+            foreach (string[] entities in new[] { new[] { MailingsProviderBaseConstants.RowTypeAll }, null })
+            {
+                ArchiveListItem[] rows = ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(MailingsProviderBaseConstants.ProviderName,
+                    new[] { "mailingId" }, null, new[] { new ArchiveRestrictionInfo("mailingId", "oneOf", 10200, 10201) }, entities, 0, 10);
+                Assert.Equal(new[] { (10200, "mailing"), (10201, "deletedMailing") }, rows.Select(r => (r.PrimaryKey, r.EntityName)).OrderBy(r => r.Item1));
+            }
         }
 
         [Fact]

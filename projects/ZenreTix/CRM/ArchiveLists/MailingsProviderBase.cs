@@ -35,6 +35,9 @@ namespace ZenreTix.CRM.ArchiveLists
 
             // Two-phase querying is turned off for every kind.
             InhibitTwoPhaseQuery = true;
+            // Until SetDesiredEntities names row types, every registered one is desired.
+            DesiredAll = true;
+            DesiredDeleted = IsEntityDesired(RowTypeAll);
         }
         public MailingsProviderBase(ActivityArchiveKind kind)
         {
