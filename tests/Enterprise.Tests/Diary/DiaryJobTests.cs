@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
@@ -36,6 +37,25 @@ namespace Enterprise.Tests.Diary
             Assert.Equal((9900, contact.ContactId, person.PersonId, start, "Gjennomgang av regnskapet"),
                 (read.Associate.AssociateId, read.Contact.ContactId, read.Person.PersonId, read.StartDate, read.Description));
             Assert.Contains(appointments.GetAssociateDiary(9900, start.Date, start.Date.AddDays(1), 100), a => a.AppointmentId == appointment.AppointmentId);
+        }
+
+        // Every other week on Saturday and Sunday: the Sunday after the Saturday is in the same week, so it is not skipped.
+        [Fact]
+        public void EveryOtherWeekendKeepsTheSundayAfterTheSaturday()
+        {
+            BehindTheLicenceCheck.SignIn(9900, "diaryjob");
+            IAppointmentAgent appointments = ClassFactory.Create<IAppointmentAgent>();
+            DateTime saturday = new DateTime(2030, 6, 1);
+            AppointmentEntity appointment = appointments.CreateDefaultAppointmentEntity();
+            appointment.StartDate = saturday.AddHours(10);
+            appointment.EndDate = saturday.AddHours(11);
+            appointment.Recurrence = new RecurrenceInfo
+            {
+                IsRecurrence = true, StartDate = saturday, RecurrenceCounter = 4, RecurrenceEndType = RecurrenceEndType.Counter,
+                Pattern = RecurrencePattern.Weekly, WeekPattern = new RecurrenceWeekPattern { Weekdays = Weekday.Saturday | Weekday.Sunday, Cycle = 2 },
+            };
+            Assert.Equal(new[] { saturday, saturday.AddDays(1), saturday.AddDays(14), saturday.AddDays(15) },
+                appointments.CalculateDays(appointment).Dates.Select(d => d.Date));
         }
 
         // A new appointment's time is the current time rounded up to the quarter hour: one already on the quarter hour stays.

@@ -484,16 +484,16 @@ namespace ZenreTix.CRM.Entities
                         // calculate next valid weekday
                         DateTime nextDt = date.AddDays(1);
                         int daysToMatch = GetDaysToMatchInPattern(nextDt);
-                        DayOfWeek tDOW = nextDt.DayOfWeek;
-                        // Position of nextDt in a Monday-first week (Monday 0 … Sunday 6).
+                        DayOfWeek tDOW = date.DayOfWeek;
+                        // Position of date in a Monday-first week (Monday 0 … Sunday 6).
                         int dowValTuesday = (tDOW == 0 ? 6 : (int)tDOW - 1);
                         // daysToMatch was counted from nextDt, one day after date, so one is added
                         // to measure it from date itself.
                         daysToMatch++; // need to add one to following calculation
-                        // If the offset from the day after date pushes past Sunday, the match
+                        // If the offset from date pushes past Sunday, the match
                         // falls in a later week, so Cycle - 1 extra whole weeks are added.
-                        // Example: Friday date, Monday-only mask, Cycle 2: nextDt is Saturday (5),
-                        // daysToMatch becomes 2 + 1 = 3, 5 + 3 > 6, so the result is Friday + 7 +
+                        // Example: Friday date (4), Monday-only mask, Cycle 2: nextDt is Saturday,
+                        // daysToMatch becomes 2 + 1 = 3, 4 + 3 > 6, so the result is Friday + 7 +
                         // 3 = Monday ten days on.
                         if (dowValTuesday + daysToMatch > 6) // next weekday occurrence is in a later week
                             return date.AddDays((_recurrenceInfo.WeekPattern.Cycle - 1) * 7 + daysToMatch);
