@@ -137,6 +137,16 @@ namespace Enterprise.Tests.Archives
             Assert.Equal(new[] { (0, word + "0"), (1, word), (2, word + "1") }, groups.Select(g => ((int)g.Rank, Assert.Single(g.Restrictions).Values[0])));
         }
 
+        [Fact]
+        public void DroppingARestrictionGivenTwiceDropsBoth()
+        {
+            // Both restrictions on the name are returned, and neither is left to count or process.
+            var helper = new RestrictionHelper();
+            helper.AddRestrictions(new[] { new ArchiveRestrictionInfo("name", "begins", "a"), new ArchiveRestrictionInfo("name", "begins", "b") }, new[] { "name" });
+            Assert.Equal(2, helper.GetAndDropRestrictions("name").Count);
+            Assert.Equal((false, 0), (helper.HasRestriction("name"), helper.Count));
+        }
+
         // Ticket rows as a list gives them: the first has no tags, the second two, the third one of those.
         class TaggedRows : InMemoryProviderBase<ArchiveRow>
         {

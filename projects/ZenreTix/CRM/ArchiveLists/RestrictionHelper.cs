@@ -168,9 +168,8 @@ public class RestrictionHelper
     }
 
     /// <summary>
-    /// Returns a copy of all restrictions under the name but removes only the first from the list.
-    /// The name and the unique key are removed only once the list is empty, and then only for the
-    /// first restriction's key.
+    /// Returns a copy of all restrictions under the name and removes them all: the name and each
+    /// restriction's unique key.
     /// </summary>
     public List<ArchiveRestrictionInfo> GetAndDropRestrictions(string restrictionName)
     {
@@ -179,13 +178,11 @@ public class RestrictionHelper
         {
             var results = new List<ArchiveRestrictionInfo>(restrictions.Count);
             results.AddRange(restrictions);
-            // With two restrictions under a name, the first call returns both and leaves one. The
-            // second returns the remaining one and drops the entry.
-            restrictions.RemoveAt(0);
-            if (restrictions.Count == 0)
+            restrictions.Clear();
+            _ = this._restrictionComplexNames.Remove(restrictionName);
+            foreach (var restriction in results)
             {
-                _ = this._restrictionComplexNames.Remove(restrictionName);
-                _ = this._restrictions.Remove(results[0].GetUniqueRestrictionKey());
+                _ = this._restrictions.Remove(restriction.GetUniqueRestrictionKey());
             }
 
             return results;
