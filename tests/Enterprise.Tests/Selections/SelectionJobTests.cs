@@ -59,5 +59,18 @@ namespace Enterprise.Tests.Selections
             selections.SaveSelectionEntity(unique);
             Assert.Equal(member, Members(unique.SelectionId));
         }
+
+        // The favourite selections list narrowed by a member type given as a table name, as its extra info declares.
+        [Fact]
+        public void FavouriteSelectionsAreListedByTheMemberTypesTableName()
+        {
+            BehindTheLicenceCheck.SignIn(10000, "selectionjob", "selection", "selection-cal");
+            ISelectionAgent selections = ClassFactory.Create<ISelectionAgent>();
+            SelectionEntity selection = selections.CreateSelectionEntity("contact");
+            selection.Name = "Favoritt " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            selection = selections.SaveSelectionEntity(selection);
+            ClassFactory.Create<IFavouriteAgent>().AddFavourite("selection", selection.SelectionId, 10000, "");
+            Assert.Contains(ClassFactory.Create<IMDOAgent>().GetList("SelectionFavourite", true, "membertype=contact", false), i => i.Id == selection.SelectionId);
+        }
     }
 }

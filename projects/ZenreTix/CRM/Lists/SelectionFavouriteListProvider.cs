@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using ZenreTix;
 using ZenreTix.CRM.ArchiveLists;
 using ZenreTix.CRM.Globalization;
+using ZenreTix.Data;
+using ZenreTix.Data.SQL;
 using ZenreTix.Util;
 
 namespace ZenreTix.CRM.Lists
@@ -32,9 +34,10 @@ namespace ZenreTix.CRM.Lists
             string memberType = CollectionOps.GetNamedValue(ExtraInfo, "membertype");
             if (!string.IsNullOrEmpty(memberType))
             {
-                // The member type value is compared as given against the target table number, with
-                // no parsing or checking here.
-                restrictions.Add(new ArchiveRestrictionInfo("targetTableNumber", ArchiveRestrictionInfo.RestrictionOperationEquals, memberType));
+                // A table name is turned into its table number; any other value is compared as
+                // given against the target table number.
+                TableInfo memberTable = TablesInfo.GetTableInfo(memberType);
+                restrictions.Add(new ArchiveRestrictionInfo("targetTableNumber", ArchiveRestrictionInfo.RestrictionOperationEquals, memberTable != null ? memberTable.Definition.TableNumber.ToString() : memberType));
             }
 
             if (!string.IsNullOrWhiteSpace(SearchValue))
