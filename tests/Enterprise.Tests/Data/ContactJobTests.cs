@@ -1,9 +1,12 @@
 using System;
+using MySqlConnector;
 using Xunit;
 using ZenreTix;
+using ZenreTix.CRM.Globalization;
 using ZenreTix.CRM.Rows;
 using ZenreTix.CRM.Services;
 using ZenreTix.Data;
+using ZenreTix.Data.Cache;
 using ZenreTix.Data.Dialect;
 using ZenreTix.Data.SQL;
 using ZenreTix.Factory;
@@ -93,6 +96,40 @@ namespace Enterprise.Tests.Data
 
             ((System.Collections.IList)persons).Insert(0, added);
             Assert.Equal((added, contact.ContactId), (persons[0], added.ContactId));
+        }
+
+        internal static void Query(string sql)
+        {
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            {
+                connection.Open();
+                new MySqlCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        // Country 94538, whose address layout has a contact postal format only (the documents job's tests use it too).
+        internal static void AddCountryWithoutAPersonAddressFormat()
+        {
+            Query("DELETE FROM ADDRESSFORMAT WHERE ADDRESSFORMAT_ID = 94538; DELETE FROM COUNTRY WHERE COUNTRY_ID = 94538; " +
+                "INSERT INTO ADDRESSFORMAT (ADDRESSFORMAT_ID, LAYOUT_ID, ATYPE_IDX, ADDRESS1_LINE, ADDRESS1_SUBPOS, ADDRESS1_LENGTH) VALUES (94538, 4538, 1, 1, 1, 40); " +
+                "INSERT INTO COUNTRY (COUNTRY_ID, ENGLISH_NAME, ADDRESSLAYOUT, ADDRESSLAYOUTDOMESTIC, ADDRESSLAYOUTFOREIGN) VALUES (94538, 'Contactjob Personless', 4538, 4538, 4538)");
+            var caches = ClassFactory.CreateRequired<ICacheManager>();
+            caches.Flush<AddressFormatCache>();
+            caches.Flush<CountryCache>();
+        }
+
+        // A person in a country whose address layout has no person format gets no address lines, as contacts and quotes do.
+        [Fact]
+        public void PersonInACountryWithoutAPersonAddressFormatIsFormattedEmpty()
+        {
+            BehindTheLicenceCheck.SignIn(94538, "contactjob38");
+            AddCountryWithoutAPersonAddressFormat();
+            PersonRow person = PersonRow.CreateNew();
+            person.CountryId = 94538;
+            AddressRow address = AddressRow.CreateNew();
+            address.Address1 = "Storgata 1";
+
+            Assert.Equal("", AddressFormatter.FormatPerson(person, address).ToString().Trim());
         }
 
         [Fact]

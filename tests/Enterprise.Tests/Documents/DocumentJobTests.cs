@@ -132,5 +132,18 @@ namespace Enterprise.Tests.Documents
             Assert.True(merge.Wait(System.TimeSpan.FromSeconds(60)));
             Assert.Equal("Dear ", merge.Result);
         }
+
+        // The address tag of a person who uses the own address, in a country whose layout has no person format, merges empty.
+        [Fact]
+        public void PersonAddressTagInACountryWithoutAPersonFormatIsMergedEmpty()
+        {
+            BehindTheLicenceCheck.SignIn(94539, "docjob38");
+            Data.ContactJobTests.AddCountryWithoutAPersonAddressFormat();
+            var (contact, person) = Data.ContactJobTests.SaveContactWithPerson("Fjellvik Sag AS", "Siv", "Berg");
+            Data.ContactJobTests.Query($"UPDATE PERSON SET COUNTRY_ID = 94538, USEPERSONADDRESS = 1 WHERE PERSON_ID = {person.PersonId}");
+
+            Assert.Equal("", ClassFactory.Create<IDocumentAgent>().SubstituteTemplateVariables("<fad1>",
+                GeneratorEncoding.Text, contact.ContactId, person.PersonId, 0, 0, 0, 0, 0, null));
+        }
     }
 }

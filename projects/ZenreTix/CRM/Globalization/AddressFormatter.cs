@@ -123,17 +123,20 @@ namespace ZenreTix.CRM.Globalization
 			// order postal then street, or billing then shipping.
 			if (_data.Addresses != null && _data.Addresses.Length > 0 && _data.IsPerson)
 			{
-				// Unlike the contact and quote branches there is no null check here, so a layout
-				// without a person format throws.
+				// As in the contact and quote branches, a layout without a person format lays out
+				// no address.
 				AddressFormat af = layout.PersonAddressFormat;
 
-				AddField("Address1", "Address1", _data.Addresses[0], af.Address1, AddressType.PersonPrivateAddress);
-				AddField("Address2", "Address2", _data.Addresses[0], af.Address2, AddressType.PersonPrivateAddress);
-				AddField("Address3", "Address3", _data.Addresses[0], af.Address3, AddressType.PersonPrivateAddress);
-				AddField("City", "City", _data.Addresses[0], af.City, AddressType.PersonPrivateAddress);
-				AddField("County", "County", _data.Addresses[0], af.County, AddressType.PersonPrivateAddress);
-				AddField("State", "State", _data.Addresses[0], af.State, AddressType.PersonPrivateAddress);
-				AddField("Zipcode", "Zipcode", _data.Addresses[0], af.Zip, AddressType.PersonPrivateAddress);
+				if (af != null)
+				{
+					AddField("Address1", "Address1", _data.Addresses[0], af.Address1, AddressType.PersonPrivateAddress);
+					AddField("Address2", "Address2", _data.Addresses[0], af.Address2, AddressType.PersonPrivateAddress);
+					AddField("Address3", "Address3", _data.Addresses[0], af.Address3, AddressType.PersonPrivateAddress);
+					AddField("City", "City", _data.Addresses[0], af.City, AddressType.PersonPrivateAddress);
+					AddField("County", "County", _data.Addresses[0], af.County, AddressType.PersonPrivateAddress);
+					AddField("State", "State", _data.Addresses[0], af.State, AddressType.PersonPrivateAddress);
+					AddField("Zipcode", "Zipcode", _data.Addresses[0], af.Zip, AddressType.PersonPrivateAddress);
+				}
 			}
 			else if (_data.Addresses != null && _data.Addresses.Length >= 2 && _data.IsContact)
 			{

@@ -191,7 +191,7 @@ public class FadTags : TagContainer
             }
             else
             {
-                _addressFormatString = addressLayout.PersonAddressFormat.Record.LabelLayout + addressLayout.PersonAddressFormat.Record.LabelLayout2;
+                _addressFormatString = addressLayout.PersonAddressFormat == null ? string.Empty : addressLayout.PersonAddressFormat.Record.LabelLayout + addressLayout.PersonAddressFormat.Record.LabelLayout2;
             }
         }
         else
