@@ -132,6 +132,17 @@ namespace Enterprise.Tests.Data
             Assert.Equal("", AddressFormatter.FormatPerson(person, address).ToString().Trim());
         }
 
+        // A country is found by its own English name only, also when the name holds an underscore.
+        [Fact]
+        public void CountryIsFoundByItsOwnEnglishNameOnly()
+        {
+            BehindTheLicenceCheck.SignIn(94550, "contactjob50");
+            Query("DELETE FROM COUNTRY WHERE COUNTRY_ID IN (94550, 94551); " +
+                "INSERT INTO COUNTRY (COUNTRY_ID, ENGLISH_NAME) VALUES (94550, 'Contactjob_land'), (94551, 'ContactjobXland')");
+            var rows = CountryRows.GetFromIdxEnglishNameAsync("Contactjob_land").GetAwaiter().GetResult();
+            Assert.Equal(94550, Assert.Single(rows.ToArray()).CountryId);
+        }
+
         [Fact]
         public void WrongPasswordIsRefusedBeforeTheLicenceCheck()
         {

@@ -330,9 +330,9 @@ namespace ZenreTix.CRM.Rows
 						restriction = TableInfo.EnglishName.Like (S.Parameter("%" + _englishName + "%"));
 						break;
 					default:
-						// Exact search still goes through LIKE with the bare value, so wildcard
-						// characters in the value are not taken literally.
-						restriction = TableInfo.EnglishName.Like (S.Parameter(_englishName));
+						// Exact search uses Equal, so wildcard characters in the value match
+						// only themselves.
+						restriction = TableInfo.EnglishName.Equal (S.Parameter(_englishName));
 						break;											
 					}
 					return restriction;
