@@ -91,6 +91,42 @@ namespace Enterprise.Tests.Archives
             Assert.Equal(project.Name, Assert.Single(rows).ColumnData["name"].DisplayValue);
         }
 
+        static void Sql(string sql, int sale = 0)
+        {
+            using (var connection = new MySqlConnection("Server=127.0.0.1;Database=crm7;User ID=crm;Password=crm"))
+            {
+                connection.Open();
+                var command = new MySqlCommand(sql, connection);
+                command.Parameters.AddWithValue("@sale", sale);
+                command.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void QuoteLinesAreReadOnlyOnlyOnVersionsThatAreNotDrafts()
+        {
+            BehindTheLicenceCheck.SignIn(10245, "archivejobquote", "sale", "sale-cal");
+            ISaleAgent sales = ClassFactory.Create<ISaleAgent>();
+            SaleEntity sale = sales.CreateDefaultSaleEntity();
+            sale.Contact = new Contact { ContactId = AddContact("arc quote") };
+            sale.Heading = "arc quote";
+            // Two quotes of the sale, one line each: the first quote's version is sent (6), the second's a draft (1).
+            Sql("DELETE FROM QUOTE WHERE QUOTE_ID IN (10245, 10246); DELETE FROM QUOTEVERSION WHERE QUOTEVERSION_ID IN (10245, 10246); " +
+                "DELETE FROM QUOTEALTERNATIVE WHERE QUOTEALTERNATIVE_ID IN (10245, 10246); DELETE FROM QUOTELINE WHERE QUOTELINE_ID IN (10245, 10246); " +
+                "INSERT INTO QUOTE (QUOTE_ID, SALEID) VALUES (10245, @sale), (10246, @sale); " +
+                "INSERT INTO QUOTEVERSION (QUOTEVERSION_ID, QUOTEID, STATE) VALUES (10245, 10245, 6), (10246, 10246, 1); " +
+                "INSERT INTO QUOTEALTERNATIVE (QUOTEALTERNATIVE_ID, QUOTEVERSIONID) VALUES (10245, 10245), (10246, 10246); " +
+                "INSERT INTO QUOTELINE (QUOTELINE_ID, QUOTEALTERNATIVEID) VALUES (10245, 10245), (10246, 10246)", sales.SaveSaleEntity(sale).SaleId);
+
+            // Only the line on the sent version is read-only for not being a draft.
+            var lines = new QuoteLineProvider();
+            lines.SetDesiredColumns("quoteLineId");
+            lines.SetRestriction(new ArchiveRestrictionInfo("quoteLineId", "oneOf", 10245, 10246));
+            lines.SetOrderBy(new[] { new ArchiveOrderByInfo("quoteLineId") });
+            lines.SetPagingInfo(10, 0);
+            Assert.Equal(new[] { true, false }, lines.GetRows("").Select(r => r.RowRight?.Reason == "[SR_QUOTE_NOTDRAFT]"));
+        }
+
         [Fact]
         public void MailingsListTheDeletedMailingUnderAllAndByDefault()
         {

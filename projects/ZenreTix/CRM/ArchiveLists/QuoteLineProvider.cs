@@ -22,15 +22,15 @@ namespace ZenreTix.CRM.ArchiveLists
         private const string _quoteLineEntityAll = "quoteLineAll";
 
         /// <summary>
-        /// Starts at the enum default and is overwritten by the first lookup. After that the stored
-        /// state is reused for later rows, so the lookup only runs again while the state is still
-        /// Draft.
+        /// Read by the lookup for the alternative in _stateAlternativeId, and reused for later rows
+        /// of the same alternative; a row of another alternative runs the lookup again.
         /// </summary>
         private QuoteVersionState _versionState;
         /// <summary>
         /// Starts as Open and is overwritten together with _versionState by the lookup.
         /// </summary>
         private SaleStatus _saleStatus = SaleStatus.Open;
+        private int _stateAlternativeId;
 
         /// <summary>
         /// Constructor for QuoteLineProvider
@@ -64,8 +64,9 @@ namespace ZenreTix.CRM.ArchiveLists
             // Check quote version state, draft or rejected quote versions are OK.
             // Check sales order status, while lines on canceled or closed sales orders can be retrieved, they cannot be changed.
 
-            if (_versionState == QuoteVersionState.Draft)
+            if (reader.GetInt32(_ourQuoteLine.QuoteAlternativeId) != _stateAlternativeId)
             {
+                _stateAlternativeId = reader.GetInt32(_ourQuoteLine.QuoteAlternativeId);
                 // Walks from the line's alternative to its version, then its quote, then its sale,
                 // to read the version state and sale status. Only the first record is used.
                 var select = S.NewSelect<QuoteAlternativeTableInfo>(t => t.QuoteAlternativeId.Equal(reader.GetInt32(_ourQuoteLine.QuoteAlternativeId)));
