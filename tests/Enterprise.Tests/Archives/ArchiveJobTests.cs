@@ -128,6 +128,30 @@ namespace Enterprise.Tests.Archives
         }
 
         [Fact]
+        public void ProjectGuideListsShowTheSuggestionsTextColumns()
+        {
+            BehindTheLicenceCheck.SignIn(10246, "archivejobguide", "project", "project-cal");
+            // A project type with one stage that suggests an appointment and a document, and a project of that type.
+            Sql("DELETE FROM PROJTYPE WHERE PROJTYPE_ID = 10246; DELETE FROM PROJSTATUS WHERE PROJSTATUS_ID = 10246; " +
+                "DELETE FROM PROJECTTYPESTATUSLINK WHERE PROJECTTYPESTATUSLINK_ID = 10246; DELETE FROM SUGGESTEDAPPOINTMENT WHERE SUGGESTEDAPPOINTMENT_ID = 10246; " +
+                "DELETE FROM SUGGESTEDDOCUMENT WHERE SUGGESTEDDOCUMENT_ID = 10246; DELETE FROM PROJECT WHERE PROJECT_ID = 10246; " +
+                "INSERT INTO PROJTYPE (PROJTYPE_ID, NAME, HASGUIDE) VALUES (10246, 'arc guide', 1); INSERT INTO PROJSTATUS (PROJSTATUS_ID, NAME) VALUES (10246, 'arc stage'); " +
+                "INSERT INTO PROJECTTYPESTATUSLINK (PROJECTTYPESTATUSLINK_ID, PROJTYPE_ID, PROJSTATUS_ID) VALUES (10246, 10246, 10246); " +
+                "INSERT INTO SUGGESTEDAPPOINTMENT (SUGGESTEDAPPOINTMENT_ID, NAME, PROJECTTYPESTATUSLINKID) VALUES (10246, 'arc meeting', 10246); " +
+                "INSERT INTO SUGGESTEDDOCUMENT (SUGGESTEDDOCUMENT_ID, NAME, PROJECTTYPESTATUSLINKID) VALUES (10246, 'arc letter', 10246); " +
+                "INSERT INTO PROJECT (PROJECT_ID, NAME, TYPE_IDX, STATUS_IDX, ASSOCIATE_ID) VALUES (10246, 'arc guided', 10246, 10246, 10246)");
+
+            // Each list gives the suggestion, not yet carried out, under its text column alone.
+            foreach (var (provider, entity, text) in new[] { (ProjectGuideAppointmentProvider.ProviderName, ProjectGuideAppointmentProvider.SuggestedEntityName, "arc meeting"),
+                (ProjectGuideDocumentProvider.ProviderName, ProjectGuideDocumentProvider.SuggestedEntityName, "arc letter") })
+            {
+                string Column(string column) => Assert.Single(ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(provider, new[] { column }, null,
+                    new[] { new ArchiveRestrictionInfo("projectId", "=", "10246") }, new[] { entity }, 0, 10)).ColumnData[column].DisplayValue;
+                Assert.Equal(text, Column("text"));
+            }
+        }
+
+        [Fact]
         public void MailingsListTheDeletedMailingUnderAllAndByDefault()
         {
             BehindTheLicenceCheck.SignIn(10200, "archivejob");

@@ -33,7 +33,7 @@ namespace ZenreTix.CRM.ArchiveLists
             "[SR_ACTIVITYARCHIVE_RECORDTYPE_TOOLTIP]", "string", fIsVisible: true, fIsSearchable: true, width: "10%",
             restrictionType: "string");
 
-        protected ArchiveColumnInfo cmb = new ArchiveColumnInfo("text", "[SR_ACTIVITYARCHIVE_DESCRIPTION]",
+        protected ArchiveColumnInfo _colText = new ArchiveColumnInfo("text", "[SR_ACTIVITYARCHIVE_DESCRIPTION]",
             "[SR_ACTIVITYARCHIVE_DESCRIPTION_TOOLTIP]", "string", fIsVisible: true, fIsSearchable: true, width: "60%",
             restrictionType: "positiveString");
 

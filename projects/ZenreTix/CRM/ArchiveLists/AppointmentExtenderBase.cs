@@ -316,7 +316,7 @@ namespace ZenreTix.CRM.ArchiveLists
             // whether or not the recurring column is wanted.
             RootQuery.Query.ReturnFields.Add(_ourAppointmentTable.RecurrenceRuleId);
             
-            InternalRestrictionHelper.SetCustomBinding(cmb.Name, ProcessTextRestriction);
+            InternalRestrictionHelper.SetCustomBinding(_colText.Name, ProcessTextRestriction);
             InternalRestrictionHelper.SetCustomBinding(_colBooking.Name, ProcessBookingRestriction);
             InternalRestrictionHelper.SetCustomBinding(_colRecurring.Name, ProcessRecurringRestriction);
             InternalRestrictionHelper.SetCustomBinding(_colVisibleInDiary.Name, ProcessVisibleInDiaryRestriction);
@@ -446,21 +446,21 @@ namespace ZenreTix.CRM.ArchiveLists
             // Ordering is held back while the base pass runs, because the text column is not
             // mapped until after it; ProcessOrderBy is then run once at the end.
             _readyToProcessOrderBy = false;
-            if ( WantColumnForRestriction( cmb ) )
+            if ( WantColumnForRestriction( _colText ) )
             {
                 _textExtender.RequestTextForRestriction();
             }
-            else if( WantColumnForAnything( cmb ) )
+            else if( WantColumnForAnything( _colText ) )
             {
                 _textExtender.RequestText();
             }
 
             base.ModifyQuery();
             
-            if( WantColumnForAnything( cmb ) )
+            if( WantColumnForAnything( _colText ) )
             {
                 TextTableInfo textTable = (TextTableInfo)_textExtender.TableToExtend;
-                MapReturnField(RootQuery, textTable.Text, false, null, cmb);
+                MapReturnField(RootQuery, textTable.Text, false, null, _colText);
             }
 
             _readyToProcessOrderBy = true;
@@ -541,7 +541,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 AddDbInfo( row.AddOverlappingColumn( _colEndTime.Name, CultureDataFormatter.EncodeTime( time ), CultureDataFormatter.EncodeDateTime( time ) ).SetRawValue(time), _ourAppointmentTable.EndDate );
             }
 
-            if( WantColumnForOutput( cmb ) )
+            if( WantColumnForOutput( _colText ) )
             {
                 int id = reader.GetInt32( _ourAppointmentTable.AppointmentId );
                 ArchiveColumnData text = _textExtender.GetText( reader );
@@ -549,7 +549,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 text.TooltipHint = TooltipProvider.MakeTooltipHint( "appointment_id", id );
                 // Sorting uses the displayed text rather than any raw value.
                 text.OrderByValue = text.DisplayValue;
-                row.AddOverlappingColumn( cmb.Name, text );
+                row.AddOverlappingColumn( _colText.Name, text );
             }
 
             if( WantColumnForOutput( _colAlarm ) )

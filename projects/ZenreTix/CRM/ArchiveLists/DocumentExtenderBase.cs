@@ -32,9 +32,9 @@ namespace ZenreTix.CRM.ArchiveLists
             base.InnerModifyQuery();
             // Maps the header to the combined column after the base class so the text search
             // binding below applies to it.
-            MapReturnField(RootQuery, _ourDocumentTable.Header, false, null, cmb);
+            MapReturnField(RootQuery, _ourDocumentTable.Header, false, null, _colText);
 
-            InternalRestrictionHelper.SetCustomBinding(cmb.Name, ProcessTextRestriction);
+            InternalRestrictionHelper.SetCustomBinding(_colText.Name, ProcessTextRestriction);
         }
 
         /// <summary>
@@ -57,11 +57,11 @@ namespace ZenreTix.CRM.ArchiveLists
         /// </summary>
         public override void ModifyQuery()
         {
-            if (WantColumnForRestriction(cmb))
+            if (WantColumnForRestriction(_colText))
             {
                 _textExtender.RequestTextForRestriction();
             }
-            else if (WantColumnForAnything(cmb))
+            else if (WantColumnForAnything(_colText))
             {
                 _textExtender.RequestText();
             }
@@ -72,7 +72,7 @@ namespace ZenreTix.CRM.ArchiveLists
         {
             // Shows the header followed by a space and the body text; sorting still uses the
             // header alone. An empty or null header leaves the body text unchanged.
-            if (WantColumnForOutput(cmb))
+            if (WantColumnForOutput(_colText))
             {
                 int documentId = reader.GetInt32(_ourAppointmentTable.DocumentId);
                 var valueCmb = _textExtender.GetText(reader);
@@ -84,7 +84,7 @@ namespace ZenreTix.CRM.ArchiveLists
                 valueCmb.TooltipHint = TooltipProvider.MakeTooltipHint("document_id", documentId);
                 valueCmb.LinkHint = "nav=document&document_id=" + documentId;
                 valueCmb.OrderByValue = header;
-                row.AddOverlappingColumn(cmb.Name, valueCmb);
+                row.AddOverlappingColumn(_colText.Name, valueCmb);
             }
 
             if (WantColumnForOutput(_colRecordType))

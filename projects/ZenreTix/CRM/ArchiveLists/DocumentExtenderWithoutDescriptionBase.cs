@@ -183,7 +183,7 @@ namespace ZenreTix.CRM.ArchiveLists
             MapSimpleReturnField(_ourAppointmentTable.ActiveDate, _colDate);
             MapSimpleCustomField(_ourAppointmentTable.ActiveDate, _colTime);
             MapAssociateField(_ourAppointmentTable.AssociateId, _colAssociateId, true);
-            MapSimpleCustomField(_ourDocumentTable.Header, cmb);
+            MapSimpleCustomField(_ourDocumentTable.Header, _colText);
             MapSimpleReturnField(_ourAppointmentTable.ContactId, _colContactId);
             MapSimpleReturnField(_ourAppointmentTable.PersonId, _colPersonId);
             MapSimpleReturnField(_ourAppointmentTable.ProjectId, _colProjectId);
@@ -389,7 +389,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     AddDbInfo(row.AddOverlappingColumn(_colIcon.Name, AppointmentExtenderBase.AppointmentIconHint(appointmentType, docType, docTmplDirection)), _ourAppointmentTable.Type);
                 }
 
-                if (WantColumnForOutput(cmb))
+                if (WantColumnForOutput(_colText))
                 {
                     var cmbValue = new ArchiveColumnData(reader.GetString(_ourDocumentTable.Header));
                     cmbValue.OrderByValue = cmbValue.DisplayValue;
@@ -397,7 +397,7 @@ namespace ZenreTix.CRM.ArchiveLists
                     cmbValue.TooltipHint = TooltipProvider.MakeTooltipHint("document_id", docId);
                     cmbValue.LinkHint = "nav=document&document_id=" + docId;
 
-                    AddDbInfo(row.AddOverlappingColumn(cmb.Name, cmbValue), _ourDocumentTable.Header);
+                    AddDbInfo(row.AddOverlappingColumn(_colText.Name, cmbValue), _ourDocumentTable.Header);
                 }
 
                 if (WantColumnForOutput(_colTime))

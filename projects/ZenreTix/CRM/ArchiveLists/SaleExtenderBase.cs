@@ -181,11 +181,11 @@ namespace ZenreTix.CRM.ArchiveLists
 			// used; _textExtender is null when the constructor returned early.
 			if (_textExtender != null)
 			{
-				if (WantColumnForRestriction(cmb, _colDescription))
+				if (WantColumnForRestriction(_colText, _colDescription))
 				{
 					_textExtender.RequestTextForRestriction();
 				}
-				else if (WantColumnForAnything(cmb, _colDescription))
+				else if (WantColumnForAnything(_colText, _colDescription))
 				{
 					_textExtender.RequestText();
 				}
@@ -209,7 +209,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			MapSimpleReturnField(_ourSaleTable.Saledate, _colDate);
 			MapSimpleCustomField(_ourSaleTable.Saledate, _colTime);
 			MapReturnField(RootQuery, _ourSaleTable.SaleTypeId, false, null, _colType);
-			MapReturnField(RootQuery, _ourSaleTable.Heading, false, null, cmb);
+			MapReturnField(RootQuery, _ourSaleTable.Heading, false, null, _colText);
 			MapSimpleReturnField(_ourSaleTable.Heading, _colHeading);
 			MapSimpleListReturnField(_ourSaleTable.CurrencyId, TablesInfo.GetCurrencyTableInfo().TableName, _colCurrency);
 			MapSimpleListReturnField(_ourSaleTable.ComptrId, TablesInfo.GetComptrTableInfo().TableName, _colCompetitor);
@@ -300,7 +300,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			RootQuery.Query.ReturnFields.Add(_ourSaleTable.ReopenDate);
 
 			InternalRestrictionHelper.SetCustomBinding(_colType.Name, ProcessTypeRestriction);
-			InternalRestrictionHelper.SetCustomBinding(cmb.Name, ProcessTextRestriction);
+			InternalRestrictionHelper.SetCustomBinding(_colText.Name, ProcessTextRestriction);
 			InternalRestrictionHelper.SetCustomBinding(_colDescription.Name, ProcessTextRestriction);
 			InternalRestrictionHelper.SetCustomBinding(_colStage.Name, ProcessStageRestriction);
 			InternalRestrictionHelper.SetCustomBinding(_colOriginalStage.Name, ProcessStageRestriction);
@@ -575,7 +575,7 @@ namespace ZenreTix.CRM.ArchiveLists
                         AddDbInfo(row.AddOverlappingColumn(_colHasQuote.Name, "true").SetRawValue(true), _quoteTableInfo.QuoteId);
                 }
 
-                if (WantColumnForOutput(cmb))
+                if (WantColumnForOutput(_colText))
                 {
                     string heading = reader.GetString(_ourSaleTable.Heading);
                     string message = _textExtender.GetText(reader).DisplayValue;
@@ -591,7 +591,7 @@ namespace ZenreTix.CRM.ArchiveLists
                                                                               saleId));
                     columnData.LinkHint = "nav=sale&sale_id=" + saleId;
                     columnData.OrderByValue = heading;
-                    AddDbInfo(row.AddOverlappingColumn(cmb.Name, columnData), _ourSaleTable.Heading);
+                    AddDbInfo(row.AddOverlappingColumn(_colText.Name, columnData), _ourSaleTable.Heading);
                 }
 
                 if (WantColumnForOutput(_colDescription))
