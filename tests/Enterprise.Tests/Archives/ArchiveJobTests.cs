@@ -141,13 +141,14 @@ namespace Enterprise.Tests.Archives
                 "INSERT INTO SUGGESTEDDOCUMENT (SUGGESTEDDOCUMENT_ID, NAME, PROJECTTYPESTATUSLINKID) VALUES (10246, 'arc letter', 10246); " +
                 "INSERT INTO PROJECT (PROJECT_ID, NAME, TYPE_IDX, STATUS_IDX, ASSOCIATE_ID) VALUES (10246, 'arc guided', 10246, 10246, 10246)");
 
-            // Each list gives the suggestion, not yet carried out, under its text column alone.
+            // Each list gives the suggestion, not yet carried out, under its text column alone and with an empty instance text alone.
             foreach (var (provider, entity, text) in new[] { (ProjectGuideAppointmentProvider.ProviderName, ProjectGuideAppointmentProvider.SuggestedEntityName, "arc meeting"),
                 (ProjectGuideDocumentProvider.ProviderName, ProjectGuideDocumentProvider.SuggestedEntityName, "arc letter") })
             {
                 string Column(string column) => Assert.Single(ClassFactory.Create<IArchiveAgent>().GetArchiveListByColumns(provider, new[] { column }, null,
                     new[] { new ArchiveRestrictionInfo("projectId", "=", "10246") }, new[] { entity }, 0, 10)).ColumnData[column].DisplayValue;
                 Assert.Equal(text, Column("text"));
+                Assert.Equal("", Column("instanceItemText"));
             }
         }
 

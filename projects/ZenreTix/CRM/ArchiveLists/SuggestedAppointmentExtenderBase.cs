@@ -75,11 +75,10 @@ namespace ZenreTix.CRM.ArchiveLists
 			{
 				appointmentColumns.Add(_subColumnInstanceText);
 			}
-			// Note the pairing: the instance item text column pulls the instance id sub-column,
-			// while the instance text sub-column comes from the block above.
+			// The instance item text column is copied from the instance text sub-column.
 			if (columnIds.Contains(_colInstanceItemText.Name))
 			{
-				appointmentColumns.Add(_subColumnInstanceId);
+				appointmentColumns.Add(_subColumnInstanceText);
 			}
 			if (columnIds.Contains(_colCompleted.Name))
 			{

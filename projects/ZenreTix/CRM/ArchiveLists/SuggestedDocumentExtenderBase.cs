@@ -73,7 +73,7 @@ namespace ZenreTix.CRM.ArchiveLists
 			}
 			if (columnIds.Contains(_colInstanceItemText.Name))
 			{
-				documentColumns.Add(_subColumnInstanceId);
+				documentColumns.Add(_subColumnInstanceText);
 			}
 			if (columnIds.Contains(_colCompleted.Name))
 			{
